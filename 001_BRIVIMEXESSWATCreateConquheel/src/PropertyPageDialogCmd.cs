@@ -38,7 +38,7 @@ namespace BRIVIMEX.ES.SWAT.CreateConquheel
             swApp = _swApp;
 
             //起動時の共通アイコンセット
-            UiInstanceKey = AppFolder.enmMenuItems.MENU_ITEM_SolidWork;
+            UiInstanceKey = AppFolder.enmMenuItems.CreateConquheel;
         }
         /// <summary>
         /// ページのタイトルを設定するのに呼ばれる

@@ -202,7 +202,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable {
             // The prefixes and digit count are saved to the NOTE_SETTING section. The file is
             // first created empty if it is missing.
             AppFolder appFolder = new BRIVIMEX.ES.SWAT.Common.AppFolder();
-            commnadFolder = appFolder.CreateCommandFolder(AppFolder.SWATCommand.Drawing);
+            commnadFolder = appFolder.CreateCommandFolder(AppFolder.SWATCommand.CreateHoleTable);
             string tempfileName = commnadFolder + "\\CreateHoleTable.ini";
 
             // 既存ファイルがない場合は、新規作成する
@@ -639,7 +639,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable {
         /// </summary>
         private void SetDigitInfo() {
             AppFolder appFolder = new BRIVIMEX.ES.SWAT.Common.AppFolder();
-            commnadFolder = appFolder.CreateCommandFolder(AppFolder.SWATCommand.Drawing);
+            commnadFolder = appFolder.CreateCommandFolder(AppFolder.SWATCommand.CreateHoleTable);
             string tempfileName = commnadFolder + "\\CreateHoleTable.ini";
 
             // INIファイルの存在チェック

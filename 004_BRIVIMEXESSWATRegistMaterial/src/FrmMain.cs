@@ -2167,8 +2167,8 @@ namespace BRIVIMEX.ES.SWAT.RegistMaterial
             {
                 // Folder and file name are checked separately by InputCheck before the path is
                 // returned.
-                if (InputCheck.InputCheckText(InputCheck.CheckTextType.IsDirPath, Path.GetDirectoryName(ofdLibCsv.FileName)) == false
-                    || InputCheck.InputCheckText(InputCheck.CheckTextType.IsFName, Path.GetFileName(ofdLibCsv.FileName)) == false)
+                if (InputCheck.InputCheckText(InputCheck.CheckTextType.Folder, Path.GetDirectoryName(ofdLibCsv.FileName)) == false
+                    || InputCheck.InputCheckText(InputCheck.CheckTextType.File, Path.GetFileName(ofdLibCsv.FileName)) == false)
                 {
                     Message.ShowErrorMessage(Properties.Resources.DLL_NAME, Properties.Resources.MSG_049);
                     return strCsv;
@@ -2203,8 +2203,8 @@ namespace BRIVIMEX.ES.SWAT.RegistMaterial
 
             if (this.sfdCsv.ShowDialog() == DialogResult.OK)
             {
-                if (InputCheck.InputCheckText(InputCheck.CheckTextType.IsDirPath, Path.GetDirectoryName(sfdCsv.FileName)) == false
-                    || InputCheck.InputCheckText(InputCheck.CheckTextType.IsFName, Path.GetFileName(sfdCsv.FileName)) == false)
+                if (InputCheck.InputCheckText(InputCheck.CheckTextType.Folder, Path.GetDirectoryName(sfdCsv.FileName)) == false
+                    || InputCheck.InputCheckText(InputCheck.CheckTextType.File, Path.GetFileName(sfdCsv.FileName)) == false)
                 {
                     Message.ShowErrorMessage(Properties.Resources.DLL_NAME, Properties.Resources.MSG_049);
                     return strCsv;
@@ -2244,8 +2244,8 @@ namespace BRIVIMEX.ES.SWAT.RegistMaterial
             // ダイアログを表示する
             if (this.ofdLibCsv.ShowDialog() == DialogResult.OK)
             {
-                if (InputCheck.InputCheckText(InputCheck.CheckTextType.IsDirPath, Path.GetDirectoryName(ofdLibCsv.FileName)) == false
-                    || InputCheck.InputCheckText(InputCheck.CheckTextType.IsFName, Path.GetFileName(ofdLibCsv.FileName)) == false)
+                if (InputCheck.InputCheckText(InputCheck.CheckTextType.Folder, Path.GetDirectoryName(ofdLibCsv.FileName)) == false
+                    || InputCheck.InputCheckText(InputCheck.CheckTextType.File, Path.GetFileName(ofdLibCsv.FileName)) == false)
                 {
                     Message.ShowErrorMessage(Properties.Resources.DLL_NAME, Properties.Resources.MSG_049);
                     return strTarget;
@@ -2289,8 +2289,8 @@ namespace BRIVIMEX.ES.SWAT.RegistMaterial
                     return strTarget;
                 }
 
-                if (InputCheck.InputCheckText(InputCheck.CheckTextType.IsDirPath, Path.GetDirectoryName(sfdCsv.FileName)) == false
-                    || InputCheck.InputCheckText(InputCheck.CheckTextType.IsFName, Path.GetFileName(sfdCsv.FileName)) == false)
+                if (InputCheck.InputCheckText(InputCheck.CheckTextType.Folder, Path.GetDirectoryName(sfdCsv.FileName)) == false
+                    || InputCheck.InputCheckText(InputCheck.CheckTextType.File, Path.GetFileName(sfdCsv.FileName)) == false)
                 {
                     Message.ShowErrorMessage(Properties.Resources.DLL_NAME, Properties.Resources.MSG_049);
                     return strTarget;

@@ -45,7 +45,10 @@ namespace BRIVIMEX.ES.SWAT.Common
         {
             // GetPathRoot keeps the trailing separator (for example "C:\Program Files" gives
             // "C:\"), so the folder name is appended with no extra backslash.
-            baseFolder = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles));
+            // Under Mono on Linux the Program Files folder is empty, so the folders go under the
+            // user's application data there.
+            string programFiles = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
+            baseFolder = programFiles == "" ? Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + Path.DirectorySeparatorChar : Path.GetPathRoot(programFiles);
             baseFolder = baseFolder + COMPANY_NAME;
             // Each level is checked and created in turn, so an existing folder is kept and its
             // contents are left as they are.
@@ -56,7 +59,7 @@ namespace BRIVIMEX.ES.SWAT.Common
 
             // From here on baseFolder has no trailing separator, so callers must add one before
             // appending a name.
-            baseFolder = baseFolder + @"\" + APP_NAME;
+            baseFolder = Path.Combine(baseFolder, APP_NAME);
             if (!Directory.Exists(baseFolder))
             {
                 Directory.CreateDirectory(baseFolder);
@@ -73,7 +76,7 @@ namespace BRIVIMEX.ES.SWAT.Common
         public string CreateCommandFolder(SWATCommand commnad)
         {
             // A command with no case below keeps this empty string, and the result is then the
-            // application folder followed by a single backslash.
+            // application folder itself.
             string strTemp = "";
             switch (commnad)
             {
@@ -142,7 +145,7 @@ namespace BRIVIMEX.ES.SWAT.Common
             }
             // Folders are created on demand and reused on later calls, so the same command always
             // gets the same path.
-            strTemp = baseFolder + @"\" + strTemp;
+            strTemp = Path.Combine(baseFolder, strTemp);
             if (!Directory.Exists(strTemp))
             {
                 Directory.CreateDirectory(strTemp);

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 using SolidWorks.Interop.sldworks;
+using View = SolidWorks.Interop.sldworks.View;
 
 namespace BRIVIMEX.ES.SWAT.Common
 {

@@ -238,7 +238,7 @@ namespace BRIVIMEX.ES.SWAT.EditHoleDimText
             // this command's own folder and is the file that is read and rewritten.
             holeFolder = _swApp.GetUserPreferenceStringValue((int)swUserPreferenceStringValue_e.swFileLocationsDocuments) + Path.DirectorySeparatorChar + CSTR_FILENAME;
             AppFolder _AppFolder = new AppFolder();
-            _filePath = _AppFolder.CreateCommandFolder(AppFolder.SWATCommand.EDIT_CALLOUT_TEXT) + Path.DirectorySeparatorChar + CSTR_FILENAME;
+            _filePath = _AppFolder.CreateCommandFolder(AppFolder.SWATCommand.EditHoleDimText) + Path.DirectorySeparatorChar + CSTR_FILENAME;
 
             //SWAT寸法フォーマットが存在し、かつ「いいえ」が押された場合、SWAT穴寸法フォーマットを読み込まず、終了する
             if (File.Exists(_filePath))

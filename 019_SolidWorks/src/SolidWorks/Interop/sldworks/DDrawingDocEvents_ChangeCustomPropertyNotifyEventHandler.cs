@@ -7,7 +7,5 @@ namespace SolidWorks.Interop.sldworks
   /// Same signature as the assembly and part variants; BStr marshalling passes the strings as COM
   /// strings.
   /// </summary>
-  [TypeIdentifier("83A33D31-27C5-11CE-BFD4-00400513BB57", 
-      "SolidWorks.Interop.sldworks.DDrawingDocEvents_ChangeCustomPropertyNotifyEventHandler")]
-  public delegate int DDrawingDocEvents_ChangeCustomPropertyNotifyEventHandler([MarshalAs (UnmanagedType.BStr)]  string propName, [MarshalAs (UnmanagedType.BStr)]  string Configuration, [MarshalAs (UnmanagedType.BStr)]  string oldValue, [MarshalAs (UnmanagedType.BStr)]  string NewValue, int valueType);
+    public delegate int DDrawingDocEvents_ChangeCustomPropertyNotifyEventHandler([MarshalAs (UnmanagedType.BStr)]  string propName, [MarshalAs (UnmanagedType.BStr)]  string Configuration, [MarshalAs (UnmanagedType.BStr)]  string oldValue, [MarshalAs (UnmanagedType.BStr)]  string NewValue, int valueType);
 }

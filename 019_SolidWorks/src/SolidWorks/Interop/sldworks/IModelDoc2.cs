@@ -9,7 +9,7 @@ namespace SolidWorks.Interop.sldworks
     /// Only the members this add-in calls are declared; each DispId must match the host's
     /// interface.
     /// </summary>
-    [ComImport, Guid("B90793FB-EF3D-4B80-A5C4-99959CDB6CEB"), TypeIdentifier]
+    [ComImport, Guid("B90793FB-EF3D-4B80-A5C4-99959CDB6CEB")]
     public interface IModelDoc2
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x10047)]

@@ -7,7 +7,7 @@ namespace SolidWorks.Interop.swconst
     /// <summary>
     /// The numbers come from the host, so the members are listed out of order; never renumber them.
     /// </summary>
-    [Guid("55A9AAAE-97D1-4621-A5A9-21A67CDCE87A"), TypeIdentifier("4687F359-55D0-4CD3-B6CF-2EB42C11F989", "SolidWorks.Interop.swconst.swDocumentTypes_e")]
+    [Guid("55A9AAAE-97D1-4621-A5A9-21A67CDCE87A")]
     public enum swDocumentTypes_e
     {
         /// <summary>

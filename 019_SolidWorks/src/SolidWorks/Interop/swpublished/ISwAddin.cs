@@ -7,7 +7,7 @@ namespace SolidWorks.Interop.swpublished
     /// <summary>
     /// An IUnknown interface; the host calls ConnectToSW when the add-in loads.
     /// </summary>
-    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("DA306A0D-EAC5-4406-8610-B1DA805D9270"), TypeIdentifier]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("DA306A0D-EAC5-4406-8610-B1DA805D9270")]
     public interface ISwAddin
     {
         /// <summary>

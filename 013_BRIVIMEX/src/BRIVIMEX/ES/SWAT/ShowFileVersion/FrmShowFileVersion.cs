@@ -511,8 +511,8 @@ namespace BRIVIMEX.ES.SWAT.ShowFileVersion
                     #region ① 入力チェック
                     // Folder and file name are checked separately. Either failing stops with
                     // MSG_003 before anything is written.
-                    if (!InputCheck.InputCheckText(InputCheck.CheckTextType.FOLDERPATH, Path.GetDirectoryName(sfd.FileName))
-                        || !InputCheck.InputCheckText(InputCheck.CheckTextType.FILENAME, Path.GetFileName(sfd.FileName)))
+                    if (!InputCheck.InputCheckText(InputCheck.CheckTextType.Folder, Path.GetDirectoryName(sfd.FileName))
+                        || !InputCheck.InputCheckText(InputCheck.CheckTextType.File, Path.GetFileName(sfd.FileName)))
                     {
                         Message.ShowErrorMessage(Resources.DLL_NAME, Resources.MSG_003);
                         return;

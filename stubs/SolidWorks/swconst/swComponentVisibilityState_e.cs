@@ -1,0 +1,9 @@
+// Stand-in for the CAD host's constants (not the host's values): the members the code names.
+namespace SolidWorks.Interop.swconst
+{
+    public enum swComponentVisibilityState_e
+    {
+        swComponentHidden = 0,
+        swComponentVisible = 1
+    }
+}

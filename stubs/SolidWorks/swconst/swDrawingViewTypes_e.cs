@@ -1,0 +1,9 @@
+// Stand-in for the CAD host's constants (not the host's values): the members the code names.
+namespace SolidWorks.Interop.swconst
+{
+    public enum swDrawingViewTypes_e
+    {
+        swDrawingDetailView = 0,
+        swDrawingSectionView = 1
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the CAD host's constants (not the host's values): the members the code names.
+namespace SolidWorks.Interop.swconst
+{
+    [System.Flags]
+    public enum swRebuildOptions_e
+    {
+        swRebuildAll = 1
+    }
+}

@@ -1,0 +1,46 @@
+// Stand-in for the CAD host's constants (not the host's values): the members the code names.
+namespace SolidWorks.Interop.swconst
+{
+    public enum swWzdHoleType_e
+    {
+        swWzdColdOlePartialHole = 0,
+        swWzdColdOleThroughAll = 1,
+        swWzdColeOleHole = 2,
+        swWzdColeOlePartialHole = 3,
+        swWzdColeOlePartialHoleTap = 4,
+        swWzdColeOleTap = 5,
+        swWzdColeOleThroughAll = 6,
+        swWzdColeOleThroughAllTap = 7,
+        swWzdCounterSinkHole = 8,
+        swWzdCounterSinkPartialHole = 9,
+        swWzdCounterSinkThroughAll = 10,
+        swWzdCounterSinkThroughAllChamfer = 11,
+        swWzdCounterSinkThroughAllTap = 12,
+        swWzdFreeDrill = 13,
+        swWzdFreeDrillAngle = 14,
+        swWzdFreeDrillCBore = 15,
+        swWzdFreeDrillPartialHole = 16,
+        swWzdFreeDrillPartialHoleChamfer = 17,
+        swWzdFreeDrillSpotFace = 18,
+        swWzdFreeDrillThroughAll = 19,
+        swWzdFreeDrillThroughCBore = 20,
+        swWzdFreeTap = 21,
+        swWzdFreeTapThroughAll = 22,
+        swWzdHammerHead = 23,
+        swWzdHammerHeadPartialHole = 24,
+        swWzdHammerHeadThroughAll = 25,
+        swWzdModelingPartialHole = 26,
+        swWzdModelingPartialHoleTap = 27,
+        swWzdModelingThroughAll = 28,
+        swWzdModelingThroughAllChamfer = 29,
+        swWzdModelingThroughAllSpotFace = 30,
+        swWzdModelingThroughAllTap = 31,
+        swWzdPlainTap = 32,
+        swWzdPlainTapPartialHoleChamfer = 33,
+        swWzdPlainTapPartialHoleSpotFace = 34,
+        swWzdPlainTapThroughAll = 35,
+        swWzdPlainTapThroughSpotFace = 36,
+        swWzdPunchCounterSink = 37,
+        swWzdPunchCounterSinkThroughAll = 38
+    }
+}
