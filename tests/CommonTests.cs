@@ -21,7 +21,7 @@ namespace Tests
         [Fact]
         public void InputCheckNumericConvertsFromTheDocumentUnits()
         {
-            var app = new SldWorks();
+            var app = Cad.Fresh();
             app.NewDocument("part.prtdot", 0, 0, 0);
             double metres;
             Assert.True(InputCheck.InputCheckNumeric(InputCheck.CheckNumericType.Dimension, "25", 1, app, out metres));
