@@ -901,7 +901,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 		{
 			AppFolder appFolder = new AppFolder();
 			commnadFolder = appFolder.CreateCommandFolder(AppFolder.SWATCommand.CreateHoleTable);
-			StreamReader fd = new StreamReader(commnadFolder +"\\" + selHeader + ".csv", Encoding.GetEncoding("shift-jis"));
+			StreamReader fd = new StreamReader(commnadFolder + Path.DirectorySeparatorChar + selHeader + ".csv", Encoding.GetEncoding("shift-jis"));
 			dgvTableData.Rows.Clear();
 			dgvTableData.Columns.Clear();
 			dgvSetList.Clear();
@@ -2421,6 +2421,109 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// Finds the datum in the table's view and keeps its kind (num 1 for datum 1, 2 for datum
+		/// 2) and its place on the sheet, the triad origin's x for an X datum or its y for a Y
+		/// datum, with the view's scale.
+		/// </summary>
+		private bool GetDatumposition(string datumName, int num)
+		{
+			for (View curView = (View)swDDoc.GetFirstView(); curView != null; curView = (View)curView.GetNextView())
+			{
+				if (curView.Name != viewName)
+				{
+					continue;
+				}
+				string datumType;
+				double position;
+				if (!SelectObject.GetDatumPosition(swApp, curView, datumName, out datumType, out position))
+				{
+					return false;
+				}
+				if (num == 1)
+				{
+					datum1Type = datumType;
+				}
+				else
+				{
+					datum2Type = datumType;
+				}
+				if (datumType == "X")
+				{
+					coodinateDatumX = position;
+				}
+				else
+				{
+					coodinateDatumY = position;
+				}
+				drawScale = curView.ScaleDecimal;
+				return true;
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Puts a deleted number note back in the table's view, at the place recorded with its row.
+		/// </summary>
+		private void NoteRedraw(string featName, string noteName, string pntX, string pntY)
+		{
+			SelectObject.AddNote(swDoc, viewName, noteName, double.Parse(pntX), double.Parse(pntY));
+		}
+
+		/// <summary>
+		/// Numbers every hole of the template's standard and type in the table's view, from the
+		/// number in cmbNo on, puts each number beside its hole and fills one row per hole.
+		/// </summary>
+		private void btnAdd_Click(object sender, EventArgs e)
+		{
+			if (cmbNo.Items.Count == 0 || !chkInsRenban(cmbNo.Text))
+			{
+				Message.ShowWarningMessage(CreateHoleTable.DLL_NAME, Resources.MSG_012);
+				return;
+			}
+			SetHoletype();
+			rGetHoleInfoList.Clear();
+			string drawNo = cmbNo.Text;
+			for (View curView = (View)swDDoc.GetFirstView(); curView != null; curView = (View)curView.GetNextView())
+			{
+				if (curView.Name != viewName)
+				{
+					continue;
+				}
+				foreach (Edge swEdge in (object[])curView.GetVisibleEntities2(null, (int)swViewEntityType_e.swViewEntityType_Edge))
+				{
+					Feature swFeat = SelectObject.GetHoleFeature(swEdge);
+					if (swFeat == null)
+					{
+						continue;
+					}
+					WizardHoleFeatureData2 swWizHole = (WizardHoleFeatureData2)swFeat.GetDefinition();
+					if (swWizHole.Standard2 != selStandard || swWizHole.FastenerType2 != selType)
+					{
+						continue;
+					}
+					double[] holePoint = SelectObject.GetHolePosition(swApp, curView, swEdge);
+					holeCoodinateX = holePoint[0];
+					holeCoodinateY = holePoint[1];
+					distanceFromX = (holeCoodinateX - coodinateDatumX) / drawScale;
+					distanceFromY = (holeCoodinateY - coodinateDatumY) / drawScale;
+					GetItemValue(swWizHole, drawNo, swFeat.Name);
+					GetHoleInfo guideInfo = rGetHoleInfoList[rGetHoleInfoList.Count - 1];
+					guideInfo.pntX = (holeCoodinateX + SelectObject.NOTE_OFFSET).ToString();
+					guideInfo.pntY = (holeCoodinateY + SelectObject.NOTE_OFFSET).ToString();
+					rGetHoleInfoList[rGetHoleInfoList.Count - 1] = guideInfo;
+					SelectObject.AddNote(swDoc, viewName, drawNo, holeCoodinateX + SelectObject.NOTE_OFFSET, holeCoodinateY + SelectObject.NOTE_OFFSET);
+					drawNo = GetNextRenban(drawNo);
+				}
+			}
+			if (rGetHoleInfoList.Count == 0)
+			{
+				Message.ShowWarningMessage(CreateHoleTable.DLL_NAME, Resources.MSG_029);
+				return;
+			}
+			AutoAddData();
 		}
 
 		// マニピュレータ表示処理

@@ -770,17 +770,17 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
                     // The prefix matches the marker on the file's first line, with S for
                     // countersinks. A tap template named abc is saved as T_abc.csv in the command
                     // folder.
-                    filePass = commnadFolder + "\\T_" + saveNS.NewFileName + ".csv";
+                    filePass = commnadFolder + Path.DirectorySeparatorChar + "T_" + saveNS.NewFileName + ".csv";
 
                 }
                 else if (this.rdoHole.Checked)
                 {
-                    filePass = commnadFolder + "\\H_" + saveNS.NewFileName + ".csv";
+                    filePass = commnadFolder + Path.DirectorySeparatorChar + "H_" + saveNS.NewFileName + ".csv";
 
                 }
                 else
                 {
-                    filePass = commnadFolder + "\\S_" + saveNS.NewFileName + ".csv";
+                    filePass = commnadFolder + Path.DirectorySeparatorChar + "S_" + saveNS.NewFileName + ".csv";
 
                 }
 

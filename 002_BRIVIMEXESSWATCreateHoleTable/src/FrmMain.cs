@@ -94,13 +94,34 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable {
             }
         }
         /// <summary>
+        /// The form works on the active drawing, and closing that drawing closes the form.
+        /// </summary>
+        public FrmMain(SldWorks _swApp) {
+            swApp = _swApp;
+            swDoc = (ModelDoc2)swApp.ActiveDoc;
+            swDDoc = (DrawingDoc)swDoc;
+            rViewDatamInfoList = new List<ViewDatamInfo>();
+            deleteList = new List<DeleteInfo>();
+            swDDoc.DestroyNotify += swDraw_DestroyNotify;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Closing the form ends the command.
+        /// </summary>
+        private void FrmMain_FormClosed(object sender, FormClosedEventArgs e) {
+            swDDoc.DestroyNotify -= swDraw_DestroyNotify;
+            OnCommandFinished(e);
+        }
+
+        /// <summary>
         /// ロード時にに呼ばれるメソッド
         /// </summary>
         private void FrmMain_Load(object sender, EventArgs e) {
             SetValue();
-            // The drawing path must contain '\'. Otherwise idx is -1 and Remove throws.
+            // The drawing path must contain a folder separator. Otherwise idx is -1 and Remove throws.
             string figPathName = swDoc.GetPathName();
-            int idx = figPathName.LastIndexOf("\\");
+            int idx = figPathName.LastIndexOf(Path.DirectorySeparatorChar);
             // The folder is everything before the last '\'. The name drops the extension and is
             // the prefix every table CSV must carry.
             FigFilePath = figPathName.Remove(idx);
@@ -415,7 +436,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable {
             rViewDatamInfo.tableType = ((AddDatum)sender).Type;
             // 図面名_タップ_ホール_カウンターシンク_有効桁数_ビュー名_データム1_データム2_タイプ.csv
             rViewDatamInfo.tableFileName =
-                FigFilePath + "\\" +
+                FigFilePath + Path.DirectorySeparatorChar +
                 FigFileName + "_" +
                 txtTap.Text + "_" +
                 txtHole.Text + "_" +
@@ -544,7 +565,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable {
                         string composeWord = fileLen[0];
                         // （タップ_ホール_カウンターシンク_有効桁数_ビュー名_データム1_データム2_タイプ）にアンダーバーが入っているために分解してる
                         if (fileLen.Length > 9) {
-                            for (int j = 1; j <= fileLen.Length - 8; j++) {
+                            for (int j = 1; j < fileLen.Length - 8; j++) {
                                 composeWord = composeWord + "_" + fileLen[j];
                             }
                         }
@@ -576,7 +597,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable {
                             // The path is rebuilt from the raw fields, keeping "@@", so it names
                             // the file as it is on disk.
                             rViewDatamInfo.tableFileName =
-                                FigFilePath + "\\" +
+                                FigFilePath + Path.DirectorySeparatorChar +
                                 FigFileName + "_" +
                                 fileLen[lenCnt - 8] + "_" +
                                 fileLen[lenCnt - 7] + "_" +

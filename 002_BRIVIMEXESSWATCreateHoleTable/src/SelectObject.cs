@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
+using View = SolidWorks.Interop.sldworks.View;
 
 namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 {
@@ -131,6 +132,199 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
         private void btnCancel_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        /// <summary>
+        /// Says what to pick, lets only that kind be selected and waits for the user's pick in the
+        /// drawing.
+        /// </summary>
+        private void SelectObject_Load(object sender, EventArgs e)
+        {
+            swDoc = (ModelDoc2)swApp.ActiveDoc;
+            swDDoc = (DrawingDoc)swDoc;
+            if (type == ObjectType.View)
+                lblMsg.Text = Properties.Resources.lblMsg1;
+            else if (type == ObjectType.Datum)
+                lblMsg.Text = Properties.Resources.lblMsg2;
+            else
+                lblMsg.Text = Properties.Resources.lblMsg3;
+            SetHoletype();
+            SetSelectionFilters();
+            swDoc.ClearSelection2(true);
+            swDDoc.UserSelectionPostNotify += swDDoc_UserSelectionPostNotify;
+        }
+
+        private void SelectObject_FormClesed(object sender, FormClosedEventArgs e)
+        {
+            swDDoc.UserSelectionPostNotify -= swDDoc_UserSelectionPostNotify;
+            UnsetSelectionFilters();
+            OnFinish(e);
+        }
+
+        /// <summary>
+        /// Takes the user's pick: a view, a datum tag of the view, or the edge of a hole of the
+        /// view. A hole must be of the template's standard and type; its wizard data and its
+        /// distances from the two datums (model millimetres) are kept, and a note with its number
+        /// is put beside it. A pick that does not fit is refused and the form waits for another.
+        /// </summary>
+        private int swDDoc_UserSelectionPostNotify()
+        {
+            SelectionMgr swSelMgr = (SelectionMgr)swDoc.SelectionManager;
+            object selObj = swSelMgr.GetSelectedObject6(1, -1);
+            View swView = (View)swSelMgr.GetSelectedObjectsDrawingView2(1, -1);
+            if (selObj == null || swView == null)
+            {
+                return 0;
+            }
+            if (type == ObjectType.Datum)
+            {
+                if (!(selObj is DatumTag) || swView.Name != viewName)
+                {
+                    Common.Message.ShowWarningMessage(CreateHoleTable.DLL_NAME, Properties.Resources.MSG_027);
+                    swDoc.ClearSelection2(true);
+                    return 0;
+                }
+                selDatumName = ((DatumTag)selObj).GetLabel();
+            }
+            else if (type == ObjectType.Hole)
+            {
+                Feature swFeat = selObj is Edge ? GetHoleFeature((Edge)selObj) : null;
+                if (swFeat == null || swView.Name != viewName)
+                {
+                    Common.Message.ShowWarningMessage(CreateHoleTable.DLL_NAME, Properties.Resources.MSG_028);
+                    swDoc.ClearSelection2(true);
+                    return 0;
+                }
+                WizardHoleFeatureData2 swWizHole = (WizardHoleFeatureData2)swFeat.GetDefinition();
+                if (swWizHole.Standard2 != selStandard || swWizHole.FastenerType2 != selType)
+                {
+                    Common.Message.ShowWarningMessage(CreateHoleTable.DLL_NAME, Properties.Resources.MSG_013);
+                    swDoc.ClearSelection2(true);
+                    return 0;
+                }
+                GetItemValue(swWizHole);
+                featName = swFeat.Name;
+                drawScale = swView.ScaleDecimal;
+                double[] holePoint = GetHolePosition(swApp, swView, (Edge)selObj);
+                holeCoodinateX = holePoint[0];
+                holeCoodinateY = holePoint[1];
+                distanceDatum1 = GetDatumDistance(swView, datum1Name, ref datum1Type);
+                distanceDatum2 = GetDatumDistance(swView, datum2Name, ref datum2Type);
+                getPointX = (holeCoodinateX + NOTE_OFFSET).ToString();
+                getPointY = (holeCoodinateY + NOTE_OFFSET).ToString();
+                AddNote(swDoc, viewName, renban, holeCoodinateX + NOTE_OFFSET, holeCoodinateY + NOTE_OFFSET);
+            }
+            selViewName = swView.Name;
+            swDoc.ClearSelection2(true);
+            OnCommit(EventArgs.Empty);
+            Close();
+            return 0;
+        }
+
+        /// <summary>
+        /// Distance of the picked hole from a datum, in model millimetres: along X from an X
+        /// datum, along Y from a Y datum, positive to the right and upwards.
+        /// </summary>
+        private double GetDatumDistance(View swView, string datumName, ref string datumType)
+        {
+            double position;
+            if (!GetDatumPosition(swApp, swView, datumName, out datumType, out position))
+            {
+                return 0;
+            }
+            if (datumType == "X")
+            {
+                coodinateDatumX = position;
+                return (holeCoodinateX - position) / drawScale * 1000;
+            }
+            coodinateDatumY = position;
+            return (holeCoodinateY - position) / drawScale * 1000;
+        }
+
+        /// <summary>
+        /// Where a number note goes, on the sheet, from the hole's centre (metres, up and right).
+        /// </summary>
+        internal const double NOTE_OFFSET = 0.003;
+
+        /// <summary>
+        /// Finds a datum tag of the view by its label. A tag on an edge running up the view marks
+        /// an X datum, whose sheet x is given; any other marks a Y datum, whose sheet y is given.
+        /// </summary>
+        internal static bool GetDatumPosition(SldWorks app, View swView, string datumName, out string datumType, out double position)
+        {
+            datumType = "";
+            position = 0;
+            foreach (Annotation swAnn in (object[])swView.GetAnnotations())
+            {
+                if (swAnn.GetType() != (int)swAnnotationType_e.swDatumTag || ((DatumTag)swAnn.GetSpecificAnnotation()).GetLabel() != datumName)
+                {
+                    continue;
+                }
+                object[] entities = (object[])swAnn.GetAttachedEntities3();
+                Curve swCurve = entities.Length > 0 && entities[0] is Edge ? (Curve)((Edge)entities[0]).GetCurve() : null;
+                if (swCurve == null || !swCurve.IsLine())
+                {
+                    return false;
+                }
+                double[] line = (double[])swCurve.LineParams;
+                double[] root = ToSheet(app, swView, line);
+                if (Math.Abs(line[4]) > Math.Abs(line[3]))
+                {
+                    datumType = "X";
+                    position = root[0];
+                }
+                else
+                {
+                    datumType = "Y";
+                    position = root[1];
+                }
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The centre of a hole's edge on the sheet.
+        /// </summary>
+        internal static double[] GetHolePosition(SldWorks app, View swView, Edge swEdge)
+        {
+            return ToSheet(app, swView, (double[])((Curve)swEdge.GetCurve()).CircleParams);
+        }
+
+        /// <summary>
+        /// A model point (the first three values) on the sheet, through the view's transform.
+        /// </summary>
+        private static double[] ToSheet(SldWorks app, View swView, double[] modelPoint)
+        {
+            MathUtility swMathUtil = (MathUtility)app.GetMathUtility();
+            MathPoint swPoint = (MathPoint)swMathUtil.CreatePoint(new double[] { modelPoint[0], modelPoint[1], modelPoint[2] });
+            return (double[])((MathPoint)swPoint.MultiplyTransform(swView.ModelToViewTransform)).ArrayData;
+        }
+
+        /// <summary>
+        /// The hole wizard feature that made the edge, or null.
+        /// </summary>
+        internal static Feature GetHoleFeature(Edge swEdge)
+        {
+            foreach (Face2 swFace in (object[])swEdge.GetTwoAdjacentFaces2())
+            {
+                Feature swFeat = (Feature)swFace.GetFeature();
+                if (swFeat != null && swFeat.GetDefinition() is WizardHoleFeatureData2)
+                {
+                    return swFeat;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Puts a note with the text at a point of the sheet, in the view.
+        /// </summary>
+        internal static void AddNote(ModelDoc2 swModel, string noteView, string text, double x, double y)
+        {
+            ((DrawingDoc)swModel).ActivateView(noteView);
+            Note swNote = swModel.InsertNote(text);
+            ((Annotation)swNote.GetAnnotation()).SetPosition(x, y, 0);
         }
 
         /// <summary> 選択フィルタを設定する </summary>

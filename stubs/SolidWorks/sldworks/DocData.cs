@@ -35,6 +35,8 @@ namespace SolidWorks.Interop.sldworks
         /// <summary>Free values the feature carries (for example the points of a sketch entity).</summary>
         public List<double> Values = new List<double>();
         [XmlAttribute] public string Text = "";
+        /// <summary>A hole feature's wizard data; its holes' centres are the Values (x, y, z each).</summary>
+        public WizardHoleFeatureData2 HoleWizard;
     }
 
     /// <summary>A component of an assembly: the file it points at and how it is used.</summary>
@@ -55,6 +57,12 @@ namespace SolidWorks.Interop.sldworks
         [XmlAttribute] public string Model = "";
         [XmlAttribute] public string Configuration = "";
         [XmlAttribute] public double Scale = 1;
+        /// <summary>View type (swViewTypes_e), and the sheet point (metres) where the model's origin lands, and the size.</summary>
+        [XmlAttribute] public int Type = (int)SolidWorks.Interop.swconst.swViewTypes_e.swDrawingNamedView;
+        [XmlAttribute] public double X = 0.1;
+        [XmlAttribute] public double Y = 0.1;
+        [XmlAttribute] public double Width = 0.1;
+        [XmlAttribute] public double Height = 0.1;
     }
 
     /// <summary>A drawing sheet and its views.</summary>
@@ -102,6 +110,7 @@ namespace SolidWorks.Interop.sldworks
         public List<DimensionData> Dimensions = new List<DimensionData>();
         public List<string> Equations = new List<string>();
         public List<RecordData> Records = new List<RecordData>();
+        public List<AnnotationData> Annotations = new List<AnnotationData>();
 
         private static readonly XmlSerializer serializer = new XmlSerializer(typeof(DocData));
 

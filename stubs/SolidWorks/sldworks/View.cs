@@ -5,7 +5,7 @@ namespace SolidWorks.Interop.sldworks
     using System.Collections.Generic;
     using System.Linq;
 
-    public class View
+    public partial class View
     {
         internal readonly DrawingDoc Drawing;
         internal readonly SheetData Sheet;

@@ -4,6 +4,7 @@ namespace SolidWorks.Interop.swconst
     public enum swAnnotationType_e
     {
         swNote = 0,
-        swTableAnnotation = 1
+        swTableAnnotation = 1,
+        swDatumTag = 2
     }
 }

@@ -5,6 +5,7 @@ namespace SolidWorks.Interop.swconst
     {
         swDrawingDetailView = 0,
         swDrawingNamedView = 1,
-        swDrawingProjectedView = 2
+        swDrawingProjectedView = 2,
+        swDrawingSheet = 3
     }
 }
