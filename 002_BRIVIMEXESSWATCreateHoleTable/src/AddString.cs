@@ -76,8 +76,8 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
         {
             cmbColumn = new ComboBox { Location = new Point(80, 12), Size = new Size(238, 21), DropDownStyle = ComboBoxStyle.DropDownList };
             txtString = new TextBox { Location = new Point(80, 41), Size = new Size(238, 21) };
-            rdoFront = new RadioButton { Text = "Before the value", Location = new Point(80, 70), Size = new Size(115, 20) };
-            rdoBack = new RadioButton { Text = "After the value", Location = new Point(200, 70), Size = new Size(115, 20), Checked = true };
+            rdoFront = new RadioButton { Text = "Before the value", Location = new Point(80, 70), Size = new Size(125, 20) };
+            rdoBack = new RadioButton { Text = "After the value", Location = new Point(210, 70), Size = new Size(108, 20), Checked = true };
             Button btnOK = new Button { Text = "OK", Location = new Point(162, 102), Size = new Size(75, 23) };
             Button btnCancel = new Button { Text = "Cancel", Location = new Point(243, 102), Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
             btnOK.Click += new EventHandler(btnOK_Click);

@@ -804,11 +804,11 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 						{
 							DataGridViewButtonCell reselectCell = new DataGridViewButtonCell();
 							reselectCell.Value = Resources.btnReSelCell;
-							dgvTableData.Rows[i - 3].Cells[0] = reselectCell;
+							GridCell.Replace(dgvTableData.Rows[i - 3], 0, reselectCell);
 							dgvTableData.Rows[i - 3].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 							DataGridViewButtonCell deletecell = new DataGridViewButtonCell();
 							deletecell.Value = Resources.btnCell1;
-							dgvTableData.Rows[i - 3].Cells[1] = deletecell;
+							GridCell.Replace(dgvTableData.Rows[i - 3], 1, deletecell);
 							dgvTableData.Rows[i - 3].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 						}
 						dgvTableData.Rows[i - 3].Cells[2].Value = guideInfo[1];
@@ -984,11 +984,11 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 							{
 								DataGridViewButtonCell reselectCell = new DataGridViewButtonCell();
 								reselectCell.Value = Resources.btnReSelCell;
-								dgvTableData.Rows[i - 3].Cells[0] = reselectCell;
+								GridCell.Replace(dgvTableData.Rows[i - 3], 0, reselectCell);
 								dgvTableData.Rows[i - 3].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 								DataGridViewButtonCell deletecell = new DataGridViewButtonCell();
 								deletecell.Value = Resources.btnCell1;
-								dgvTableData.Rows[i - 3].Cells[1] = deletecell;
+								GridCell.Replace(dgvTableData.Rows[i - 3], 1, deletecell);
 								dgvTableData.Rows[i - 3].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 							}
 							dgvTableData.Rows[i - 3].Cells[2].Value = guideInfo[1];
@@ -1215,22 +1215,22 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 
 			DataGridViewButtonCell reselectCell = new DataGridViewButtonCell();
 			reselectCell.Value = Resources.btnReSelCell;
-			dgvTableData.Rows[iRow].Cells[0] = reselectCell;
+			GridCell.Replace(dgvTableData.Rows[iRow], 0, reselectCell);
 			dgvTableData.Rows[iRow].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
 			DataGridViewButtonCell deleteCell = new DataGridViewButtonCell();
 			deleteCell.Value = Resources.btnNewCell1;
-			dgvTableData.Rows[iRow].Cells[1] = deleteCell;
+			GridCell.Replace(dgvTableData.Rows[iRow], 1, deleteCell);
 			dgvTableData.Rows[iRow].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
 			DataGridViewComboBoxCell cmbCell = new DataGridViewComboBoxCell();
-			dgvTableData.Rows[iRow].Cells[2] = cmbCell;
+			GridCell.Replace(dgvTableData.Rows[iRow], 2, cmbCell);
 			dgvTableData.Rows[iRow].Cells[2].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			SetCombNo(cmbCell);
 
 			DataGridViewButtonCell selectCell = new DataGridViewButtonCell();
 			selectCell.Value = Resources.btnSelCell;
-			dgvTableData.Rows[iRow].Cells[3] = selectCell;
+			GridCell.Replace(dgvTableData.Rows[iRow], 3, selectCell);
 			dgvTableData.Rows[iRow].Cells[3].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			dgvTableData.Rows[iRow].Height = 26;
 			DataGridViewCellStyle dgvStyle = new DataGridViewCellStyle();
@@ -1243,10 +1243,10 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 				dgvTableData[i, iRow].Style.BackColor = Color.LightYellow;
 			}
 			DataGridViewTextBoxCell reselectColor = new DataGridViewTextBoxCell();
-			dgvTableData.Rows[iRow].Cells[0] = reselectColor;
+			GridCell.Replace(dgvTableData.Rows[iRow], 0, reselectColor);
 			dgvTableData.Rows[iRow].Cells[0].Style.BackColor = Color.LightYellow;
 			DataGridViewTextBoxCell deleteColor = new DataGridViewTextBoxCell();
-			dgvTableData.Rows[iRow].Cells[1] = deleteColor;
+			GridCell.Replace(dgvTableData.Rows[iRow], 1, deleteColor);
 			dgvTableData.Rows[iRow].Cells[1].Style.BackColor = Color.LightYellow;
 			if (headerNum == dgvTableData.Rows.Count)
 			{
@@ -1592,7 +1592,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 				// The number is read before the combo cell is replaced by a text cell, then
 				// written back into the new cell.
 				string strDrawNo = dgvTableData[2, dgvTableData.Rows.Count - 1].Value.ToString();
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[2] = textCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 2, textCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[2].Value = strDrawNo;
 
 				// 配置情報のセルをコピー
@@ -1603,16 +1603,16 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 					dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[2].Style.Alignment = dgvTableData.Rows[dgvTableData.Rows.Count - 2].Cells[2].Style.Alignment;
 				}
 				DataGridViewTextBoxCell deleteCell = new DataGridViewTextBoxCell();
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[3] = deleteCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 3, deleteCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Height = 21;
 				DataGridViewButtonCell reselectCell = new DataGridViewButtonCell();
 				reselectCell.Value = Resources.btnReSelCell;
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[0] = reselectCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 0, reselectCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
 				DataGridViewButtonCell newdeleteCell = new DataGridViewButtonCell();
 				newdeleteCell.Value = Resources.btnNewCell1;
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[1] = newdeleteCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 1, newdeleteCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
 				for (int i = 0; i < dgvTableData.ColumnCount; i++)
@@ -1809,18 +1809,18 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 				//Copy Cell
 				DataGridViewTextBoxCell textCell = new DataGridViewTextBoxCell();
 				string strDrawNo = rGetHoleInfoList[i].renban;
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[2] = textCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 2, textCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[2].Value = strDrawNo;
 				DataGridViewTextBoxCell deleteCell = new DataGridViewTextBoxCell();
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[3] = deleteCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 3, deleteCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Height = 21;
 				DataGridViewButtonCell reselectCell = new DataGridViewButtonCell();
 				reselectCell.Value = Resources.btnReSelCell;
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[0] = reselectCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 0, reselectCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 				DataGridViewButtonCell newdeleteCell = new DataGridViewButtonCell();
 				newdeleteCell.Value = Resources.btnNewCell1;
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[1] = newdeleteCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 1, newdeleteCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 				for (int j = 0; j < dgvTableData.ColumnCount; j++)
 				{

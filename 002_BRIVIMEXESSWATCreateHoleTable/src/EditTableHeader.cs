@@ -229,7 +229,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
             DataGridViewComboBoxCell cmbCell = new DataGridViewComboBoxCell();
 
             // The link row of the new column gets a combo cell holding the link names.
-            dgvHeader.Rows[dgvHeader.Rows.Count - 1].Cells[curCol + 1] = cmbCell;
+            GridCell.Replace(dgvHeader.Rows[dgvHeader.Rows.Count - 1], curCol + 1, cmbCell);
 
             // The choices depend on the category selected at this moment. Combo cells made earlier
             // are not rebuilt if the category changes later.
@@ -534,7 +534,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
                                                         // keeps its text cell.
                                                         DataGridViewComboBoxCell toriCmbCell = new DataGridViewComboBoxCell();
 
-                                                        dgvHeader.Rows[cnt - 3].Cells[i] = toriCmbCell;
+                                                        GridCell.Replace(dgvHeader.Rows[cnt - 3], i, toriCmbCell);
 
                                                         this.SetCombLink(toriCmbCell);
 

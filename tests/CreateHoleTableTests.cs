@@ -1,0 +1,139 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRIVIMEX.ES.SWAT.Common;
+using BRIVIMEX.ES.SWAT.CreateHoleTable;
+using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
+using Xunit;
+
+namespace Tests
+{
+    public class CreateHoleTableTests
+    {
+        /// <summary>
+        /// A part with two JIS tapped holes (M6 at 20, 15 mm and M8 at 50, 30 mm) and one ISO drill
+        /// hole, and a drawing "hole_plate" showing it at half scale at sheet point 0.1, 0.1 with the
+        /// datum tags A (the edge x = 0) and B (the edge y = 0). A tap table template T_Std lists
+        /// number, size and both datum distances. Returns the open drawing.
+        /// </summary>
+        internal static DrawingDoc MakeDrawing(SldWorks app, out string folder)
+        {
+            folder = Cad.NewFolder();
+            var part = new DocData { Type = (int)swDocumentTypes_e.swDocPART };
+            part.Features.Add(Hole("M6 Tapped Hole1", 9, 164, "M6", 0.005, 0.02, 0.015));
+            part.Features.Add(Hole("M8 Tapped Hole1", 9, 164, "M8", 0.0068, 0.05, 0.03));
+            part.Features.Add(Hole("Hole1", 8, 143, "5.5", 0.0055, 0.07, 0.01));
+            part.Save(Path.Combine(folder, "plate.SLDPRT"));
+            var drawing = new DocData { Type = (int)swDocumentTypes_e.swDocDRAWING };
+            var sheet = new SheetData { Name = "Sheet1" };
+            sheet.Views.Add(new ViewData { Name = "Drawing View1", Model = "plate.SLDPRT", Scale = 0.5, X = 0.1, Y = 0.1 });
+            drawing.Sheets.Add(sheet);
+            drawing.Annotations.Add(Datum("A", 0.095, 0.12, 0, 1));
+            drawing.Annotations.Add(Datum("B", 0.12, 0.095, 1, 0));
+            string path = Path.Combine(folder, "hole_plate.SLDDRW");
+            drawing.Save(path);
+            File.WriteAllText(Path.Combine(new AppFolder().CreateCommandFolder(AppFolder.SWATCommand.CreateHoleTable), "T_Std.csv"),
+                "T,JIS : Tapped hole\r\n4,1\r\n60,60,70,70\r\n21,No.,Size,X,Y,MC,MC,MC,MC\r\n21,No.,Size,Datum 1,Datum 2,MC,MC,MC,MC\r\n");
+            int errors = 0, warnings = 0;
+            var doc = (DrawingDoc)app.OpenDoc6(path, (int)swDocumentTypes_e.swDocDRAWING, 0, "", ref errors, ref warnings);
+            app.SetUserPreferenceIntegerValue(49, 2);
+            return doc;
+        }
+
+        private static FeatureData Hole(string name, int standard, int type, string size, double diameter, double x, double y)
+        {
+            var hole = new FeatureData { Name = name, Type = "HoleWzd" };
+            hole.HoleWizard = new WizardHoleFeatureData2 { Standard2 = standard, FastenerType2 = type, FastenerSize = size, TapDrillDiameter = diameter, HoleDiameter = diameter };
+            hole.Values.AddRange(new[] { x, y, 0 });
+            return hole;
+        }
+
+        private static AnnotationData Datum(string label, double x, double y, double dx, double dy)
+        {
+            var tag = new AnnotationData { Kind = "DatumTag", Name = "Datum" + label, View = "Drawing View1", Text = label, X = x, Y = y };
+            tag.Values.AddRange(new[] { 0, 0, 0, dx, dy, 0 });
+            return tag;
+        }
+
+        /// <summary>The sheet point of a model point of the view.</summary>
+        internal static void Click(DrawingDoc doc, double x, double y) { Assert.True(doc.SelectAt(0.1 + 0.5 * x, 0.1 + 0.5 * y, false)); }
+
+        internal static T Open<T>() where T : Form { return Application.OpenForms.OfType<T>().Last(); }
+
+        internal static void Invoke(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        /// <summary>Adds the table definition (view, datums A and B, tapped holes) in FrmMain.</summary>
+        internal static void AddTable(DrawingDoc doc, FrmMain main)
+        {
+            UiDriver.Click(main, "btnDetermination");
+            UiDriver.Click(main, "btnAdd");
+            var add = Open<AddDatum>();
+            UiDriver.Click(add, "btnView");
+            Assert.True(doc.SelectAt(0.1, 0.14, false));
+            UiDriver.Click(add, "btnDatum1");
+            Assert.True(doc.SelectAt(0.095, 0.12, false));
+            UiDriver.Click(add, "btnDatum2");
+            Assert.True(doc.SelectAt(0.12, 0.095, false));
+            UiDriver.Click(add, "btnOK");
+        }
+
+        /// <summary>Opens the editor on the table and applies the template.</summary>
+        internal static EditTableData EditTable(FrmMain main)
+        {
+            UiDriver.Click(main, "btnEdit");
+            var edit = Open<EditTableData>();
+            UiDriver.Get<ComboBox>(edit, "cmbHeader").SelectedIndex = 0;
+            UiDriver.Click(edit, "btnDetermination");
+            return edit;
+        }
+
+        [Fact]
+        public void NumberedHolesMakeATableOnTheDrawingAndACsvThatReloads()
+        {
+            var app = Cad.Fresh();
+            string folder;
+            var doc = MakeDrawing(app, out folder);
+            using (var ui = new UiDriver())
+            {
+                var job = new CreateHoleTable(app);
+                Assert.True(job.Run());
+                var main = Open<FrmMain>();
+                AddTable(doc, main);
+                var edit = EditTable(main);
+                var grid = UiDriver.Get<DataGridView>(edit, "dgvTableData");
+                foreach (var hole in new[] { new[] { 0.02, 0.015 }, new[] { 0.05, 0.03 } })
+                {
+                    Invoke(edit, "dgvTableData_CellContentClick", grid, new DataGridViewCellEventArgs(3, grid.Rows.Count - 1));
+                    Click(doc, hole[0], hole[1]);
+                }
+                UiDriver.Click(edit, "btnSave");
+                UiDriver.Click(main, "btnDispAdd");
+
+                var table = doc.Data.Annotations.Single(a => a.Kind == "Table");
+                Assert.Equal(new[] { "No.", "Size", "X", "Y", "T01", "M6", "20.00", "15.00", "T02", "M8", "50.00", "30.00" }, table.Cells);
+                Assert.Equal(new[] { "T01", "T02" }, doc.Data.Annotations.Where(a => a.Kind == "Note").Select(a => a.Text));
+                string csv = Path.Combine(folder, "hole_plate_T_H_S_2_Drawing View1_A_B_T.csv");
+                Assert.True(File.Exists(csv));
+                main.Close();
+
+                // Started again, the form finds the table file of the drawing and shows its rows.
+                Assert.True(new CreateHoleTable(app).Run());
+                main = Open<FrmMain>();
+                var preview = UiDriver.Get<DataGridView>(main, "dgvPreView");
+                Assert.Equal(new[] { "T01", "M6", "20.00", "15.00" }, Enumerable.Range(0, 4).Select(c => (string)preview[c, 1].Value));
+                Assert.Equal(new[] { "T02", "M8", "50.00", "30.00" }, Enumerable.Range(0, 4).Select(c => (string)preview[c, 2].Value));
+
+                // Delete removes the notes, the table and the file.
+                UiDriver.Click(main, "btnDelete");
+                Assert.Empty(doc.Data.Annotations.Where(a => a.Kind != "DatumTag"));
+                Assert.False(File.Exists(csv));
+                main.Close();
+            }
+        }
+    }
+}
