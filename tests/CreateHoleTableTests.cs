@@ -130,10 +130,91 @@ namespace Tests
 
                 // Delete removes the notes, the table and the file.
                 UiDriver.Click(main, "btnDelete");
-                Assert.Empty(doc.Data.Annotations.Where(a => a.Kind != "DatumTag"));
+                Assert.DoesNotContain(doc.Data.Annotations, a => a.Kind != "DatumTag");
                 Assert.False(File.Exists(csv));
                 main.Close();
             }
         }
+        [Fact]
+        public void AddAllNumbersOnlyTheTemplatesHolesAndAPickOfAnotherTypeIsRefused()
+        {
+            var app = Cad.Fresh();
+            string folder;
+            var doc = MakeDrawing(app, out folder);
+            using (var ui = new UiDriver())
+            {
+                new CreateHoleTable(app).Run();
+                var main = Open<FrmMain>();
+                AddTable(doc, main);
+                var edit = EditTable(main);
+                UiDriver.Click(edit, "btnAdd");
+                var grid = UiDriver.Get<DataGridView>(edit, "dgvTableData");
+                Assert.Equal(new[] { "T01", "M6", "20.00", "15.00" }, new[] { 2, 4, 5, 6 }.Select(c => (string)grid[c, 1].Value));
+                Assert.Equal(new[] { "T02", "M8", "50.00", "30.00" }, new[] { 2, 4, 5, 6 }.Select(c => (string)grid[c, 2].Value));
+                Assert.Equal(new[] { 0.1, 0.1, 0 }, (double[])((TriadManipulator)doc.ModelViewManager.Shown.Single().GetSpecificManipulator()).Origin.ArrayData);
+
+                Invoke(edit, "dgvTableData_CellContentClick", grid, new DataGridViewCellEventArgs(3, grid.Rows.Count - 1));
+                Click(doc, 0.07, 0.01);
+                Assert.Contains(Resources("MSG_013"), ui.Messages);
+                Assert.Equal(new[] { "T01", "T02" }, doc.Data.Annotations.Where(a => a.Kind == "Note").Select(a => a.Text));
+                Open<SelectObject>().Close();
+                edit.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void RunRefusesAPartAndAnUnsavedDrawing()
+        {
+            var app = Cad.Fresh();
+            using (var ui = new UiDriver())
+            {
+                app.NewDocument("part.prtdot", 0, 0, 0);
+                Assert.False(new CreateHoleTable(app).Run());
+                app.NewDocument("drawing.drwdot", 0, 0.42, 0.297);
+                Assert.False(new CreateHoleTable(app).Run());
+                Assert.Equal(new[] { BRIVIMEX.ES.SWAT.Common.Message.NOT_DRAW_DOCUMENT, Resources("MSG_030") }, ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void EditTableHeaderSavesATemplateThatTheTapTableOffers()
+        {
+            var app = Cad.Fresh();
+            string folder;
+            MakeDrawing(app, out folder);
+            using (var owner = new Form())
+            using (var ui = new UiDriver(form =>
+            {
+                if (!(form is SaveNameSet)) return;
+                UiDriver.Get<TextBox>(form, "txtName").Text = "Mine";
+                ((Button)form.AcceptButton).PerformClick();
+            }))
+            {
+                var header = new EditTableHeader(owner, app);
+                header.Show();
+                UiDriver.Get<ComboBox>(header, "cmbTap").SelectedIndex = 0;
+                UiDriver.Click(header, "btnDetermination");
+                var grid = UiDriver.Get<DataGridView>(header, "dgvHeader");
+                grid.CurrentCell = grid[0, 0];
+                UiDriver.Click(header, "btnColAdd");
+                grid[1, 0].Value = "Size";
+                grid[1, 1].Value = CreateHoleTable.SIZE_LINK_NAME;
+                UiDriver.Click(header, "btnSave");
+                header.Close();
+                string file = Path.Combine(new AppFolder().CreateCommandFolder(AppFolder.SWATCommand.CreateHoleTable), "T_Mine.csv");
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal("T," + CreateHoleTable.JIS_TAPPED_HOLE, lines[0]);
+                Assert.StartsWith("2,1", lines[1]);
+                Assert.StartsWith("21,No.,Size,", lines[4]);
+            }
+        }
+
+        private static string Resources(string name)
+        {
+            return (string)typeof(CreateHoleTable).Assembly.GetType("BRIVIMEX.ES.SWAT.CreateHoleTable.Properties.Resources")
+                .GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
     }
 }
+

@@ -20,11 +20,6 @@ namespace SolidWorks.Interop.sldworks
         public object Position
         {
             get { return Data == null ? new double[2] : new[] { Data.X, Data.Y }; }
-            set
-            {
-                var xy = (double[])value;
-                if (Data != null) { Data.X = xy[0]; Data.Y = xy[1]; }
-            }
         }
 
         /// <summary>The box the view takes on the sheet: x min, y min, x max, y max.</summary>
