@@ -841,6 +841,20 @@ namespace BRIVIMEX.ES.SWAT.MaterialPropertyEdit
             return true;
         }
         /// <summary>
+        /// アセンブリの部品と材料をグリッドに読み込む
+        /// </summary>
+        private bool LoadAssemblyDoc(ref int errorCount)
+        {
+            throw new NotImplementedException();
+        }
+        /// <summary>
+        /// 部品の材料を書き込む
+        /// </summary>
+        private void WriteAssemblyDoc(List<StructPartsMaterial> entryList)
+        {
+            throw new NotImplementedException();
+        }
+        /// <summary>
         /// モデルタイプ
         /// </summary>
         /// <param name="swModelDoc"></param>

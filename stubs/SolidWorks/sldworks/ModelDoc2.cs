@@ -9,7 +9,7 @@ namespace SolidWorks.Interop.sldworks
     using System.Linq;
     using SolidWorks.Interop.swconst;
 
-    public class ModelDoc2 : IModelDoc2
+    public partial class ModelDoc2 : IModelDoc2
     {
         public readonly SldWorks App;
         public readonly DocData Data;
@@ -141,6 +141,7 @@ namespace SolidWorks.Interop.sldworks
                 return 0;
             }
             Write(path);
+            if ((options & (int)swSaveAsOptions_e.swSaveAsOptions_SaveReferenced) != 0 && this is AssemblyDoc) ((AssemblyDoc)this).SaveReferences(options);
             return 1;
         }
 
@@ -193,7 +194,7 @@ namespace SolidWorks.Interop.sldworks
         internal virtual void RaiseDestroy() { }
     }
 
-    public class PartDoc : ModelDoc2
+    public partial class PartDoc : ModelDoc2
     {
         internal PartDoc(SldWorks app, DocData data, string path) : base(app, data, path) { }
 

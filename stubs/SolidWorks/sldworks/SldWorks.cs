@@ -38,6 +38,7 @@ namespace SolidWorks.Interop.sldworks
             IntegerPreferences[(int)swUserPreferenceIntegerValue_e.swUnitSystem] = (int)swUnitSystem_e.swUnitSystem_MMGS;
             IntegerPreferences[(int)swUserPreferenceIntegerValue_e.swUnitsLinear] = (int)swLengthUnit_e.swMM;
             IntegerPreferences[(int)swUserPreferenceIntegerValue_e.swUnitsAngular] = (int)swAngleUnit_e.swDEGREES;
+            ReadSettings();
         }
 
         public object ActiveDoc { get { return active; } }

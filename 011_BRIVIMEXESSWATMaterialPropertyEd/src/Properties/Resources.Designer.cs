@@ -1,0 +1,89 @@
+namespace BRIVIMEX.ES.SWAT.MaterialPropertyEdit.Properties {
+    using System;
+    
+    
+    /// <summary>
+    ///   ローカライズされた文字列などを検索するための、厳密に型指定されたリソース クラスです。
+    /// </summary>
+    // このクラスは StronglyTypedResourceBuilder クラスが ResGen
+    // または Visual Studio のようなツールを使用して自動生成されました。
+    // メンバを追加または削除するには、.ResX ファイルを編集して、/str オプションと共に
+    // ResGen を実行し直すか、または VS プロジェクトをビルドし直します。
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Resources() {
+        }
+        
+        /// <summary>
+        ///   このクラスで使用されているキャッシュされた ResourceManager インスタンスを返します。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("BRIVIMEX.ES.SWAT.MaterialPropertyEdit.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   厳密に型指定されたこのリソース クラスを使用して、すべての検索リソースの
+        ///   現在のスレッドの CurrentUICulture プロパティをオーバーライドします。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   &quot;Standard materials&quot; に類似した型 System.String のローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string DEFULT_SW_DB_EXPRESS_NAME {
+            get {
+                return ResourceManager.GetString("DEFULT_SW_DB_EXPRESS_NAME", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   &quot;Save the assembly before editing the materials of its parts.&quot; に類似した型 System.String のローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string MSG_001 {
+            get {
+                return ResourceManager.GetString("MSG_001", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   &quot;The materials of the assembly could not be read.&quot; に類似した型 System.String のローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string MSG_002 {
+            get {
+                return ResourceManager.GetString("MSG_002", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   &quot;Some components could not be read. Resolve and load all components, then try again.&quot; に類似した型 System.String のローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string MSG_003 {
+            get {
+                return ResourceManager.GetString("MSG_003", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for the CAD host's documents (not the host's code): selection, rebuild and the
+// feature manager of a document.
+namespace SolidWorks.Interop.sldworks
+{
+    public partial class ModelDoc2
+    {
+        private SelectionMgr selectionManager;
+        private FeatureManager featureManager;
+
+        public SelectionMgr SelectionManager { get { return selectionManager ?? (selectionManager = new SelectionMgr()); } }
+
+        public FeatureManager FeatureManager { get { return featureManager ?? (featureManager = new FeatureManager(this)); } }
+
+        public void ClearSelection2(bool all) { SelectionManager.Selected.Clear(); }
+
+        /// <summary>The stand-in keeps no geometry to regenerate: a rebuild always succeeds.</summary>
+        public void Rebuild(int options) { EditRebuild3(); }
+    }
+}
