@@ -905,7 +905,7 @@ namespace BRIVIMEX.ES.SWAT.EditHoleDimText
                         Message.ShowWarningMessage(
                             Properties.Resources.DLL_NAME, 
                             "\"*\"" + Properties.Resources.MSG_011 + 
-                            2 + 
+                            (i + 1) + 
                             Properties.Resources.MSG_012);
                         return false;
                     }

@@ -234,7 +234,7 @@ namespace BRIVIMEX.ES.SWAT.MaterialPropertyEdit
             {
                 propertyValues[ind] = "-";
             }
-            if (this.cmbMaterialDb.SelectedIndex > 0)
+            if (this.cmbMaterialDb.SelectedIndex >= 0)
             {
                 if (this.dicMaterialInfo.ContainsKey(this.cmbMaterialDb.Text))
                 {
@@ -845,14 +845,67 @@ namespace BRIVIMEX.ES.SWAT.MaterialPropertyEdit
         /// </summary>
         private bool LoadAssemblyDoc(ref int errorCount)
         {
-            throw new NotImplementedException();
+            AssemblyDoc assemblyDoc = this._swApp.ActiveDoc as AssemblyDoc;
+            if (null == assemblyDoc)
+            {
+                return false;
+            }
+            this.ComponentDictionary.Clear();
+            this.gridKeyList.Clear();
+            foreach (Component2 component in (object[])assemblyDoc.GetComponents(false))
+            {
+                if (component.IsSuppressed())
+                {
+                    continue;
+                }
+                string pathName = component.GetPathName();
+                ModelDoc2 componentDoc = (ModelDoc2)component.GetModelDoc2();
+                //部品のみ対象
+                if (this.GetModelType(componentDoc, pathName) != (int)swDocumentTypes_e.swDocPART)
+                {
+                    continue;
+                }
+                //読み込まれていない部品
+                if (null == componentDoc)
+                {
+                    errorCount++;
+                    continue;
+                }
+                string configName = component.ReferencedConfiguration;
+                string key = pathName + configName;
+                if (!this.ComponentDictionary.ContainsKey(key))
+                {
+                    string dbName;
+                    string materialName = ((PartDoc)componentDoc).GetMaterialPropertyName2(configName, out dbName);
+                    if (dbName.Equals(DEFULT_SW_DB_NAME))
+                    {
+                        dbName = DEFULT_SW_DB_EXPRESS_NAME;
+                    }
+                    this.ComponentDictionary.Add(key, new List<Component2>());
+                    this.gridKeyList.Add(key);
+                    this.grd.Rows.Add(false, componentDoc.GetTitle(), pathName, configName, dbName, materialName, false);
+                }
+                this.ComponentDictionary[key].Add(component);
+            }
+            return true;
         }
         /// <summary>
         /// 部品の材料を書き込む
         /// </summary>
         private void WriteAssemblyDoc(List<StructPartsMaterial> entryList)
         {
-            throw new NotImplementedException();
+            foreach (StructPartsMaterial el in entryList)
+            {
+                string key = el.FileName + el.ConfigName;
+                if (!this.ComponentDictionary.ContainsKey(key))
+                {
+                    continue;
+                }
+                //表示名から標準ライブラリ名に戻す
+                string dbName = el.DbName.Equals(DEFULT_SW_DB_EXPRESS_NAME) ? DEFULT_SW_DB_NAME : el.DbName;
+                PartDoc partDoc = (PartDoc)this.ComponentDictionary[key][0].GetModelDoc2();
+                partDoc.SetMaterialPropertyName2(el.ConfigName, dbName, el.MaterialName);
+            }
         }
         /// <summary>
         /// モデルタイプ
