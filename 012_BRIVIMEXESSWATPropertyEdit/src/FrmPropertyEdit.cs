@@ -1957,6 +1957,45 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
             InitializeComponent();
         }
 
+        public FrmPropertyEdit(SldWorks _swApp) : this()
+        {
+            swApp = _swApp;
+
+            ListAssmInfo = new List<StructAssemblyInfo>();
+            ListColumnInfo = new List<StructColumnInfo>();
+            ListPropInfo = new List<StructPropInfo>();
+            ListPropConfigInfo = new List<StructPropConfigInfo>();
+
+            CMB_ALLCONF = Resources.CMB_ALLCONF;
+            CMB_ACTIVECONF = Resources.CMB_ACTIVECONF;
+            CMB_SAVECONF = Resources.CMB_SAVECONF;
+
+            // The form closes when the active part or assembly is closed.
+            swPart = swApp.ActiveDoc as PartDoc;
+            swAssem = swApp.ActiveDoc as AssemblyDoc;
+            if (swPart != null)
+            {
+                swPart.DestroyNotify += swPart_DestroyNotify;
+            }
+            if (swAssem != null)
+            {
+                swAssem.DestroyNotify += swPart_DestroyNotify;
+            }
+        }
+
+        private void FrmPropertyEdit_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (swPart != null)
+            {
+                swPart.DestroyNotify -= swPart_DestroyNotify;
+            }
+            if (swAssem != null)
+            {
+                swAssem.DestroyNotify -= swPart_DestroyNotify;
+            }
+            OnFinish(EventArgs.Empty);
+        }
+
         /// <summary>
         /// Returns false if any open document listed by GetOpenFiles is read-only. With no active
         /// document it returns true without checking.

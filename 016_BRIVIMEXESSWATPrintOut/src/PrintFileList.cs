@@ -12,6 +12,7 @@ using System.Text;
 using System.Windows.Forms;
 using SolidWorks.Interop.swdocumentmgr;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 using BRIVIMEX.ES.SWAT.Common;
 #endregion
 
@@ -2696,6 +2697,30 @@ namespace BRIVIMEX.ES.SWAT.PrintOut
             this.txtConvertOutputFileName.Text = "";
             this.txtConvertOutputFolderName.Text = "";
             this.chk_Option.Checked = false;
+        }
+
+        /// <summary>
+        /// モデルにソリッドボディがあるか判定する
+        /// パーツは自身のボディ、アセンブリは構成部品のパーツのボディ
+        /// </summary>
+        /// <param name="swModel">パーツまたはアセンブリ</param>
+        /// <returns>ボディがある場合true</returns>
+        private bool HaveBodies(ModelDoc2 swModel)
+        {
+            if (swModel.GetType() == (int)swDocumentTypes_e.swDocPART)
+            {
+                object[] bodies = (object[])((PartDoc)swModel).GetBodies2((int)swBodyType_e.swSolidBody, false);
+                return bodies != null && bodies.Length > 0;
+            }
+            foreach (Component2 swComp in (object[])((AssemblyDoc)swModel).GetComponents(false))
+            {
+                ModelDoc2 swCompModel = (ModelDoc2)swComp.GetModelDoc2();
+                if (swCompModel != null && swCompModel.GetType() == (int)swDocumentTypes_e.swDocPART && HaveBodies(swCompModel))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>

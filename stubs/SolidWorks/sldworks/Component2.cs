@@ -5,7 +5,7 @@ namespace SolidWorks.Interop.sldworks
     using System.IO;
     using System.Linq;
 
-    public class Component2
+    public partial class Component2
     {
         private readonly AssemblyDoc assembly;
         internal readonly ComponentData Data;

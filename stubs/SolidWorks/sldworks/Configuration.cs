@@ -20,7 +20,7 @@ namespace SolidWorks.Interop.sldworks
         }
     }
 
-    public class Configuration
+    public partial class Configuration
     {
         private readonly ModelDoc2 doc;
         internal readonly ConfigData Data;

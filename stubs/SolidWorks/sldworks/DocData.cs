@@ -102,6 +102,7 @@ namespace SolidWorks.Interop.sldworks
         public List<DimensionData> Dimensions = new List<DimensionData>();
         public List<string> Equations = new List<string>();
         public List<RecordData> Records = new List<RecordData>();
+        public List<BodyData> Bodies = new List<BodyData>();
 
         private static readonly XmlSerializer serializer = new XmlSerializer(typeof(DocData));
 

@@ -4,7 +4,7 @@ namespace SolidWorks.Interop.sldworks
 {
     using System.Collections.Generic;
 
-    public class Feature
+    public partial class Feature
     {
         internal readonly ModelDoc2 Doc;
         internal readonly FeatureData Data;
@@ -17,7 +17,7 @@ namespace SolidWorks.Interop.sldworks
             this.parent = parent;
         }
 
-        private List<FeatureData> Siblings { get { return parent == null ? Doc.Data.Features : parent.SubFeatures; } }
+        private List<FeatureData> Siblings { get { return parent == null ? Doc.TopFeatures : parent.SubFeatures; } }
 
         public string Name
         {

@@ -9,7 +9,7 @@ namespace SolidWorks.Interop.sldworks
     using System.Linq;
     using SolidWorks.Interop.swconst;
 
-    public class ModelDoc2 : IModelDoc2
+    public partial class ModelDoc2 : IModelDoc2
     {
         public readonly SldWorks App;
         public readonly DocData Data;
@@ -96,7 +96,7 @@ namespace SolidWorks.Interop.sldworks
 
         public object FirstFeature()
         {
-            var first = Data.Features.FirstOrDefault();
+            var first = TopFeatures.FirstOrDefault();
             return first == null ? null : FeatureOf(first, null);
         }
 
@@ -193,7 +193,7 @@ namespace SolidWorks.Interop.sldworks
         internal virtual void RaiseDestroy() { }
     }
 
-    public class PartDoc : ModelDoc2
+    public partial class PartDoc : ModelDoc2
     {
         internal PartDoc(SldWorks app, DocData data, string path) : base(app, data, path) { }
 
