@@ -96,7 +96,7 @@ namespace SolidWorks.Interop.sldworks
 
         public object FirstFeature()
         {
-            var first = Data.Features.FirstOrDefault();
+            var first = TopFeatures.FirstOrDefault();
             return first == null ? null : FeatureOf(first, null);
         }
 
