@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BRIVIMEX.EPDM.Configunation;
 using System.ComponentModel;
-using BRIVIMEX.EPDM.UI;
-using BRIVIMEX.EPDM.UI.FunctionControl;
 using System.Xml;
 
 namespace BRIVIMEX.ES.EPDM

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using BRIVIMEX.EPDM.Configunation;
-using BRIVIMEX.EPDM.UI;
 using System.Xml;
 
 namespace BRIVIMEX.ES.EPDM

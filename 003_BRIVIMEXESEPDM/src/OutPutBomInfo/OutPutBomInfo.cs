@@ -8,7 +8,7 @@ namespace BRIVIMEX.ES.EPDM.OutPutBomInfo
     using System.IO;
     using System.IO.Compression;
 
-    using EPDM.Interop.epdm;
+    using global::EPDM.Interop.epdm;
     using BRIVIMEX.ES.EPDM.Common;
     using BRIVIMEX.ES.EPDM.Properties;
     using BRIVIMEX.ES.EPDM.License;

@@ -5,6 +5,7 @@ using System.Resources;
 using System.IO;
 using Microsoft.Win32;
 using BRIVIMEX.ES.EPDM.Common;
+using CultureSet = BRIVIMEX.ES.SWAT.Common.CultureSet;
 
 namespace BRIVIMEX.ES.EPDM.SetLanguage
 {

@@ -184,8 +184,9 @@ namespace SolidWorks.Interop.sldworks
         private void Write(string file)
         {
             Data.SavedVersion = int.Parse(App.Revision.Split('.')[0]);
-            string release = "sldworks_fcs_" + (Data.SavedVersion + 1992);
-            if (Data.VersionHistory.LastOrDefault() != release) Data.VersionHistory.Add(release);
+            // One entry per release that saved the file: its save number, then [year/day of the save].
+            string release = (Data.SavedVersion - 15) * 1000 + "[" + DateTime.Now.Year + "/" + DateTime.Now.DayOfYear + "]";
+            if (Data.VersionHistory.LastOrDefault()?.Split('[')[0] != release.Split('[')[0]) Data.VersionHistory.Add(release);
             Data.Save(file);
             Dirty = false;
         }

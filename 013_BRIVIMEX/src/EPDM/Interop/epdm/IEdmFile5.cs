@@ -9,8 +9,7 @@ namespace EPDM.Interop.epdm
   /// </summary>
   [ComImport]
   [Guid("BDFB0459-491E-4E29-9E86-A726B508766F")]
-  [TypeIdentifier]
-  public interface IEdmFile5 : EPDM.Interop.epdm.IEdmObject5
+  public partial interface IEdmFile5 : EPDM.Interop.epdm.IEdmObject5
   {
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(10)]

@@ -6,8 +6,7 @@ namespace EPDM.Interop.epdm
 
   [ComImport]
   [Guid("050E7719-E0B4-4824-824F-6055B41B52FD")]
-  [TypeIdentifier]
-  public interface IEdmFolder5 : EPDM.Interop.epdm.IEdmObject5
+  public partial interface IEdmFolder5 : EPDM.Interop.epdm.IEdmObject5
   {
     [DispId(7)]
     string LocalPath { [DispId(7), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }

@@ -5,8 +5,7 @@ namespace EPDM.Interop.epdm
 {
   [ComImport]
     [Guid("31732F6B-3B90-44D2-BBC4-4B009A607524")]
-  [TypeIdentifier]
-  public interface IEdmPos5
+  public partial interface IEdmPos5
   {
     /// <summary>
     /// Loop end test: true once no item is left.

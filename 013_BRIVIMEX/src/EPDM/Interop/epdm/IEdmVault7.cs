@@ -6,8 +6,7 @@ namespace EPDM.Interop.epdm
 
   [ComImport]
   [Guid("B5D65607-3FF0-40EB-8086-54A1C9E2F4AD")]
-  [TypeIdentifier]
-  public interface IEdmVault7 : EPDM.Interop.epdm.IEdmVault6
+  public partial interface IEdmVault7 : EPDM.Interop.epdm.IEdmVault6
   {
     /// <summary>
     /// This logs in with the current Windows user; hParentWnd owns any dialog shown.

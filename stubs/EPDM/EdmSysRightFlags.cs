@@ -1,0 +1,10 @@
+// Stand-in for the PDM vault API (not the vault's code): the members the add-ins call.
+namespace EPDM.Interop.epdm
+{
+    [System.Flags]
+    public enum EdmSysRightFlags
+    {
+        EdmSysRight_None = 0,
+        EdmSysRight_EditAddins = 1
+    }
+}

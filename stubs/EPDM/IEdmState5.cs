@@ -1,0 +1,8 @@
+// Stand-in for the PDM vault API (not the vault's code): the members the add-ins call.
+namespace EPDM.Interop.epdm
+{
+    public partial interface IEdmState5
+    {
+        string Name { get; }
+    }
+}

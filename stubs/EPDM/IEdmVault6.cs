@@ -1,0 +1,7 @@
+// Stand-in for the PDM vault API (not the vault's code): the members the add-ins call.
+namespace EPDM.Interop.epdm
+{
+    public partial interface IEdmVault6 : IEdmVault5
+    {
+    }
+}
