@@ -52,6 +52,25 @@ namespace BRIVIMEX.ES.SWAT
             doc = (PartDoc)document;
         }
 
+        public override bool AttachEventHandlers()
+        {
+            doc.RegenNotify += new DPartDocEvents_RegenNotifyEventHandler(OnRegenNotify);
+            doc.FeatureEditPreNotify += new DPartDocEvents_FeatureEditPreNotifyEventHandler(OnFeatureEditPreNotify);
+            doc.DestroyNotify += new DPartDocEvents_DestroyNotifyEventHandler(OnDestroy);
+            doc.NewSelectionNotify += new DPartDocEvents_NewSelectionNotifyEventHandler(OnNewSelection);
+            return true;
+        }
+
+        public override bool DetachEventHandlers()
+        {
+            doc.RegenNotify -= new DPartDocEvents_RegenNotifyEventHandler(OnRegenNotify);
+            doc.FeatureEditPreNotify -= new DPartDocEvents_FeatureEditPreNotifyEventHandler(OnFeatureEditPreNotify);
+            doc.DestroyNotify -= new DPartDocEvents_DestroyNotifyEventHandler(OnDestroy);
+            doc.NewSelectionNotify -= new DPartDocEvents_NewSelectionNotifyEventHandler(OnNewSelection);
+            userAddin.DetachModelEventHandler(document);
+            return true;
+        }
+
         #region ドキュメント ハンドラ
 
         /// <summary>
@@ -114,6 +133,25 @@ namespace BRIVIMEX.ES.SWAT
             doc = (AssemblyDoc)document;
         }
 
+        public override bool AttachEventHandlers()
+        {
+            doc.RegenNotify += new DAssemblyDocEvents_RegenNotifyEventHandler(OnRegenNotify);
+            doc.FeatureEditPreNotify += new DAssemblyDocEvents_FeatureEditPreNotifyEventHandler(OnFeatureEditPreNotify);
+            doc.DestroyNotify += new DAssemblyDocEvents_DestroyNotifyEventHandler(OnDestroy);
+            doc.NewSelectionNotify += new DAssemblyDocEvents_NewSelectionNotifyEventHandler(OnNewSelection);
+            return true;
+        }
+
+        public override bool DetachEventHandlers()
+        {
+            doc.RegenNotify -= new DAssemblyDocEvents_RegenNotifyEventHandler(OnRegenNotify);
+            doc.FeatureEditPreNotify -= new DAssemblyDocEvents_FeatureEditPreNotifyEventHandler(OnFeatureEditPreNotify);
+            doc.DestroyNotify -= new DAssemblyDocEvents_DestroyNotifyEventHandler(OnDestroy);
+            doc.NewSelectionNotify -= new DAssemblyDocEvents_NewSelectionNotifyEventHandler(OnNewSelection);
+            userAddin.DetachModelEventHandler(document);
+            return true;
+        }
+
         #region ドキュメント ハンドラ
 
         private int OnRegenNotify()
@@ -168,6 +206,21 @@ namespace BRIVIMEX.ES.SWAT
             : base(modDoc, addin)
         {
             doc = (DrawingDoc)document;
+        }
+
+        public override bool AttachEventHandlers()
+        {
+            doc.DestroyNotify += new DDrawingDocEvents_DestroyNotifyEventHandler(OnDestroy);
+            doc.AddItemNotify += new DDrawingDocEvents_AddItemNotifyEventHandler(OnAddItemNotify);
+            return true;
+        }
+
+        public override bool DetachEventHandlers()
+        {
+            doc.DestroyNotify -= new DDrawingDocEvents_DestroyNotifyEventHandler(OnDestroy);
+            doc.AddItemNotify -= new DDrawingDocEvents_AddItemNotifyEventHandler(OnAddItemNotify);
+            userAddin.DetachModelEventHandler(document);
+            return true;
         }
 
         public int OnDestroy()

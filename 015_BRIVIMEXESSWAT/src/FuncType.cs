@@ -5,6 +5,7 @@ namespace BRIVIMEX.ES.SWAT {
     internal enum FuncType {
         SWAT = 0,
         EPDM,
-        LicenseCounter
+        LicenseCounter,
+        Choise
     }
 }

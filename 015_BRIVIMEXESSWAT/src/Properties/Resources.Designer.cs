@@ -646,6 +646,18 @@ namespace BRIVIMEX.ES.SWAT.Properties {
             }
         }
         
+        internal static string MSG_018 {
+            get {
+                return ResourceManager.GetString("MSG_018", resourceCulture);
+            }
+        }
+        
+        internal static string MSG_019 {
+            get {
+                return ResourceManager.GetString("MSG_019", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   BRIVIMEX.ES.SWAT.Properties.ResourcesNOT_LICENSED_MESSAGE を利用するクラスに似た型を調べます。 の文字列をすべてカルチャ情報と
         ///   現在のスレッドの CurrentUICulture プロパティを使用して検索します。

@@ -9,7 +9,7 @@ namespace SolidWorks.Interop.sldworks
     using System.Linq;
     using SolidWorks.Interop.swconst;
 
-    public class ModelDoc2 : IModelDoc2
+    public partial class ModelDoc2 : IModelDoc2
     {
         public readonly SldWorks App;
         public readonly DocData Data;
@@ -121,11 +121,11 @@ namespace SolidWorks.Interop.sldworks
 
         public bool IsOpenedReadOnly() { return false; }
 
-        public bool EditRebuild3() { return true; }
+        public bool EditRebuild3() { RaiseRegen(); return true; }
 
-        public bool ForceRebuild3(bool topOnly) { return true; }
+        public bool ForceRebuild3(bool topOnly) { RaiseRegen(); return true; }
 
-        public void EditRebuild() { }
+        public void EditRebuild() { RaiseRegen(); }
 
         public void WindowRedraw() { }
 
@@ -193,7 +193,7 @@ namespace SolidWorks.Interop.sldworks
         internal virtual void RaiseDestroy() { }
     }
 
-    public class PartDoc : ModelDoc2
+    public partial class PartDoc : ModelDoc2
     {
         internal PartDoc(SldWorks app, DocData data, string path) : base(app, data, path) { }
 

@@ -2,9 +2,10 @@
 namespace SolidWorks.Interop.swconst
 {
     [System.Flags]
+    /// <summary>A host enables an item whose enable callback returns a value with the Enabled bit (1).</summary>
     public enum swMenuItemFlags_e
     {
-        swMenuItem_Disabled = 1,
-        swMenuItem_Enabled = 2
+        swMenuItem_Disabled = 2,
+        swMenuItem_Enabled = 1
     }
 }

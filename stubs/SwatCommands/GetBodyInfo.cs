@@ -1,0 +1,25 @@
+// Stand-in for the GetBodyInfo command module, whose code is not in this source set: only the
+// members that SwAddin uses. Run ends the command at once (CommandFinished) and does nothing else.
+using System;
+using SolidWorks.Interop.sldworks;
+
+namespace BRIVIMEX.ES.SWAT.GetBodyInfo
+{
+    public delegate void CommandFinishedEventHandler(object sender, EventArgs e);
+
+    public class GetBodyInfo
+    {
+        public event CommandFinishedEventHandler CommandFinished;
+
+        public GetBodyInfo(SldWorks swApp)
+        {
+        }
+
+        /// <summary>Gives false: nothing is left running.</summary>
+        public bool Run()
+        {
+            CommandFinished?.Invoke(this, EventArgs.Empty);
+            return false;
+        }
+    }
+}

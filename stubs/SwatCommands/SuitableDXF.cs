@@ -1,0 +1,23 @@
+// Stand-in for the SuitableDXF command module, whose code is not in this source set: only the
+// members that SwAddin uses. Run ends the command at once (CommandFinished) and does nothing else.
+using System;
+using SolidWorks.Interop.sldworks;
+
+namespace BRIVIMEX.ES.SWAT.SuitableDXF
+{
+    public delegate void CommandFinishedEventHandler(object sender, EventArgs e);
+
+    public class SuitableDXF
+    {
+        public event CommandFinishedEventHandler CommandFinished;
+
+        public SuitableDXF(SldWorks swApp)
+        {
+        }
+
+        public void Run()
+        {
+            CommandFinished?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}
