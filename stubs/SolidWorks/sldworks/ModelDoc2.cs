@@ -121,11 +121,11 @@ namespace SolidWorks.Interop.sldworks
 
         public bool IsOpenedReadOnly() { return false; }
 
-        public bool EditRebuild3() { return true; }
+        public bool EditRebuild3() { RaiseRegen(); return true; }
 
-        public bool ForceRebuild3(bool topOnly) { return true; }
+        public bool ForceRebuild3(bool topOnly) { RaiseRegen(); return true; }
 
-        public void EditRebuild() { }
+        public void EditRebuild() { RaiseRegen(); }
 
         public void WindowRedraw() { }
 
