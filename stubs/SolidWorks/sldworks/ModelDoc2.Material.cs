@@ -4,14 +4,9 @@ namespace SolidWorks.Interop.sldworks
 {
     public partial class ModelDoc2
     {
-        private SelectionMgr selectionManager;
         private FeatureManager featureManager;
 
-        public SelectionMgr SelectionManager { get { return selectionManager ?? (selectionManager = new SelectionMgr()); } }
-
         public FeatureManager FeatureManager { get { return featureManager ?? (featureManager = new FeatureManager(this)); } }
-
-        public void ClearSelection2(bool all) { SelectionManager.Selected.Clear(); }
 
         /// <summary>The stand-in keeps no geometry to regenerate: a rebuild always succeeds.</summary>
         public void Rebuild(int options) { EditRebuild3(); }

@@ -1,6 +1,5 @@
 // Stand-in for the CAD host's selection manager (not the host's code): what is selected in one
 // document, in the order it was selected, and for a drawing the view each selection was made in.
-// document, in the order it was selected.
 namespace SolidWorks.Interop.sldworks
 {
     using System.Collections.Generic;
@@ -40,7 +39,5 @@ namespace SolidWorks.Interop.sldworks
             View view;
             return index >= 1 && index <= Selected.Count && views.TryGetValue(Selected[index - 1], out view) ? view : null;
         }
-        /// <summary>The selected objects (components, entities, features).</summary>
-        public readonly List<object> Selected = new List<object>();
     }
 }

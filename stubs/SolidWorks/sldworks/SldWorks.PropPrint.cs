@@ -1,5 +1,5 @@
 // Stand-in for the CAD host's application object (not the host's code): document enumeration,
-// save history, import of other formats, export data, the application's page setup and the
+// import of other formats, export data, the application's page setup and the
 // record of prints.
 namespace SolidWorks.Interop.sldworks
 {
@@ -17,18 +17,6 @@ namespace SolidWorks.Interop.sldworks
         public readonly PageSetup ApplicationPageSetup = new PageSetup();
 
         public EnumDocuments2 EnumDocuments2() { return new EnumDocuments2(Documents); }
-
-        /// <summary>The releases a document file was saved with, oldest first, as
-        /// "file version[release year]" (release 31, the year 2023, is file version 16000);
-        /// null when the file cannot be read or has no history.</summary>
-        public object VersionHistory(string fileName)
-        {
-            DocData data;
-            try { data = DocData.Load(fileName); }
-            catch (System.Exception) { return null; }
-            var years = data.VersionHistory.Select(h => new string(h.Reverse().TakeWhile(char.IsDigit).Reverse().ToArray())).Where(y => y != "").ToArray();
-            return years.Length == 0 ? null : years.Select(y => (int.Parse(y) - 1992 - 15) * 1000 + "[" + y + "]").ToArray();
-        }
 
         /// <summary>Imports a file of another CAD format as a new, unsaved part named after it.</summary>
         public ModelDoc2 LoadFile4(string fileName, string argString, object importData, ref int errors)
