@@ -111,6 +111,7 @@ namespace SolidWorks.Interop.sldworks
         public List<string> Equations = new List<string>();
         public List<RecordData> Records = new List<RecordData>();
         public List<AnnotationData> Annotations = new List<AnnotationData>();
+        public List<BodyData> Bodies = new List<BodyData>();
 
         private static readonly XmlSerializer serializer = new XmlSerializer(typeof(DocData));
 

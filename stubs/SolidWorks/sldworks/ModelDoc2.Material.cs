@@ -1,0 +1,14 @@
+// Stand-in for the CAD host's documents (not the host's code): selection, rebuild and the
+// feature manager of a document.
+namespace SolidWorks.Interop.sldworks
+{
+    public partial class ModelDoc2
+    {
+        private FeatureManager featureManager;
+
+        public FeatureManager FeatureManager { get { return featureManager ?? (featureManager = new FeatureManager(this)); } }
+
+        /// <summary>The stand-in keeps no geometry to regenerate: a rebuild always succeeds.</summary>
+        public void Rebuild(int options) { EditRebuild3(); }
+    }
+}
