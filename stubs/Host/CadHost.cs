@@ -64,7 +64,7 @@ namespace Host
     {
         private readonly SldWorks app;
         private readonly object addin;
-        private readonly ComboBox documents = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 300 };
+        private readonly ComboBox documents = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 240 };
         private readonly FlowLayoutPanel commands = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
 
         public CadHostForm(SldWorks app, object addin)

@@ -55,7 +55,7 @@ namespace BRIVIMEX.ES.SWAT.SetLanguage
         private void InitializeComponent()
         {
             this.lblMessage = new Label { Location = new Point(12, 12), Size = new Size(260, 30), Text = Properties.Resources.MSG_019 };
-            this.rdoJapanese = new RadioButton { Name = "rdoJapanese", Location = new Point(24, 48), Size = new Size(120, 20), Text = "日本語" };
+            this.rdoJapanese = new RadioButton { Name = "rdoJapanese", Location = new Point(24, 48), Size = new Size(120, 20), Text = "Japanese" };
             this.rdoEnglish = new RadioButton { Name = "rdoEnglish", Location = new Point(24, 72), Size = new Size(120, 20), Text = "English" };
             this.btnOK = new Button { Name = "btnOK", Location = new Point(116, 104), Size = new Size(75, 23), Text = "OK" };
             this.btnCancel = new Button { Name = "btnCancel", Location = new Point(197, 104), Size = new Size(75, 23), Text = "Cancel" };
