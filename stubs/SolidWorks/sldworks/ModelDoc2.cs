@@ -96,7 +96,7 @@ namespace SolidWorks.Interop.sldworks
 
         public object FirstFeature()
         {
-            var first = Data.Features.FirstOrDefault();
+            var first = TopFeatures.FirstOrDefault();
             return first == null ? null : FeatureOf(first, null);
         }
 
@@ -141,6 +141,7 @@ namespace SolidWorks.Interop.sldworks
                 return 0;
             }
             Write(path);
+            if ((options & (int)swSaveAsOptions_e.swSaveAsOptions_SaveReferenced) != 0 && this is AssemblyDoc) ((AssemblyDoc)this).SaveReferences(options);
             return 1;
         }
 
@@ -184,8 +185,9 @@ namespace SolidWorks.Interop.sldworks
         private void Write(string file)
         {
             Data.SavedVersion = int.Parse(App.Revision.Split('.')[0]);
-            string release = "sldworks_fcs_" + (Data.SavedVersion + 1992);
-            if (Data.VersionHistory.LastOrDefault() != release) Data.VersionHistory.Add(release);
+            // One entry per release that saved the file: its save number, then [year/day of the save].
+            string release = (Data.SavedVersion - 15) * 1000 + "[" + DateTime.Now.Year + "/" + DateTime.Now.DayOfYear + "]";
+            if (Data.VersionHistory.LastOrDefault()?.Split('[')[0] != release.Split('[')[0]) Data.VersionHistory.Add(release);
             Data.Save(file);
             Dirty = false;
         }
