@@ -6,6 +6,7 @@ using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using BRIVIMEX.ES.SWAT.Common;
 using BRIVIMEX.ES.SWAT.CreateConquheel.Properties;
+using Message = BRIVIMEX.ES.SWAT.Common.Message;
 
 namespace BRIVIMEX.ES.SWAT.CreateConquheel
 {

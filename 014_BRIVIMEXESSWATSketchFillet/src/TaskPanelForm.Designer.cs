@@ -43,6 +43,7 @@ namespace BRIVIMEX.ES.SWAT.SketchFillet
             this.Name = "TaskPanelForm";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.TaskPanelForm_FormClosed);
             this.ResumeLayout(false);
 
         }

@@ -196,5 +196,17 @@ namespace BRIVIMEX.ES.SWAT.CreateConquheel.Properties {
                 return ResourceManager.GetString("MSG_019", resourceCulture);
             }
         }
+        
+        internal static string MSG_NOTUSE_03 {
+            get {
+                return ResourceManager.GetString("MSG_NOTUSE_03", resourceCulture);
+            }
+        }
+        
+        internal static string MSG_NOTUSE_04 {
+            get {
+                return ResourceManager.GetString("MSG_NOTUSE_04", resourceCulture);
+            }
+        }
     }
 }

@@ -73,6 +73,7 @@ namespace SolidWorks.Interop.sldworks
     {
         [XmlAttribute] public string Name = "";
         [XmlAttribute] public double Value;
+        [XmlAttribute] public bool Driven;
         /// <summary>Values set for single configurations.</summary>
         public List<PropData> ConfigValues = new List<PropData>();
     }
@@ -102,6 +103,7 @@ namespace SolidWorks.Interop.sldworks
         public List<DimensionData> Dimensions = new List<DimensionData>();
         public List<string> Equations = new List<string>();
         public List<RecordData> Records = new List<RecordData>();
+        public List<SketchData> Sketches = new List<SketchData>();
 
         private static readonly XmlSerializer serializer = new XmlSerializer(typeof(DocData));
 

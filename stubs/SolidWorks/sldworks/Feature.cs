@@ -4,7 +4,7 @@ namespace SolidWorks.Interop.sldworks
 {
     using System.Collections.Generic;
 
-    public class Feature
+    public partial class Feature
     {
         internal readonly ModelDoc2 Doc;
         internal readonly FeatureData Data;

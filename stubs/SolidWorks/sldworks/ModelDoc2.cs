@@ -9,7 +9,7 @@ namespace SolidWorks.Interop.sldworks
     using System.Linq;
     using SolidWorks.Interop.swconst;
 
-    public class ModelDoc2 : IModelDoc2
+    public partial class ModelDoc2 : IModelDoc2
     {
         public readonly SldWorks App;
         public readonly DocData Data;
@@ -102,7 +102,7 @@ namespace SolidWorks.Interop.sldworks
 
         internal Feature FeatureOf(FeatureData data, FeatureData parent)
         {
-            return Wrap(data, () => new Feature(this, data, parent));
+            return Wrap(data, () => data.Type.EndsWith("ProfileFeature") ? new Sketch(this, data, parent) : new Feature(this, data, parent));
         }
 
         public int GetUserPreferenceIntegerValue(int preference)
@@ -193,7 +193,7 @@ namespace SolidWorks.Interop.sldworks
         internal virtual void RaiseDestroy() { }
     }
 
-    public class PartDoc : ModelDoc2
+    public partial class PartDoc : ModelDoc2
     {
         internal PartDoc(SldWorks app, DocData data, string path) : base(app, data, path) { }
 

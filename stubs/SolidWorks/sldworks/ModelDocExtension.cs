@@ -3,7 +3,7 @@ namespace SolidWorks.Interop.sldworks
 {
     using System.Collections.Generic;
 
-    public class ModelDocExtension
+    public partial class ModelDocExtension
     {
         internal readonly ModelDoc2 Doc;
         private readonly Dictionary<string, CustomPropertyManager> managers = new Dictionary<string, CustomPropertyManager>();

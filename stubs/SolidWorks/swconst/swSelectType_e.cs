@@ -9,6 +9,7 @@ namespace SolidWorks.Interop.swconst
         swSelEDGES = 3,
         swSelEXTSKETCHPOINTS = 4,
         swSelSKETCHPOINTS = 5,
-        swSelSKETCHSEGS = 6
+        swSelSKETCHSEGS = 6,
+        swSelBODYFEATURES = 7
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for the CAD host's constants (not the host's values): the members the code names.
+namespace SolidWorks.Interop.swconst
+{
+    public enum swSketchTrimChoice_e
+    {
+        swSketchTrimClosest = 0
+    }
+}
