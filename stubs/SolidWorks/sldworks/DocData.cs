@@ -81,6 +81,7 @@ namespace SolidWorks.Interop.sldworks
     {
         [XmlAttribute] public string Name = "";
         [XmlAttribute] public double Value;
+        [XmlAttribute] public bool Driven;
         /// <summary>Values set for single configurations.</summary>
         public List<PropData> ConfigValues = new List<PropData>();
     }
@@ -112,6 +113,7 @@ namespace SolidWorks.Interop.sldworks
         public List<RecordData> Records = new List<RecordData>();
         public List<AnnotationData> Annotations = new List<AnnotationData>();
         public List<BodyData> Bodies = new List<BodyData>();
+        public List<SketchData> Sketches = new List<SketchData>();
 
         private static readonly XmlSerializer serializer = new XmlSerializer(typeof(DocData));
 

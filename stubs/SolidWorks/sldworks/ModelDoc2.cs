@@ -102,7 +102,7 @@ namespace SolidWorks.Interop.sldworks
 
         internal Feature FeatureOf(FeatureData data, FeatureData parent)
         {
-            return Wrap(data, () => new Feature(this, data, parent));
+            return Wrap(data, () => data.Type.EndsWith("ProfileFeature") ? new Sketch(this, data, parent) : new Feature(this, data, parent));
         }
 
         public int GetUserPreferenceIntegerValue(int preference)
