@@ -6,7 +6,6 @@ namespace SolidWorks.Interop.sldworks
     {
         public event DAssemblyDocEvents_RegenNotifyEventHandler RegenNotify;
         public event DAssemblyDocEvents_FeatureEditPreNotifyEventHandler FeatureEditPreNotify;
-        public event DAssemblyDocEvents_NewSelectionNotifyEventHandler NewSelectionNotify;
 
         internal override void RaiseRegen() { RegenNotify?.Invoke(); }
 

@@ -6,12 +6,9 @@ namespace SolidWorks.Interop.sldworks
     {
         public bool Select3(bool append, SelectData data)
         {
-            var selected = assembly.SelectionManager.Selected;
-            if (!append) selected.Clear();
-            if (!selected.Contains(this)) selected.Add(this);
-            return true;
+            return assembly.SelectionManager.Select(this, null, append);
         }
 
-        public bool DeSelect() { return assembly.SelectionManager.Selected.Remove(this); }
+        public bool DeSelect() { return assembly.SelectionManager.Items.RemoveAll(i => i.Target == this) > 0; }
     }
 }

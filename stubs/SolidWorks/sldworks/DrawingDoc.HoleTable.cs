@@ -19,6 +19,18 @@ namespace SolidWorks.Interop.sldworks
             get { return ViewNamed(activeView) != null ? activeView : CurrentSheetData == null ? "" : CurrentSheetData.Name; }
         }
 
+        /// <summary>The sketch of the current sheet, where points go while no other sketch is edited.</summary>
+        internal Sketch SheetSketch
+        {
+            get
+            {
+                string name = (CurrentSheetData == null ? "Sheet" : CurrentSheetData.Name) + " sketch";
+                var data = Data.Features.Find(f => f.Name == name);
+                if (data == null) Data.Features.Add(data = new FeatureData { Name = name, Type = "ProfileFeature" });
+                return (Sketch)FeatureOf(data, null);
+            }
+        }
+
         public bool ActivateView(string name)
         {
             if (ViewNamed(name) == null) return false;

@@ -4,7 +4,7 @@ namespace SolidWorks.Interop.sldworks
     public partial class Feature
     {
         /// <summary>The component of a "Reference" feature, the sheet of a "DrSheet" feature;
-        /// null for the other features.</summary>
-        public object GetSpecificFeature2() { return Doc.SpecificOf(Data); }
+        /// the feature itself (a Sketch for sketches) for the other features.</summary>
+        public object GetSpecificFeature2() { return Doc.SpecificOf(Data) ?? this; }
     }
 }

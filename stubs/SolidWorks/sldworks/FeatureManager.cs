@@ -1,15 +1,3 @@
-// Stand-in for the CAD host's feature manager (not the host's code): it works on the feature
-// tree of one document's DocData model.
-namespace SolidWorks.Interop.sldworks
-{
-    public class FeatureManager
-    {
-        internal readonly ModelDoc2 Doc;
-
-        internal FeatureManager(ModelDoc2 doc) { Doc = doc; }
-
-        /// <summary>The stand-in shows no tree, so there is nothing to redraw.</summary>
-        public void UpdateFeatureTree() { }
 // Stand-in for the CAD host's feature manager (not the host's code): the features it makes are
 // added to the document's feature tree with what defines them (the sketch or the features used
 // in Text, the sizes in Values); no solid is computed.
@@ -48,6 +36,9 @@ namespace SolidWorks.Interop.sldworks
             string axisName = axis.Target is Feature ? ((Feature)axis.Target).Name : axis.Target.GetType().Name;
             return Add("CirPattern", "CirPattern", axisName + ": " + string.Join(", ", seeds.Select(f => f.Name)), number, spacing, equalSpacing ? 1 : 0);
         }
+
+        /// <summary>The stand-in shows no tree, so there is nothing to redraw.</summary>
+        public void UpdateFeatureTree() { }
 
         private Feature Add(string name, string type, string text, params double[] values)
         {

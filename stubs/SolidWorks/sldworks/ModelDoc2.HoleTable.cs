@@ -6,27 +6,19 @@ namespace SolidWorks.Interop.sldworks
 
     public partial class ModelDoc2
     {
-        private SelectionMgr selectionManager;
-        private SketchManager sketchManager;
         private ModelViewManager modelViewManager;
 
-        public SelectionMgr SelectionManager { get { return selectionManager ?? (selectionManager = new SelectionMgr()); } }
-
-        public SketchManager SketchManager { get { return sketchManager ?? (sketchManager = new SketchManager(this)); } }
-
         public ModelViewManager ModelViewManager { get { return modelViewManager ?? (modelViewManager = new ModelViewManager()); } }
-
-        public void ClearSelection2(bool all) { SelectionManager.Clear(); }
 
         /// <summary>Deletes what is selected: annotations and sketch points.</summary>
         public void EditDelete()
         {
-            foreach (object item in SelectionManager.Selected)
+            foreach (object item in SelectionManager.Items.Select(i => i.Target))
             {
                 if (item is Annotation) Data.Annotations.Remove(((Annotation)item).Data);
-                else if (item is SketchPoint) Data.Records.Remove(((SketchPoint)item).Record);
+                else if (item is SketchPoint) ((SketchPoint)item).Owner.Model.Items.Remove(((SketchPoint)item).Item);
             }
-            SelectionManager.Clear();
+            SelectionManager.Items.Clear();
         }
 
         /// <summary>A note at the origin of the active view (of a drawing) or of the model.</summary>

@@ -4,9 +4,6 @@ namespace SolidWorks.Interop.sldworks
 {
     public partial class ModelDoc2
     {
-        private FeatureManager featureManager;
-
-        public FeatureManager FeatureManager { get { return featureManager ?? (featureManager = new FeatureManager(this)); } }
 
         /// <summary>The stand-in keeps no geometry to regenerate: a rebuild always succeeds.</summary>
         public void Rebuild(int options) { EditRebuild3(); }

@@ -6,7 +6,6 @@ namespace SolidWorks.Interop.sldworks
     {
         public event DPartDocEvents_RegenNotifyEventHandler RegenNotify;
         public event DPartDocEvents_FeatureEditPreNotifyEventHandler FeatureEditPreNotify;
-        public event DPartDocEvents_NewSelectionNotifyEventHandler NewSelectionNotify;
 
         internal override void RaiseRegen() { RegenNotify?.Invoke(); }
 

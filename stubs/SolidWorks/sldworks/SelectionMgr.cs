@@ -1,45 +1,7 @@
 // Stand-in for the CAD host's selection manager (not the host's code): what is selected in one
-// document, in the order it was selected, and for a drawing the view each selection was made in.
-namespace SolidWorks.Interop.sldworks
-{
-    using System.Collections.Generic;
-
-    public class SelectionMgr
-    {
-        /// <summary>The selected objects (components, entities, features, annotations, views).</summary>
-        public readonly List<object> Selected = new List<object>();
-        private readonly Dictionary<object, View> views = new Dictionary<object, View>();
-
-        internal bool Select(object item, View view, bool append)
-        {
-            if (item == null) return false;
-            if (!append) Clear();
-            if (!Selected.Contains(item)) Selected.Add(item);
-            if (view != null) views[item] = view;
-            return true;
-        }
-
-        internal void Clear()
-        {
-            Selected.Clear();
-            views.Clear();
-        }
-
-        public int GetSelectedObjectCount2(int mark) { return Selected.Count; }
-
-        /// <summary>The selection at a 1-based index.</summary>
-        public object GetSelectedObject6(int index, int mark)
-        {
-            return index >= 1 && index <= Selected.Count ? Selected[index - 1] : null;
-        }
-
-        /// <summary>The drawing view of the selection at a 1-based index.</summary>
-        public object GetSelectedObjectsDrawingView2(int index, int mark)
-        {
-            View view;
-            return index >= 1 && index <= Selected.Count && views.TryGetValue(Selected[index - 1], out view) ? view : null;
 // document, in selection order, each with its swSelectType_e type and its mark. Indexes count
-// from 1; the mark -1 stands for every mark.
+// from 1; the mark -1 stands for every mark. In a drawing each selection keeps the view it was
+// made in.
 namespace SolidWorks.Interop.sldworks
 {
     using System.Collections.Generic;
@@ -52,6 +14,7 @@ namespace SolidWorks.Interop.sldworks
             public object Target;
             public int Type;
             public int Mark;
+            public View View;
         }
 
         internal readonly List<Selected> Items = new List<Selected>();
@@ -80,6 +43,22 @@ namespace SolidWorks.Interop.sldworks
         {
             var item = At(index, -1);
             return item != null && Items.Remove(item) ? 1 : 0;
+        }
+
+        /// <summary>The drawing view of the selection at that index.</summary>
+        public object GetSelectedObjectsDrawingView2(int index, int mark)
+        {
+            var item = At(index, mark);
+            return item == null ? null : item.View;
+        }
+
+        /// <summary>Selects an object picked in a drawing view (no type is kept).</summary>
+        internal bool Select(object target, View view, bool append)
+        {
+            if (target == null) return false;
+            if (!append) Items.Clear();
+            if (!Items.Exists(i => i.Target == target)) Items.Add(new Selected { Target = target, View = view });
+            return true;
         }
 
         public SelectData CreateSelectData() { return new SelectData(); }

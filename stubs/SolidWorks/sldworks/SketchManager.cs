@@ -1,7 +1,3 @@
-// Stand-in for the CAD host's sketch manager (not the host's code): the sketch entities an
-// add-in creates are recorded in the document model (Records, kind SketchPoint, ...).
-namespace SolidWorks.Interop.sldworks
-{
 // Stand-in for the CAD host's sketch manager (not the host's code): opens and closes the sketch
 // being edited and adds points and segments to it, in metres. A fillet really rounds the corner
 // of two lines; a trim is recorded in DocData.Records (Kind SketchTrim) and changes no geometry.
@@ -18,12 +14,6 @@ namespace SolidWorks.Interop.sldworks
 
         internal SketchManager(ModelDoc2 doc) { this.doc = doc; }
 
-        public SketchPoint CreatePoint(double x, double y, double z)
-        {
-            var record = new RecordData { Kind = "SketchPoint" };
-            record.Values.AddRange(new[] { x, y, z });
-            doc.Data.Records.Add(record);
-            return new SketchPoint(doc, record);
         /// <summary>Whether entities go straight into the sketch; the stand-in always adds them so.</summary>
         public bool AddToDB { get; set; }
 
@@ -51,7 +41,7 @@ namespace SolidWorks.Interop.sldworks
 
         public SketchPoint CreatePoint(double x, double y, double z)
         {
-            var sketch = doc.EditingSketch;
+            var sketch = doc.EditingSketch ?? (doc is DrawingDoc ? ((DrawingDoc)doc).SheetSketch : null);
             if (sketch == null) return null;
             int first = sketch.Model.NextId;
             var point = sketch.AddPoint(new[] { x, y, z });
