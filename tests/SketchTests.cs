@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -100,6 +101,115 @@ namespace Tests
                 Assert.Equal(new[] { BRIVIMEX.ES.SWAT.Common.Message.NOT_PART_DOCUMENT }, ui.Messages);
             }
             Assert.Empty(app.Pages);
+        }
+    }
+}
+
+namespace Tests
+{
+    using BRIVIMEX.ES.SWAT.SketchFillet;
+
+    public class SketchFilletTests
+    {
+        private readonly List<string> finished = new List<string>();
+        private ModelDoc2 doc;
+        private SketchLine first, second;
+
+        /// <summary>Two lines of the edited sketch, (0, 0)-(20, 0) and (20, 0)-(20, 20) mm, and
+        /// the panel started on them as the add-in starts it.</summary>
+        private CreateSketchFillet Start(SldWorks app)
+        {
+            doc = SketchDocs.PartWithSketch(app);
+            first = (SketchLine)doc.SketchManager.CreateLine(0, 0, 0, 0.02, 0, 0);
+            second = (SketchLine)doc.SketchManager.CreateLine(0.02, 0, 0, 0.02, 0.02, 0);
+            var command = new SketchFillet(app, "fillet.bmp");
+            command.CommandFinished += (s, e) => finished.Add("finished");
+            Assert.True(command.Run());
+            return (CreateSketchFillet)Control.FromHandle(app.TaskpaneViews.Single().Handle);
+        }
+
+        private SketchData.Item[] Arcs(out SketchData sketch)
+        {
+            sketch = SketchDocs.Saved(doc).Sketches.Single();
+            return sketch.Items.Where(i => i.Kind == "Arc").ToArray();
+        }
+
+        [Fact]
+        public void PickingTheCornerDrawsAFilletArcTangentToBothLines()
+        {
+            var app = Cad.Fresh();
+            using (var ui = new UiDriver())
+            {
+                var form = Start(app);
+                UiDriver.Get<TextBox>(form, "textBox1").Text = "5";
+                ((SketchPoint)first.GetEndPoint2()).Select4(false, null);
+                UiDriver.Click(form, "btnEnd");
+                Assert.Empty(ui.Messages);
+            }
+            Assert.Equal(new[] { "finished" }, finished);
+            Assert.Empty(app.TaskpaneViews);
+            SketchData sketch;
+            var arc = Arcs(out sketch).Single();
+            Func<int, double[]> at = k => sketch.Find(arc.Points[k]).Values.ToArray();
+            Assert.Equal(new[] { 0.015, 0.005, 0.005, 0.005 }, new[] { at(2)[0], at(2)[1], Math.Abs(at(0)[0] - at(2)[0]) + Math.Abs(at(0)[1] - at(2)[1]), Math.Abs(at(1)[0] - at(2)[0]) + Math.Abs(at(1)[1] - at(2)[1]) }.Select(v => Math.Round(v, 9)));
+            Assert.Equal(2, sketch.Relations.Count(r => r.Type == "sgTANGENT" && r.Items.Contains(arc.Id)));
+            Assert.Equal(0.005, SketchDocs.Saved(doc).Dimensions.Single().Value, 9);
+            // The lines keep their corner.
+            Assert.Equal(2, sketch.Items.Count(i => i.Kind == "Point" && i.Values[0] == 0.02 && i.Values[1] == 0));
+        }
+
+        [Fact]
+        public void ARadiusOfZeroMakesNoFillet()
+        {
+            var app = Cad.Fresh();
+            using (var ui = new UiDriver())
+            {
+                var form = Start(app);
+                UiDriver.Get<TextBox>(form, "textBox1").Text = "0";
+                ((SketchPoint)first.GetEndPoint2()).Select4(false, null);
+                Assert.Equal(new[] { "Enter a radius from 0.0001 to 100000 mm." }, ui.Messages);
+                form.Close();
+            }
+            SketchData sketch;
+            Assert.Empty(Arcs(out sketch));
+        }
+
+        [Fact]
+        public void PointModeDrawsAHalfArcWithADrivenDimension()
+        {
+            var app = Cad.Fresh();
+            using (var ui = new UiDriver())
+            {
+                var form = Start(app);
+                UiDriver.Get<CheckBox>(form, "chkPointingTanten").Checked = true;
+                first.Select4(false, null);
+                Assert.Equal(new[] { "Select a point, then the line that starts at it, then the line that joins that line's other end." }, ui.Messages);
+                ((SketchPoint)first.GetStartPoint2()).Select4(false, null);
+                first.Select4(false, null);
+                second.Select4(false, null);
+                form.Close();
+            }
+            SketchData sketch;
+            var arc = Arcs(out sketch).Single();
+            Assert.Equal(new[] { 0, 0.01 }, sketch.Find(arc.Points[2]).Values.Take(2).Select(v => Math.Round(v, 9)));
+            Assert.True(SketchDocs.Saved(doc).Dimensions.Single().Driven);
+        }
+
+        [Fact]
+        public void TheCommandNeedsASketchBeingEdited()
+        {
+            var app = Cad.Fresh();
+            var doc = SketchDocs.PartWithSketch(app);
+            doc.SketchManager.InsertSketch(true);
+            var command = new SketchFillet(app, "");
+            command.CommandFinished += (s, e) => finished.Add("finished");
+            using (var ui = new UiDriver())
+            {
+                Assert.False(command.Run());
+                Assert.Equal(new[] { "Run this while editing a sketch." }, ui.Messages);
+            }
+            Assert.Equal(new[] { "finished" }, finished);
+            Assert.Empty(app.TaskpaneViews);
         }
     }
 }
