@@ -6,9 +6,6 @@ namespace SolidWorks.Interop.sldworks
 
     public partial class Feature
     {
-        /// <summary>The feature's own object: the feature itself here (a Sketch for sketches).</summary>
-        public object GetSpecificFeature2() { return this; }
-
         /// <summary>The features this one is built on: a sketch's plane; none for the others.</summary>
         public virtual object GetParents() { return new object[0]; }
 

@@ -1,6 +1,5 @@
 // Stand-in for the CAD host's selection data (not the host's code): the options passed with a
-// selection.
-// Stand-in for the CAD host's selection data (not the host's code): the mark a selection gets.
+// selection: the mark it gets.
 namespace SolidWorks.Interop.sldworks
 {
     public class SelectData

@@ -1,10 +1,7 @@
-// Stand-in for the CAD host's sketch manager (not the host's code): the sketch entities an
-// add-in creates are recorded in the document model (Records, kind SketchPoint, ...).
-namespace SolidWorks.Interop.sldworks
-{
 // Stand-in for the CAD host's sketch manager (not the host's code): opens and closes the sketch
 // being edited and adds points and segments to it, in metres. A fillet really rounds the corner
 // of two lines; a trim is recorded in DocData.Records (Kind SketchTrim) and changes no geometry.
+// A point made while no sketch is edited (as on a drawing sheet) is recorded there (SketchPoint).
 namespace SolidWorks.Interop.sldworks
 {
     using System;
@@ -18,12 +15,6 @@ namespace SolidWorks.Interop.sldworks
 
         internal SketchManager(ModelDoc2 doc) { this.doc = doc; }
 
-        public SketchPoint CreatePoint(double x, double y, double z)
-        {
-            var record = new RecordData { Kind = "SketchPoint" };
-            record.Values.AddRange(new[] { x, y, z });
-            doc.Data.Records.Add(record);
-            return new SketchPoint(doc, record);
         /// <summary>Whether entities go straight into the sketch; the stand-in always adds them so.</summary>
         public bool AddToDB { get; set; }
 
@@ -38,7 +29,7 @@ namespace SolidWorks.Interop.sldworks
                 doc.EditingSketch = null;
                 return;
             }
-            var plane = doc.SelectionManager.Items.Select(s => s.Target).OfType<Feature>().FirstOrDefault(f => f.GetTypeName2() == "RefPlane");
+            var plane = doc.SelectionManager.Selected.OfType<Feature>().FirstOrDefault(f => f.GetTypeName2() == "RefPlane");
             int n = 1;
             while (doc.Data.Features.Exists(f => f.Name == "Sketch" + n)) n++;
             var data = new FeatureData { Name = "Sketch" + n, Type = "ProfileFeature" };
@@ -52,7 +43,13 @@ namespace SolidWorks.Interop.sldworks
         public SketchPoint CreatePoint(double x, double y, double z)
         {
             var sketch = doc.EditingSketch;
-            if (sketch == null) return null;
+            if (sketch == null)
+            {
+                var record = new RecordData { Kind = "SketchPoint" };
+                record.Values.AddRange(new[] { x, y, z });
+                doc.Data.Records.Add(record);
+                return new SketchPoint(doc, record);
+            }
             int first = sketch.Model.NextId;
             var point = sketch.AddPoint(new[] { x, y, z });
             sketch.RecordUndo(first);
