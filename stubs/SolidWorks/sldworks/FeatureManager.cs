@@ -1,6 +1,7 @@
 // Stand-in for the CAD host's feature manager (not the host's code): the features it makes are
 // added to the document's feature tree with what defines them (the sketch or the features used
 // in Text, the sizes in Values); no solid is computed, and no tree is shown.
+// in Text, the sizes in Values); no solid is computed.
 namespace SolidWorks.Interop.sldworks
 {
     using System.Linq;
@@ -13,6 +14,9 @@ namespace SolidWorks.Interop.sldworks
 
         /// <summary>The stand-in shows no tree, so there is nothing to redraw.</summary>
         public void UpdateFeatureTree() { }
+        private readonly ModelDoc2 doc;
+
+        internal FeatureManager(ModelDoc2 doc) { this.doc = doc; }
 
         /// <summary>Extrudes the sketch of the selected segment (or the sketch being edited):
         /// Values are depth 1, depth 2, end condition 1, flip (1/0) and merge (1/0).</summary>
@@ -39,6 +43,9 @@ namespace SolidWorks.Interop.sldworks
             string axisName = axis is Feature ? ((Feature)axis).Name : axis.GetType().Name;
             return Add("CirPattern", "CirPattern", axisName + ": " + string.Join(", ", seeds.Select(f => f.Name)), number, spacing, equalSpacing ? 1 : 0);
         }
+
+        /// <summary>The stand-in shows no tree, so there is nothing to redraw.</summary>
+        public void UpdateFeatureTree() { }
 
         private Feature Add(string name, string type, string text, params double[] values)
         {

@@ -2,6 +2,9 @@
 // document, in the order it was selected, each with its swSelectType_e type (-1 when not given)
 // and its mark, and for a drawing the view each selection was made in. Indexes count from 1;
 // the mark -1 stands for every mark.
+// document, in selection order, each with its swSelectType_e type and its mark. Indexes count
+// from 1; the mark -1 stands for every mark. In a drawing each selection keeps the view it was
+// made in.
 namespace SolidWorks.Interop.sldworks
 {
     using System.Collections.Generic;
@@ -24,6 +27,10 @@ namespace SolidWorks.Interop.sldworks
             types[item] = type;
             marks[item] = mark;
             return true;
+            public object Target;
+            public int Type;
+            public int Mark;
+            public View View;
         }
 
         internal void Clear()
@@ -70,6 +77,22 @@ namespace SolidWorks.Interop.sldworks
         {
             var item = At(index, -1);
             return item != null && Selected.Remove(item) ? 1 : 0;
+        }
+
+        /// <summary>The drawing view of the selection at that index.</summary>
+        public object GetSelectedObjectsDrawingView2(int index, int mark)
+        {
+            var item = At(index, mark);
+            return item == null ? null : item.View;
+        }
+
+        /// <summary>Selects an object picked in a drawing view (no type is kept).</summary>
+        internal bool Select(object target, View view, bool append)
+        {
+            if (target == null) return false;
+            if (!append) Items.Clear();
+            if (!Items.Exists(i => i.Target == target)) Items.Add(new Selected { Target = target, View = view });
+            return true;
         }
 
         public SelectData CreateSelectData() { return new SelectData(); }

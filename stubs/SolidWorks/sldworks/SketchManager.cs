@@ -50,6 +50,8 @@ namespace SolidWorks.Interop.sldworks
                 doc.Data.Records.Add(record);
                 return new SketchPoint(doc, record);
             }
+            var sketch = doc.EditingSketch ?? (doc is DrawingDoc ? ((DrawingDoc)doc).SheetSketch : null);
+            if (sketch == null) return null;
             int first = sketch.Model.NextId;
             var point = sketch.AddPoint(new[] { x, y, z });
             sketch.RecordUndo(first);

@@ -3,6 +3,9 @@
 namespace SolidWorks.Interop.sldworks
 {
     using System.Collections.Generic;
+// Stand-in for the CAD host's sketch points (not the host's code): one point item of a sketch.
+namespace SolidWorks.Interop.sldworks
+{
     using SolidWorks.Interop.swconst;
 
     public class SketchPoint
@@ -17,6 +20,8 @@ namespace SolidWorks.Interop.sldworks
             this.doc = doc;
             Record = record;
         }
+        internal readonly Sketch Owner;
+        internal readonly SketchData.Item Item;
 
         internal SketchPoint(Sketch owner, SketchData.Item item)
         {
