@@ -1,6 +1,5 @@
 // Stand-in for the CAD host's feature manager (not the host's code): the features it makes are
 // added to the document's feature tree with what defines them (the sketch or the features used
-// in Text, the sizes in Values); no solid is computed, and no tree is shown.
 // in Text, the sizes in Values); no solid is computed.
 namespace SolidWorks.Interop.sldworks
 {
@@ -8,12 +7,6 @@ namespace SolidWorks.Interop.sldworks
 
     public class FeatureManager
     {
-        internal readonly ModelDoc2 Doc;
-
-        internal FeatureManager(ModelDoc2 doc) { Doc = doc; }
-
-        /// <summary>The stand-in shows no tree, so there is nothing to redraw.</summary>
-        public void UpdateFeatureTree() { }
         private readonly ModelDoc2 doc;
 
         internal FeatureManager(ModelDoc2 doc) { this.doc = doc; }
@@ -25,10 +18,10 @@ namespace SolidWorks.Interop.sldworks
             bool offsetReverse1, bool offsetReverse2, bool translateSurface1, bool translateSurface2,
             bool merge, bool useFeatScope, bool useAutoSelect, int t0, double startOffset, bool flipStartOffset)
         {
-            var segment = Doc.SelectionManager.Selected.OfType<SketchSegment>().FirstOrDefault();
-            var sketch = segment != null ? segment.Owner : Doc.EditingSketch;
+            var segment = doc.SelectionManager.Items.Select(s => s.Target).OfType<SketchSegment>().FirstOrDefault();
+            var sketch = segment != null ? segment.Owner : doc.EditingSketch;
             if (sketch == null || !sketch.Model.Items.Any(i => i.Kind != "Point")) return null;
-            if (Doc.EditingSketch == sketch) Doc.EditingSketch = null;
+            if (doc.EditingSketch == sketch) doc.EditingSketch = null;
             return Add("Boss-Extrude", "Extrusion", sketch.Name, d1, d2, t1, flip ? 1 : 0, merge ? 1 : 0);
         }
 
@@ -36,11 +29,11 @@ namespace SolidWorks.Interop.sldworks
         /// Text is "axis: seeds", Values are number, spacing (radians) and equal spacing (1/0).</summary>
         public Feature FeatureCircularPattern4(int number, double spacing, bool flipDirection, string dName, bool geometryPattern, bool equalSpacing, bool varyInstance)
         {
-            var selection = Doc.SelectionManager;
-            var axis = selection.Selected.FirstOrDefault(s => selection.MarkOf(s) == 1);
-            var seeds = selection.Selected.Where(s => selection.MarkOf(s) == 4).OfType<Feature>().ToList();
+            var selected = doc.SelectionManager.Items;
+            var axis = selected.FirstOrDefault(s => s.Mark == 1);
+            var seeds = selected.Where(s => s.Mark == 4).Select(s => s.Target).OfType<Feature>().ToList();
             if (axis == null || seeds.Count == 0 || number < 1) return null;
-            string axisName = axis is Feature ? ((Feature)axis).Name : axis.GetType().Name;
+            string axisName = axis.Target is Feature ? ((Feature)axis.Target).Name : axis.Target.GetType().Name;
             return Add("CirPattern", "CirPattern", axisName + ": " + string.Join(", ", seeds.Select(f => f.Name)), number, spacing, equalSpacing ? 1 : 0);
         }
 
@@ -50,12 +43,12 @@ namespace SolidWorks.Interop.sldworks
         private Feature Add(string name, string type, string text, params double[] values)
         {
             int n = 1;
-            while (Doc.Data.Features.Exists(f => f.Name == name + n)) n++;
+            while (doc.Data.Features.Exists(f => f.Name == name + n)) n++;
             var data = new FeatureData { Name = name + n, Type = type, Text = text };
             data.Values.AddRange(values);
-            Doc.Data.Features.Add(data);
-            Doc.ClearSelection2(true);
-            return Doc.FeatureOf(data, null);
+            doc.Data.Features.Add(data);
+            doc.ClearSelection2(true);
+            return doc.FeatureOf(data, null);
         }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for the CAD host's documents (not the host's code): the sketches of a document and
-// selecting their entities. Selecting raises the document's NewSelectionNotify, as the host
+// Stand-in for the CAD host's documents (not the host's code): the sketch, selection and
+// feature parts of a document. Selecting raises the document's NewSelectionNotify, as the host
 // does for each selection; clearing does not.
 namespace SolidWorks.Interop.sldworks
 {
@@ -10,12 +10,23 @@ namespace SolidWorks.Interop.sldworks
 
     public partial class ModelDoc2
     {
+        private SketchManager sketchManager;
+        private SelectionMgr selectionManager;
+        private FeatureManager featureManager;
         /// <summary>The sketch being edited, or null.</summary>
         internal Sketch EditingSketch;
         /// <summary>The steps EditUndo2 takes back, the last one last.</summary>
         internal readonly List<Action> UndoSteps = new List<Action>();
 
+        public SketchManager SketchManager { get { return sketchManager ?? (sketchManager = new SketchManager(this)); } }
+
+        public SelectionMgr SelectionManager { get { return selectionManager ?? (selectionManager = new SelectionMgr()); } }
+
+        public FeatureManager FeatureManager { get { return featureManager ?? (featureManager = new FeatureManager(this)); } }
+
         public object GetActiveSketch2() { return EditingSketch; }
+
+        public void ClearSelection2(bool all) { SelectionManager.Items.Clear(); }
 
         public void SetAddToDB(bool addToDB) { SketchManager.AddToDB = addToDB; }
 
@@ -23,7 +34,8 @@ namespace SolidWorks.Interop.sldworks
 
         internal bool Select(object target, int type, bool append, SelectData data)
         {
-            SelectionManager.Select(target, null, append, type, data == null ? 0 : data.Mark);
+            if (!append) ClearSelection2(true);
+            SelectionManager.Items.Add(new SelectionMgr.Selected { Target = target, Type = type, Mark = data == null ? 0 : data.Mark });
             // A plane picked while a sketch opened without one is being edited becomes its plane.
             var plane = target as Feature;
             if (type == (int)swSelectType_e.swSelDATUMPLANES && plane != null && EditingSketch != null && EditingSketch.Model.Plane == "")
@@ -37,8 +49,8 @@ namespace SolidWorks.Interop.sldworks
         /// <summary>The selected points and segments of sketches, in selection order.</summary>
         internal List<SketchData.Item> SelectedItems()
         {
-            return SelectionManager.Selected.Select(s => s is SketchSegment ? ((SketchSegment)s).Item
-                : s is SketchPoint ? ((SketchPoint)s).Item : null).Where(i => i != null).ToList();
+            return SelectionManager.Items.Select(s => s.Target is SketchSegment ? ((SketchSegment)s.Target).Item
+                : s.Target is SketchPoint ? ((SketchPoint)s.Target).Item : null).Where(i => i != null).ToList();
         }
 
         /// <summary>Relates the selected sketch entities (sgCOINCIDENT, sgTANGENT, sgFIXED, ...).</summary>

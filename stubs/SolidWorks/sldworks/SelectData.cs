@@ -1,5 +1,6 @@
 // Stand-in for the CAD host's selection data (not the host's code): the options passed with a
-// selection: the mark it gets.
+// selection.
+// Stand-in for the CAD host's selection data (not the host's code): the mark a selection gets.
 namespace SolidWorks.Interop.sldworks
 {
     public class SelectData

@@ -1,7 +1,4 @@
 // Stand-in for the CAD host's selection manager (not the host's code): what is selected in one
-// document, in the order it was selected, each with its swSelectType_e type (-1 when not given)
-// and its mark, and for a drawing the view each selection was made in. Indexes count from 1;
-// the mark -1 stands for every mark.
 // document, in selection order, each with its swSelectType_e type and its mark. Indexes count
 // from 1; the mark -1 stands for every mark. In a drawing each selection keeps the view it was
 // made in.
@@ -12,71 +9,40 @@ namespace SolidWorks.Interop.sldworks
 
     public class SelectionMgr
     {
-        /// <summary>The selected objects (components, entities, features, annotations, views, sketch items).</summary>
-        public readonly List<object> Selected = new List<object>();
-        private readonly Dictionary<object, View> views = new Dictionary<object, View>();
-        private readonly Dictionary<object, int> types = new Dictionary<object, int>();
-        private readonly Dictionary<object, int> marks = new Dictionary<object, int>();
-
-        internal bool Select(object item, View view, bool append, int type = -1, int mark = 0)
+        internal class Selected
         {
-            if (item == null) return false;
-            if (!append) Clear();
-            if (!Selected.Contains(item)) Selected.Add(item);
-            if (view != null) views[item] = view;
-            types[item] = type;
-            marks[item] = mark;
-            return true;
             public object Target;
             public int Type;
             public int Mark;
             public View View;
         }
 
-        internal void Clear()
-        {
-            Selected.Clear();
-            views.Clear();
-            types.Clear();
-            marks.Clear();
-        }
-
-        internal int MarkOf(object item)
-        {
-            int mark;
-            return marks.TryGetValue(item, out mark) ? mark : 0;
-        }
+        internal readonly List<Selected> Items = new List<Selected>();
 
         public bool EnableSelection { get; set; } = true;
 
-        public int GetSelectedObjectCount() { return Selected.Count; }
+        public int GetSelectedObjectCount() { return Items.Count; }
 
         public int GetSelectedObjectCount2(int mark) { return Marked(mark).Count; }
 
-        /// <summary>The type of the selection at a 1-based index, or -1.</summary>
+        /// <summary>The type of the selection, or -1 when there is none at that index.</summary>
         public int GetSelectedObjectType3(int index, int mark)
         {
             var item = At(index, mark);
-            int type;
-            return item != null && types.TryGetValue(item, out type) ? type : -1;
+            return item == null ? -1 : item.Type;
         }
 
-        /// <summary>The selection at a 1-based index.</summary>
-        public object GetSelectedObject6(int index, int mark) { return At(index, mark); }
-
-        /// <summary>The drawing view of the selection at a 1-based index.</summary>
-        public object GetSelectedObjectsDrawingView2(int index, int mark)
+        public object GetSelectedObject6(int index, int mark)
         {
             var item = At(index, mark);
-            View view;
-            return item != null && views.TryGetValue(item, out view) ? view : null;
+            return item == null ? null : item.Target;
         }
 
         /// <summary>Takes the selection at that index off; gives the number taken off.</summary>
         public int DeSelect(int index)
         {
             var item = At(index, -1);
-            return item != null && Selected.Remove(item) ? 1 : 0;
+            return item != null && Items.Remove(item) ? 1 : 0;
         }
 
         /// <summary>The drawing view of the selection at that index.</summary>
@@ -97,9 +63,9 @@ namespace SolidWorks.Interop.sldworks
 
         public SelectData CreateSelectData() { return new SelectData(); }
 
-        private List<object> Marked(int mark) { return Selected.Where(i => mark == -1 || MarkOf(i) == mark).ToList(); }
+        private List<Selected> Marked(int mark) { return Items.Where(i => mark == -1 || i.Mark == mark).ToList(); }
 
-        private object At(int index, int mark)
+        private Selected At(int index, int mark)
         {
             var list = Marked(mark);
             return index >= 1 && index <= list.Count ? list[index - 1] : null;

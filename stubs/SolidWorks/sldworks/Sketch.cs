@@ -1,7 +1,6 @@
 // Stand-in for the CAD host's sketches (not the host's code): a sketch feature of the tree and
 // its SketchData (points, segments, relations). It is no sketch solver; the one rule it keeps is
-// that a free point (no segment's end) made coincident with curves is moved onto them (onto
-// their crossing for two).
+// that a point made coincident with curves is moved onto them (onto their crossing for two).
 namespace SolidWorks.Interop.sldworks
 {
     using System;
@@ -121,11 +120,10 @@ namespace SolidWorks.Interop.sldworks
             return copy;
         }
 
-        /// <summary>Moves a free point onto each curve it is coincident with, by projecting it
-        /// onto them in turn until it settles. The ends of segments stay where they are.</summary>
+        /// <summary>Moves a point onto each curve it is coincident with, by projecting it onto
+        /// them in turn until it settles.</summary>
         internal void Settle(SketchData.Item point)
         {
-            if (Model.Items.Exists(i => i.Points.Contains(point.Id))) return;
             var curves = Model.Relations.Where(r => r.Type == "sgCOINCIDENT" && r.Items.Contains(point.Id))
                 .SelectMany(r => r.Items).Select(Model.Find)
                 .Where(c => c != null && c.Kind != "Point" && !c.Points.Contains(point.Id)).Distinct().ToList();

@@ -1,7 +1,6 @@
 // Stand-in for the CAD host's sketch manager (not the host's code): opens and closes the sketch
 // being edited and adds points and segments to it, in metres. A fillet really rounds the corner
 // of two lines; a trim is recorded in DocData.Records (Kind SketchTrim) and changes no geometry.
-// A point made while no sketch is edited (as on a drawing sheet) is recorded there (SketchPoint).
 namespace SolidWorks.Interop.sldworks
 {
     using System;
@@ -29,7 +28,7 @@ namespace SolidWorks.Interop.sldworks
                 doc.EditingSketch = null;
                 return;
             }
-            var plane = doc.SelectionManager.Selected.OfType<Feature>().FirstOrDefault(f => f.GetTypeName2() == "RefPlane");
+            var plane = doc.SelectionManager.Items.Select(s => s.Target).OfType<Feature>().FirstOrDefault(f => f.GetTypeName2() == "RefPlane");
             int n = 1;
             while (doc.Data.Features.Exists(f => f.Name == "Sketch" + n)) n++;
             var data = new FeatureData { Name = "Sketch" + n, Type = "ProfileFeature" };
@@ -42,14 +41,6 @@ namespace SolidWorks.Interop.sldworks
 
         public SketchPoint CreatePoint(double x, double y, double z)
         {
-            var sketch = doc.EditingSketch;
-            if (sketch == null)
-            {
-                var record = new RecordData { Kind = "SketchPoint" };
-                record.Values.AddRange(new[] { x, y, z });
-                doc.Data.Records.Add(record);
-                return new SketchPoint(doc, record);
-            }
             var sketch = doc.EditingSketch ?? (doc is DrawingDoc ? ((DrawingDoc)doc).SheetSketch : null);
             if (sketch == null) return null;
             int first = sketch.Model.NextId;
