@@ -266,10 +266,10 @@ namespace BRIVIMEX.ES.SWAT.Common
                     case CheckTextType.Folder:
                         if (InputData.Length <= 100)
                         {
-                            // Splits on ':' and '\\' so a drive letter and path separators are
-                            // allowed; each remaining segment is then checked, and '.' is banned
-                            // inside segments.
-                            sepecialData = new char[] { ':', '\\' };
+                            // Splits on ':', '\\' and the system's separator so a drive letter and
+                            // path separators are allowed; each remaining segment is then checked,
+                            // and '.' is banned inside segments.
+                            sepecialData = new char[] { ':', '\\', System.IO.Path.DirectorySeparatorChar };
                             ckData = new char[] { '@', '\\', '/', ':', '*', '?', '"', '<', '>', '|', '.' };
                             result = InputData.Split(sepecialData);
                             for (int i = 0; i < result.Length; i++)
