@@ -96,13 +96,13 @@ namespace SolidWorks.Interop.sldworks
 
         public object FirstFeature()
         {
-            var first = Data.Features.FirstOrDefault();
+            var first = TopFeatures.FirstOrDefault();
             return first == null ? null : FeatureOf(first, null);
         }
 
         internal Feature FeatureOf(FeatureData data, FeatureData parent)
         {
-            return Wrap(data, () => new Feature(this, data, parent));
+            return Wrap(data, () => data.Type.EndsWith("ProfileFeature") ? new Sketch(this, data, parent) : new Feature(this, data, parent));
         }
 
         public int GetUserPreferenceIntegerValue(int preference)
@@ -121,11 +121,11 @@ namespace SolidWorks.Interop.sldworks
 
         public bool IsOpenedReadOnly() { return false; }
 
-        public bool EditRebuild3() { return true; }
+        public bool EditRebuild3() { RaiseRegen(); return true; }
 
-        public bool ForceRebuild3(bool topOnly) { return true; }
+        public bool ForceRebuild3(bool topOnly) { RaiseRegen(); return true; }
 
-        public void EditRebuild() { }
+        public void EditRebuild() { RaiseRegen(); }
 
         public void WindowRedraw() { }
 
@@ -185,8 +185,9 @@ namespace SolidWorks.Interop.sldworks
         private void Write(string file)
         {
             Data.SavedVersion = int.Parse(App.Revision.Split('.')[0]);
-            string release = "sldworks_fcs_" + (Data.SavedVersion + 1992);
-            if (Data.VersionHistory.LastOrDefault() != release) Data.VersionHistory.Add(release);
+            // One entry per release that saved the file: its save number, then [year/day of the save].
+            string release = (Data.SavedVersion - 15) * 1000 + "[" + DateTime.Now.Year + "/" + DateTime.Now.DayOfYear + "]";
+            if (Data.VersionHistory.LastOrDefault()?.Split('[')[0] != release.Split('[')[0]) Data.VersionHistory.Add(release);
             Data.Save(file);
             Dirty = false;
         }
