@@ -180,10 +180,11 @@ namespace Tests
                 var text = UiDriver.Get<TextBox>(f, "txtMain");
                 shown = text.Text;
                 text.Text = "<MOD-DIAM>\\\r\nnew depth";
+                UiDriver.Get<TextBox>(f, "txtIndicator").Text = "y";
                 UiDriver.Click(f, "btnUpdate");
             }, out copy);
             Assert.Equal("<MOD-DIAM><hw-diam>\\\r\n<hw-depth>", shown);
-            Assert.Equal(new[] { "* callout format made for the test", "[JIS]", "JIS-COUNT-DELIMITER=x",
+            Assert.Equal(new[] { "* callout format made for the test", "[JIS]", "JIS-COUNT-DELIMITER=y",
                 "COUNTERBORE-BLIND=<MOD-DIAM>\\", "new depth", "COUNTERBORE-BLIND(csns)=near", "[ISO]", "COUNTERBORE-BLIND=iso blind" }, copy);
         }
 

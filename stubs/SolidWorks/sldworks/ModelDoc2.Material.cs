@@ -1,10 +1,8 @@
-// Stand-in for the CAD host's documents (not the host's code): selection, rebuild and the
-// feature manager of a document.
+// Stand-in for the CAD host's documents (not the host's code): rebuilding a document.
 namespace SolidWorks.Interop.sldworks
 {
     public partial class ModelDoc2
     {
-
         /// <summary>The stand-in keeps no geometry to regenerate: a rebuild always succeeds.</summary>
         public void Rebuild(int options) { EditRebuild3(); }
     }
