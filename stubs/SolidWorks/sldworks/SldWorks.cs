@@ -22,7 +22,7 @@ namespace SolidWorks.Interop.sldworks
         /// <summary>Messages shown to the user through SendMsgToUser2.</summary>
         public readonly List<string> Messages = new List<string>();
         /// <summary>The host's revision as RevisionNumber gives it ("major.sp.minor").</summary>
-        public string Revision = "31.1.0";
+        public string Revision = "28.0.0";
         public readonly Dictionary<int, int> IntegerPreferences = new Dictionary<int, int>();
         public readonly Dictionary<int, string> StringPreferences = new Dictionary<int, string>();
         public readonly Dictionary<int, bool> TogglePreferences = new Dictionary<int, bool>();
