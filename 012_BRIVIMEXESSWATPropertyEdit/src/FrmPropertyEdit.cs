@@ -262,20 +262,20 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
         {
             int pos;
 
-            // Scans back to the last backslash: "C:\a\b.sldprt" gives FileName "b.sldprt" and
+            // Scans back to the last folder separator (a backslash on Windows): "C:\a\b.sldprt" gives FileName "b.sldprt" and
             // FolderPath "C:\a", without the trailing backslash.
             pos = PathName.Length - 1;
 
             while (pos >= 0)
             {
-                if (PathName.Substring(pos, 1) == "\\")
+                if (PathName.Substring(pos, 1) == Path.DirectorySeparatorChar.ToString())
                 {
                     break;
                 }
                 pos--;
             }
             FileName = PathName.Substring(pos + 1);
-            // PathName must contain a backslash. Otherwise pos ends at -1 and Substring(0, -1)
+            // PathName must contain a separator. Otherwise pos ends at -1 and Substring(0, -1)
             // throws ArgumentOutOfRangeException.
             FolderPath = PathName.Substring(0, pos);
         }
@@ -1321,6 +1321,7 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
             dt.DefaultView.AllowNew = false;
             dt.DefaultView.AllowDelete = false;
             this.dataGridViewEditProperty.DataSource = dt;
+            this.dataGridViewEditProperty.Columns.Clear();
             this.dataGridViewEditProperty.Invalidate();
 
             // 固定カラム
@@ -1328,6 +1329,7 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
             // The three fixed columns come first, and their ListColumnInfo items have type 0, so
             // InputPropertyCheck never reports a type conflict on them.
             dt.Columns.Add(new System.Data.DataColumn(@"", typeof(string)));
+            AddGridColumn(dt);
             this.dataGridViewEditProperty.Columns[Columns].Width = 150;
             this.dataGridViewEditProperty.Columns[Columns].SortMode = DataGridViewColumnSortMode.NotSortable;
             this.dataGridViewEditProperty.Columns[Columns].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -1339,6 +1341,7 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
             ListColumnInfo.Add(columnInfo);
             this.dataGridViewEditProperty.Columns[Columns++].HeaderText = columnInfo.ColumnName1;
             dt.Columns.Add(new System.Data.DataColumn(@"", typeof(string)));
+            AddGridColumn(dt);
             this.dataGridViewEditProperty.Columns[Columns].Width = 150;
             this.dataGridViewEditProperty.Columns[Columns].SortMode = DataGridViewColumnSortMode.NotSortable;
             this.dataGridViewEditProperty.Columns[Columns].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -1349,6 +1352,7 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
             ListColumnInfo.Add(columnInfo);
             this.dataGridViewEditProperty.Columns[Columns++].HeaderText = columnInfo.ColumnName1;
             dt.Columns.Add(new System.Data.DataColumn(@"", typeof(string)));
+            AddGridColumn(dt);
             this.dataGridViewEditProperty.Columns[Columns].Width = 150;
             this.dataGridViewEditProperty.Columns[Columns].SortMode = DataGridViewColumnSortMode.NotSortable;
             this.dataGridViewEditProperty.Columns[Columns].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -1378,6 +1382,7 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
                         if (InputPropertyCheck(propNames[j], ref propTypes[j]) == 0)
                         {
                             dt.Columns.Add(new System.Data.DataColumn(@"", typeof(string)));
+                            AddGridColumn(dt);
                             this.dataGridViewEditProperty.Columns[Columns].Width = 150;
                             this.dataGridViewEditProperty.Columns[Columns].SortMode = DataGridViewColumnSortMode.NotSortable;
                             this.dataGridViewEditProperty.Columns[Columns].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -1410,6 +1415,7 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
                         if (InputPropertyCheck("*" + propConfNames[j], ref propConfTypes[j]) == 0)
                         {
                             dt.Columns.Add(new System.Data.DataColumn(@"", typeof(string)));
+                            AddGridColumn(dt);
                             this.dataGridViewEditProperty.Columns[Columns].Width = 150;
                             this.dataGridViewEditProperty.Columns[Columns].SortMode = DataGridViewColumnSortMode.NotSortable;
                             this.dataGridViewEditProperty.Columns[Columns].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -1509,6 +1515,18 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
             // Rows are hidden after the snapshot is taken; hiding does not change indexes.
             SetRowVisible();
             dataGridViewEditProperty.Update();
+        }
+
+        /// <summary>
+        /// Gives the grid the column of the data column just added when the grid has not made it
+        /// itself: Mono's grid does not follow columns added to a table it is bound to.
+        /// </summary>
+        private void AddGridColumn(DataTable dt)
+        {
+            if (dataGridViewEditProperty.Columns.Count < dt.Columns.Count)
+            {
+                dataGridViewEditProperty.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = dt.Columns[dt.Columns.Count - 1].ColumnName });
+            }
         }
 
         private int swPart_DestroyNotify()

@@ -2907,7 +2907,7 @@ namespace BRIVIMEX.ES.SWAT.PrintOut
                             // without a message.
                             if(data.Length == 2 || data.Length == 13)  
                             {
-                                FileInfo file = new FileInfo(data[(int)ZlstListColName.FolderName] + "\\" + data[(int)ZlstListColName.Filename]);
+                                FileInfo file = new FileInfo(data[(int)ZlstListColName.FolderName] + Path.DirectorySeparatorChar.ToString() + data[(int)ZlstListColName.Filename]);
 
                                 if (!file.Exists)
                                 {
@@ -3039,7 +3039,7 @@ namespace BRIVIMEX.ES.SWAT.PrintOut
                     }
 
                     // The path is the folder cell, a backslash and the file-name cell.
-                    if (PrintDrawFile(r.Cells[GrdFileListColName.COL_PRINT_FOLDER_PATH].Value + "\\" +
+                    if (PrintDrawFile(r.Cells[GrdFileListColName.COL_PRINT_FOLDER_PATH].Value + Path.DirectorySeparatorChar.ToString() +
                         r.Cells[GrdFileListColName.COL_PRINT_FILE_NAME].Value, ps))
                     {
                         r.Cells[GrdFileListColName.COL_PRINT_RESULT].Value = BRIVIMEX.ES.SWAT.PrintOut.Properties.Resources.COL_RESULT1;
@@ -3589,7 +3589,7 @@ namespace BRIVIMEX.ES.SWAT.PrintOut
                             if (data.Length == 7)
                             {
                                 // ファイル存在チェック
-                                FileInfo file = new FileInfo(data[(int)HlstListColName.InputFolderName] + "\\" + data[(int)HlstListColName.InputFilename]);
+                                FileInfo file = new FileInfo(data[(int)HlstListColName.InputFolderName] + Path.DirectorySeparatorChar.ToString() + data[(int)HlstListColName.InputFilename]);
 
                                 if (!file.Exists)
                                 {
@@ -3763,9 +3763,9 @@ namespace BRIVIMEX.ES.SWAT.PrintOut
                 // 入力ファイル
                 string inputFolder = row.Cells[GrdConvertFileListColName.COL_CONVERT_INPUT_FOLDER_NAME].Value.ToString().Trim();
                 // Ensures a trailing backslash before the file name is appended.
-                if (inputFolder.Substring(inputFolder.Length - 1) != "\\")
+                if (inputFolder.Substring(inputFolder.Length - 1) != Path.DirectorySeparatorChar.ToString())
                 {
-                    inputFolder += "\\";
+                    inputFolder += Path.DirectorySeparatorChar.ToString();
                 }
                 string inputFilePath = inputFolder + row.Cells[GrdConvertFileListColName.COL_CONVERT_INPUT_FILE_NAME].Value.ToString().Trim();
                 ConvertListExt cleInput = convertListExts[int.Parse(row.Cells[GrdConvertFileListColName.COL_CONVERT_INPUT_FORMAT].Value.ToString())];
@@ -3882,9 +3882,9 @@ namespace BRIVIMEX.ES.SWAT.PrintOut
 
                     // 出力ファイルパス
                     outputFileName += cleOutput.FileExt.Replace("*", "");
-                    if (outputFolder.Substring(outputFolder.Length - 1) != "\\")
+                    if (outputFolder.Substring(outputFolder.Length - 1) != Path.DirectorySeparatorChar.ToString())
                     {
-                        outputFolder += "\\";
+                        outputFolder += Path.DirectorySeparatorChar.ToString();
                     }
                     outputFileName = outputFolder + outputFileName;
 
@@ -4007,7 +4007,7 @@ namespace BRIVIMEX.ES.SWAT.PrintOut
                                 // Per-sheet names insert the sheet name, cleaned of invalid
                                 // characters: "out.PDF" with sheet "Sheet1" becomes
                                 // "out_Sheet1.PDF".
-                                sheetFileName = outputDir + "\\" + sheetFileName + "_" + sheetName + cleOutput.FileExt.Replace("*", "");
+                                sheetFileName = outputDir + Path.DirectorySeparatorChar.ToString() + sheetFileName + "_" + sheetName + cleOutput.FileExt.Replace("*", "");
 
                                 if (new FileInfo(sheetFileName).Exists &&
                                     Common.Message.ShowYesNoMessage(PrintOut.APP_NAME,

@@ -7,7 +7,7 @@ namespace SolidWorks.Interop.sldworks
     using System.Linq;
     using SolidWorks.Interop.swconst;
 
-    public class CustomPropertyManager
+    public partial class CustomPropertyManager
     {
         private readonly ModelDoc2 doc;
         private readonly string configuration;
@@ -47,14 +47,14 @@ namespace SolidWorks.Interop.sldworks
         {
             var prop = Find(name);
             value = prop == null ? "" : prop.Value;
-            resolved = value;
+            resolved = Evaluate(value);
         }
 
         public int Get5(string name, bool useCached, out string value, out string resolved, out bool wasResolved)
         {
             var prop = Find(name);
             value = prop == null ? "" : prop.Value;
-            resolved = value;
+            resolved = Evaluate(value);
             wasResolved = false;
             return prop == null ? (int)swCustomInfoGetResult_e.swCustomInfoGetResult_NotPresent : (int)swCustomInfoGetResult_e.swCustomInfoGetResult_ResolvedValue;
         }
