@@ -46,6 +46,7 @@ namespace TemplateDesign.ChangeSize
         /// SOLIDWORKSアプリケーション操作
         /// </summary>
         SldWorks swApp;
+        Cls_Sw clsSW;
         /// <summary>
         /// 設定情報
         /// </summary>

@@ -1,9 +1,3 @@
-using BaseGround;
-using BaseGround.Logic;
-using BaseGround.Utility;
-using BaseGround.Widget;
-using DesignNoteHelper;
-using ModelOutputer.popUp;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -166,7 +160,7 @@ namespace TemplateDesign.Common
         /// LL配置図情報を取得する
         /// </summary>
         /// <returns></returns>
-        public bool func_GetPropertyValue(ModelDoc2 swModel, string configName, out List<string> prpName, out List<string> prpText, out List<string> prpValue)
+        public bool func_GetPropertyValue(ModelDoc2 swModel, string configName, ref List<string> prpName, ref List<string> prpText, ref List<string> prpValue)
         {
             bool rt_bl = true;
             prpName = new List<string>();
@@ -355,7 +349,7 @@ namespace TemplateDesign.Common
         /// 配置図から機種、タイプ、サイズ、品名などの情報を取得する
         /// </summary>
         /// <returns></returns>
-        public bool func_GetEquationValue(ModelDoc2 swModel, out List<string> eqName, out List<string> eqText, out List<string> eqValue)
+        public bool func_GetEquationValue(ModelDoc2 swModel, ref List<string> eqName, ref List<string> eqText, ref List<string> eqValue)
         {
             bool rt_bl = true;
             eqName = new List<string>();
@@ -557,7 +551,7 @@ namespace TemplateDesign.Common
         /// <param name="level"></param>
         /// <param name="isSuppression"></param>
         /// <returns></returns>
-        public List<Object> func_GetComponent(string topFilePath, int ParentLevel, bool topOnly, out List<string> filePath, out List<string> configName, out List<int> level, out List<bool> isSuppression)
+        public List<Object> func_GetComponent(string topFilePath, int ParentLevel, bool topOnly, ref List<string> filePath, ref List<string> configName, ref List<int> level, ref List<bool> isSuppression)
         {
             ModelDoc2 topModel = null;
             // An empty path uses the active document. Otherwise, the document must already be open

@@ -57,7 +57,7 @@ namespace TemplateDesign.Common
             try
             {
                 // 起動中のSolidWorks取得(GetObjectでは起動していない場合にはコケる)
-                this.swApp = (SldWorks)Marshal.GetActiveObject(SWAPP_OBJECTNAME);
+                this.swApp = SwUtil.SldApp ?? (SldWorks)Marshal.GetActiveObject(SWAPP_OBJECTNAME);
                 // GetActiveObject throws rather than returning null when no instance is
                 // registered, so this check only routes an unexpected null into the same catch
                 // path.

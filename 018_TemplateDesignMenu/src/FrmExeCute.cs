@@ -19,6 +19,7 @@ namespace TemplateDesign.Menu
     public partial class FrmExeCute : Form
     {
         SldWorks swApp;
+        Cls_Sw clsSW;
 
         /// <summary>共通ライブラリ：初期設定情報</summary>
         private Cls_IniInfo clsIniInfo;

@@ -11,6 +11,7 @@ namespace TemplateDesign.Menu
     public partial class FrmMainMenu : Form
     {
         private SldWorks swApp;
+        private Cls_Sw clsSW;
         private Cls_IniInfo clsIniInfo;
 
         /// <summary>
@@ -54,9 +55,9 @@ namespace TemplateDesign.Menu
         {
             var blnRes = false;
 
-            if (!Cls_Utility.func_ExistFile("C:\\Contoso\\TemplateDesignSupportTool\\SystemSetting.ini"))
+            if (!Cls_Utility.func_ExistFile(Cls_IniInfo.D_INIFILE_PATH))
             {
-                MessageBox.Show(Resources.MSG_001 + "\nC:\\Contoso\\TemplateDesignSupportTool\\SystemSetting.ini", Resources.DLL_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Resources.MSG_001 + "\n" + Cls_IniInfo.D_INIFILE_PATH, Resources.DLL_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return blnRes;
             }
 

@@ -23,7 +23,7 @@ namespace Host
             var app = new SldWorks { Visible = true };
             foreach (string file in documents) Open(app, file);
             Type type = Assembly.LoadFrom(Path.GetFullPath(addinPath)).GetTypes()
-                .FirstOrDefault(t => t.GetCustomAttributes(typeof(SwAddinAttribute), false).Length > 0);
+                .FirstOrDefault(t => t.GetCustomAttributes(typeof(SwAddinAttribute), false).Length > 0 || typeof(SolidWorks.Interop.swpublished.ISwAddin).IsAssignableFrom(t));
             if (type == null)
             {
                 Console.Error.WriteLine("The add-in did not load: " + addinPath + " has no add-in class.");

@@ -4,7 +4,7 @@ namespace SolidWorks.Interop.sldworks
 {
     using SolidWorks.Interop.swconst;
 
-    public class Annotation
+    public partial class Annotation
     {
         internal readonly ModelDoc2 Doc;
         internal readonly AnnotationData Data;

@@ -15,6 +15,7 @@ namespace SolidWorks.Interop.sldworks
         [XmlAttribute] public string View = "";
         /// <summary>A note's text, a datum tag's label, a table's title.</summary>
         [XmlAttribute] public string Text = "";
+        [XmlAttribute] public string Layer = "";
         [XmlAttribute] public double X;
         [XmlAttribute] public double Y;
         /// <summary>A datum tag's edge: a line in model coordinates (root x, y, z, direction x, y, z).</summary>

@@ -31,7 +31,7 @@ namespace SolidWorks.Interop.sldworks
         public string GetPathName() { return Data.Path == "" ? "" : assembly.ResolvePath(Data.Path); }
 
         /// <summary>The open document of this component, or null when it is not loaded.</summary>
-        public object GetModelDoc2() { return Data.Path == "" ? null : assembly.App.GetOpenDocumentByName(GetPathName()); }
+        public dynamic GetModelDoc2() { return Data.Path == "" ? (assembly.IsRoot(Data) ? assembly : null) : assembly.App.GetOpenDocumentByName(GetPathName()); }
 
         public object GetChildren()
         {

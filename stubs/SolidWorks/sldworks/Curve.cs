@@ -1,7 +1,7 @@
 // Stand-in for the CAD host's curves (not the host's code): a circle or a line.
 namespace SolidWorks.Interop.sldworks
 {
-    public class Curve
+    public partial class Curve
     {
         private readonly double[] circle;
         private readonly double[] line;
@@ -17,7 +17,7 @@ namespace SolidWorks.Interop.sldworks
         public bool IsLine() { return line != null; }
 
         /// <summary>Centre x, y, z, axis x, y, z, radius.</summary>
-        public object CircleParams { get { return circle == null ? null : (double[])circle.Clone(); } }
+        public dynamic CircleParams { get { return circle == null ? null : (double[])circle.Clone(); } }
 
         /// <summary>Root point x, y, z, direction x, y, z.</summary>
         public object LineParams { get { return line == null ? null : (double[])line.Clone(); } }

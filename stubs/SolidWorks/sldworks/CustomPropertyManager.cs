@@ -129,8 +129,7 @@ namespace SolidWorks.Interop.sldworks
             }
             prop.Value = value ?? "";
             doc.Dirty = true;
-            var part = doc as PartDoc;
-            if (part != null) part.RaisePropertyChange(name, configuration, old, prop.Value, prop.Type);
+            doc.RaisePropertyChange(name, configuration, old, prop.Value, prop.Type);
         }
     }
 }

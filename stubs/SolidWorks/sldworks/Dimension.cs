@@ -4,11 +4,17 @@ namespace SolidWorks.Interop.sldworks
 {
     using SolidWorks.Interop.swconst;
 
-    public class Dimension
+    public partial class Dimension
     {
         internal readonly DimensionData Data;
 
-        internal Dimension(DimensionData data) { Data = data; }
+        private readonly ModelDoc2 doc;
+
+        internal Dimension(DimensionData data, ModelDoc2 doc = null)
+        {
+            Data = data;
+            this.doc = doc;
+        }
 
         /// <summary>The name before the '@'; setting it keeps the owner.</summary>
         public string Name

@@ -13,6 +13,6 @@ namespace SolidWorks.Interop.sldworks
             Data = data;
         }
 
-        public Dimension GetDimension2(int index) { return doc.Wrap(Data, () => new Dimension(Data)); }
+        public Dimension GetDimension2(int index) { return doc.Wrap(Data, () => new Dimension(Data, doc)); }
     }
 }

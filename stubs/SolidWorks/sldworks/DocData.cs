@@ -48,6 +48,8 @@ namespace SolidWorks.Interop.sldworks
         [XmlAttribute] public bool Suppressed;
         [XmlAttribute] public bool Hidden;
         public List<ComponentData> Children = new List<ComponentData>();
+        /// <summary>Placement in the assembly (the host's 16 transform values); empty: at the origin.</summary>
+        public List<double> Transform = new List<double>();
     }
 
     /// <summary>A drawing view and the model it shows.</summary>
@@ -63,6 +65,7 @@ namespace SolidWorks.Interop.sldworks
         [XmlAttribute] public double Y = 0.1;
         [XmlAttribute] public double Width = 0.1;
         [XmlAttribute] public double Height = 0.1;
+        [XmlAttribute] public bool Suppressed;
     }
 
     /// <summary>A drawing sheet and its views.</summary>

@@ -3,7 +3,7 @@
 // edge a datum tag marks), in model coordinates.
 namespace SolidWorks.Interop.sldworks
 {
-    public class Edge
+    public partial class Edge
     {
         /// <summary>The hole feature whose edge this is; null for a line.</summary>
         internal readonly Feature Feature;
@@ -27,7 +27,7 @@ namespace SolidWorks.Interop.sldworks
             return new Edge(null, new Curve(null, line));
         }
 
-        public object GetCurve() { return curve; }
+        public dynamic GetCurve() { return curve; }
 
         /// <summary>The faces that meet at the edge: for a hole, the hole's own face.</summary>
         public object GetTwoAdjacentFaces2()

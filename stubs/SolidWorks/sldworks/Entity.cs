@@ -2,7 +2,7 @@
 // that the API hands out, such as the plane a sketch lies on.
 namespace SolidWorks.Interop.sldworks
 {
-    public class Entity
+    public partial class Entity
     {
         internal readonly ModelDoc2 Doc;
         internal readonly object Target;

@@ -5,6 +5,6 @@ namespace SolidWorks.Interop.sldworks
     {
         /// <summary>The component of a "Reference" feature, the sheet of a "DrSheet" feature;
         /// the feature itself (a Sketch for sketches) for the other features.</summary>
-        public object GetSpecificFeature2() { return Doc.SpecificOf(Data) ?? this; }
+        public dynamic GetSpecificFeature2() { return Doc.SpecificOf(Data) ?? this; }
     }
 }

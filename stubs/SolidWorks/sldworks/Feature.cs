@@ -29,17 +29,17 @@ namespace SolidWorks.Interop.sldworks
 
         public string GetTypeName() { return Data.Type; }
 
-        public object GetNextFeature()
+        public dynamic GetNextFeature()
         {
             int i = Siblings.IndexOf(Data);
             return i >= 0 && i + 1 < Siblings.Count ? Doc.FeatureOf(Siblings[i + 1], parent) : null;
         }
 
-        public object GetFirstSubFeature()
+        public dynamic GetFirstSubFeature()
         {
             return Data.SubFeatures.Count == 0 ? null : Doc.FeatureOf(Data.SubFeatures[0], Data);
         }
 
-        public object GetNextSubFeature() { return GetNextFeature(); }
+        public dynamic GetNextSubFeature() { return GetNextFeature(); }
     }
 }

@@ -7,7 +7,7 @@ namespace SolidWorks.Interop.sldworks
 
         internal MathPoint(double[] values) { System.Array.Copy(values, data, System.Math.Min(3, values.Length)); }
 
-        public object ArrayData { get { return (double[])data.Clone(); } }
+        public dynamic ArrayData { get { return (double[])data.Clone(); } }
 
         /// <summary>The point moved by the transform: rotated, scaled, then translated.</summary>
         public object MultiplyTransform(object transform)

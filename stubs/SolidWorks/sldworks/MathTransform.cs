@@ -2,12 +2,12 @@
 // by row), translation (3), scale (1) and 3 unused values.
 namespace SolidWorks.Interop.sldworks
 {
-    public class MathTransform
+    public partial class MathTransform
     {
         private readonly double[] data = new double[16];
 
         internal MathTransform(double[] values) { System.Array.Copy(values, data, System.Math.Min(16, values.Length)); }
 
-        public object ArrayData { get { return (double[])data.Clone(); } }
+        public dynamic ArrayData { get { return (double[])data.Clone(); } }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the CAD host's math utility (not the host's code): makes points and vectors.
 namespace SolidWorks.Interop.sldworks
 {
-    public class MathUtility
+    public partial class MathUtility
     {
         public object CreatePoint(object arrayData) { return new MathPoint((double[])arrayData); }
 

@@ -7,6 +7,6 @@ namespace SolidWorks.Interop.sldworks
 
         internal MathVector(double[] values) { System.Array.Copy(values, data, System.Math.Min(3, values.Length)); }
 
-        public object ArrayData { get { return (double[])data.Clone(); } }
+        public dynamic ArrayData { get { return (double[])data.Clone(); } }
     }
 }

@@ -74,7 +74,7 @@ namespace SolidWorks.Interop.sldworks
 
         public ConfigurationManager ConfigurationManager { get { return configurationManager ?? (configurationManager = new ConfigurationManager(this)); } }
 
-        public object GetConfigurationNames() { return Data.Configurations.Select(c => c.Name).ToArray(); }
+        public dynamic GetConfigurationNames() { return Data.Configurations.Select(c => c.Name).ToArray(); }
 
         public int GetConfigurationCount() { return Data.Configurations.Count; }
 
@@ -94,7 +94,7 @@ namespace SolidWorks.Interop.sldworks
             return true;
         }
 
-        public object FirstFeature()
+        public dynamic FirstFeature()
         {
             var first = TopFeatures.FirstOrDefault();
             return first == null ? null : FeatureOf(first, null);
@@ -131,21 +131,21 @@ namespace SolidWorks.Interop.sldworks
 
         public void ViewZoomtofit2() { }
 
-        public int Save3(int options, ref int errors, ref int warnings)
+        public bool Save3(int options, ref int errors, ref int warnings)
         {
             errors = 0;
             warnings = 0;
             if (path == "")
             {
                 errors = (int)swFileSaveError_e.swGenericSaveError;
-                return 0;
+                return false;
             }
             Write(path);
             if ((options & (int)swSaveAsOptions_e.swSaveAsOptions_SaveReferenced) != 0 && this is AssemblyDoc) ((AssemblyDoc)this).SaveReferences(options);
-            return 1;
+            return true;
         }
 
-        public bool Save() { int e = 0, w = 0; return Save3(0, ref e, ref w) == 1; }
+        public bool Save() { int e = 0, w = 0; return Save3(0, ref e, ref w); }
 
         public int SaveAs3(string newName, int version, int options)
         {
@@ -204,7 +204,7 @@ namespace SolidWorks.Interop.sldworks
 
         internal override void RaiseDestroy() { DestroyNotify?.Invoke(); }
 
-        internal void RaisePropertyChange(string name, string config, string oldValue, string newValue, int type)
+        internal override void RaisePropertyChange(string name, string config, string oldValue, string newValue, int type)
         {
             ChangeCustomPropertyNotify?.Invoke(name, config, oldValue, newValue, type);
         }

@@ -7,7 +7,7 @@ namespace SolidWorks.Interop.sldworks
     using System.Collections.Generic;
     using System.Linq;
 
-    public class SelectionMgr
+    public partial class SelectionMgr
     {
         internal class Selected
         {

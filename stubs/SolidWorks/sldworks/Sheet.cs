@@ -5,7 +5,7 @@ namespace SolidWorks.Interop.sldworks
     using System;
     using SolidWorks.Interop.swconst;
 
-    public class Sheet
+    public partial class Sheet
     {
         internal readonly DrawingDoc Drawing;
         internal readonly SheetData Data;

@@ -8,7 +8,7 @@ namespace SolidWorks.Interop.sldworks
     using System.Linq;
     using SolidWorks.Interop.swconst;
 
-    public class Sketch : Feature
+    public partial class Sketch : Feature
     {
         internal Sketch(ModelDoc2 doc, FeatureData data, FeatureData parent) : base(doc, data, parent) { }
 

@@ -28,6 +28,7 @@ namespace SolidWorks.Interop.sldworks
             [XmlAttribute] public int Style = (int)swLineStyles_e.swLineDEFAULT;
             [XmlAttribute] public int Width = (int)swLineWeights_e.swLW_NONE;
             [XmlAttribute] public int Color;
+            [XmlAttribute] public string Layer = "";
             public List<int> Points = new List<int>();
             public List<double> Values = new List<double>();
         }

@@ -3,7 +3,7 @@ namespace SolidWorks.Interop.sldworks
 {
     using SolidWorks.Interop.swconst;
 
-    public class SketchPoint
+    public partial class SketchPoint
     {
         internal readonly Sketch Owner;
         internal readonly SketchData.Item Item;

@@ -5,7 +5,7 @@ namespace SolidWorks.Interop.sldworks
     using System;
     using SolidWorks.Interop.swconst;
 
-    public class SketchSegment
+    public partial class SketchSegment
     {
         internal readonly Sketch Owner;
         internal readonly SketchData.Item Item;

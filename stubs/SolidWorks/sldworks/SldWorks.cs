@@ -41,7 +41,7 @@ namespace SolidWorks.Interop.sldworks
             ReadSettings();
         }
 
-        public object ActiveDoc { get { return active; } }
+        public dynamic ActiveDoc { get { return active; } }
 
         public bool Visible { get; set; }
 
@@ -64,7 +64,7 @@ namespace SolidWorks.Interop.sldworks
         public void DocumentVisible(bool visible, int type) { documentVisible[type] = visible; }
 
         /// <summary>Finds an open document by its path or its title.</summary>
-        public object GetOpenDocumentByName(string name)
+        public dynamic GetOpenDocumentByName(string name)
         {
             return Documents.FirstOrDefault(d => string.Equals(d.GetPathName(), name, StringComparison.OrdinalIgnoreCase)
                 || string.Equals(d.GetTitle(), name, StringComparison.OrdinalIgnoreCase));

@@ -3,7 +3,7 @@
 // table are left alone.
 namespace SolidWorks.Interop.sldworks
 {
-    public class TableAnnotation
+    public partial class TableAnnotation
     {
         private readonly Annotation annotation;
 
@@ -16,7 +16,7 @@ namespace SolidWorks.Interop.sldworks
             return row >= 0 && row < Data.Rows && column >= 0 && column < Data.Columns ? row * Data.Columns + column : -1;
         }
 
-        public object GetAnnotation() { return annotation; }
+        public dynamic GetAnnotation() { return annotation; }
 
         public string Title
         {

@@ -27,7 +27,7 @@ namespace SolidWorks.Interop.sldworks
 
         public string GetName2() { return Name; }
 
-        public object GetNextView()
+        public dynamic GetNextView()
         {
             int i = Data == null ? -1 : Sheet.Views.IndexOf(Data);
             return i + 1 < Sheet.Views.Count ? Drawing.ViewOf(Sheet, Sheet.Views[i + 1]) : null;
@@ -69,7 +69,7 @@ namespace SolidWorks.Interop.sldworks
 
         public object GetSheetNames() { return Data.Sheets.Select(s => s.Name).ToArray(); }
 
-        public object GetFirstView()
+        public dynamic GetFirstView()
         {
             var sheet = CurrentSheetData;
             return sheet == null ? null : ViewOf(sheet, null);

@@ -5,7 +5,7 @@ namespace SolidWorks.Interop.sldworks
 {
     using System.Xml.Serialization;
 
-    public class WizardHoleFeatureData2
+    public partial class WizardHoleFeatureData2
     {
         [XmlAttribute] public int Standard2 { get; set; }
         [XmlAttribute] public int FastenerType2 { get; set; }

@@ -10,6 +10,7 @@ namespace SolidWorks.Interop.swconst
         swSelEXTSKETCHPOINTS = 4,
         swSelSKETCHPOINTS = 5,
         swSelSKETCHSEGS = 6,
-        swSelBODYFEATURES = 7
+        swSelBODYFEATURES = 7,
+        swSelFACES = 8
     }
 }

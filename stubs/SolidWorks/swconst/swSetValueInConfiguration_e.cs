@@ -3,6 +3,8 @@ namespace SolidWorks.Interop.swconst
 {
     public enum swSetValueInConfiguration_e
     {
-        swSetValue_InSpecificConfigurations = 0
+        swSetValue_InSpecificConfigurations = 0,
+        swSetValue_InThisConfiguration = 1,
+        swSetValue_InAllConfigurations = 2
     }
 }

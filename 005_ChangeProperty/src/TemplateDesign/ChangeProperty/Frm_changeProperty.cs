@@ -45,6 +45,7 @@ namespace TemplateDesign.ChangeProperty
         /// SolidWorksクラスを格納
         /// </summary>
         private SolidWorks.Interop.sldworks.SldWorks swApp;
+        private TemplateDesign.Common.Cls_Sw clsSW;
 
         /// <summary>
         /// 設定ファイル操作クラス
@@ -153,7 +154,7 @@ namespace TemplateDesign.ChangeProperty
 
             this.clsSW = new Cls_Sw();
 
-            this.swApp = this.clsSW._swApp;
+            this.swApp = (SolidWorks.Interop.sldworks.SldWorks)this.clsSW._swApp;
 
             this.changeAfterCompsInfo = comps;
 
@@ -168,7 +169,7 @@ namespace TemplateDesign.ChangeProperty
         private void Frm_changeProperty_Load(object sender, EventArgs e)
         {
             // Defaults to PropertyDefinitionFile.xml in the ini file's size-definition folder.
-            this.txt_DefFilePath.Text = Path.Combine(this.clsIniInfo._SizeDefFilePath, "PropertyDefinitionFile.xml");
+            this.txt_DefFilePath.Text = Path.Combine(this.clsIniInfo._PropertyDefFilePath, "PropertyDefinitionFile.xml");
 
             ////構成部品ツリーの作成
             TreeNode rootNode = new TreeNode(this.changeAfterCompsInfo[0].compName + "(" + this.changeAfterCompsInfo[0].configration + ")");

@@ -7,6 +7,7 @@ namespace TemplateDesign.SWAddin
         /// </summary>
         SWAT = 0,
         EPDM = 1,
-        LicenseCounter = 2
+        LicenseCounter = 2,
+        EXCLUSIVE = 3
     }
 }

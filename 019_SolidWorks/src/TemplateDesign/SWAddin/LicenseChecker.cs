@@ -6,7 +6,7 @@ using System.Management;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using TemplateDesign.Common;
-using TemplateDesign.License;
+using BRIVIMEX.ES.SWAT.License;
 using TemplateDesign.SWAddin.Properties;
 using static TemplateDesign.Common.Cls_Utility;
 

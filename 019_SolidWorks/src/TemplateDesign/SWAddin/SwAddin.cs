@@ -13,7 +13,6 @@ using SolidWorks.Interop.swpublished;
 using TemplateDesign.Common;
 using System.Collections.Generic;
 using TemplateDesign.Menu;
-using SolidWorks.Interop.swcommands;
 
 namespace TemplateDesign.SWAddin
 {

@@ -14,7 +14,6 @@ namespace Microsoft.Office.Interop.Excel
     /// Numeric values must match the ones Excel expects, since they are passed straight to
     /// SpecialCells.
     /// </summary>
-    [TypeIdentifier("00020813-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Excel.XlCellType")]
     public enum XlCellType
     {
         /// <summary>
@@ -38,7 +37,6 @@ namespace Microsoft.Office.Interop.Excel
     /// <summary>
     /// Direction values for get_End, matching the Ctrl+arrow moves in the sheet.
     /// </summary>
-    [TypeIdentifier("00020813-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Excel.XlDirection")]
     public enum XlDirection
     {
         xlDown = -4121,
@@ -51,7 +49,7 @@ namespace Microsoft.Office.Interop.Excel
     /// Late-bound through IDispatch; only the DispId decides which Excel member is called, so these
     /// numbers must stay as they are.
     /// </summary>
-    [TypeIdentifier, Guid("00020870-0000-0000-C000-000000000046")]
+    [Guid("00020870-0000-0000-C000-000000000046")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport]
     public interface Interior
@@ -78,7 +76,7 @@ namespace Microsoft.Office.Interop.Excel
     /// Only the members in use are declared; every call goes through its DispId, not through its
     /// position in the interface.
     /// </summary>
-    [ComImport, Guid("000208B9-0000-0000-C000-000000000046"), DefaultMember("_Default"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    [ComImport, Guid("000208B9-0000-0000-C000-000000000046"), DefaultMember("_Default"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface Name
     {
         [DispId(0)]
@@ -104,7 +102,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    [DefaultMember("_Default"), Guid("000208B8-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier, ComImport]
+    [DefaultMember("_Default"), Guid("000208B8-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), ComImport]
     public interface Names : IEnumerable
     {
         /// <summary>
@@ -123,7 +121,7 @@ namespace Microsoft.Office.Interop.Excel
     /// <summary>
     /// A partial declaration; each member needs a DispId matching the Excel Range object.
     /// </summary>
-    [TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("00020846-0000-0000-C000-000000000046"), ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("00020846-0000-0000-C000-000000000046"), ComImport]
     public interface Range : IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(0x117)]
@@ -142,7 +140,7 @@ namespace Microsoft.Office.Interop.Excel
         /// start at 1.
         /// </summary>
         [IndexerName("_Default"), DispId(0)]
-        object this[[In, Optional, MarshalAs(UnmanagedType.Struct)] object RowIndex, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ColumnIndex]
+        dynamic this[[In, Optional, MarshalAs(UnmanagedType.Struct)] object RowIndex, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ColumnIndex]
         {
             [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -161,7 +159,7 @@ namespace Microsoft.Office.Interop.Excel
         Range get_End([In] XlDirection Direction);
 
         [DispId(0x105)]
-        object Formula
+        dynamic Formula
         {
             [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(0x105)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -180,7 +178,7 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         [DispId(110)]
-        object Name
+        dynamic Name
         {
             [DispId(110), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
             [return: MarshalAs(UnmanagedType.Struct)]
@@ -234,6 +232,9 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// Raw value without currency or date conversion; dates come back as doubles.
         /// </summary>
+        /// <summary>get_Value and set_Value without their first argument.</summary>
+        dynamic Value { get; set; }
+
         [DispId(0x56c)]
         object Value2
         {
@@ -250,7 +251,7 @@ namespace Microsoft.Office.Interop.Excel
     /// Not marked as an IDispatch interface, so calls follow the dual interface's vtable order and
     /// members cannot be reordered.
     /// </summary>
-    [Guid("000208D8-0000-0000-C000-000000000046"), ComImport, TypeIdentifier]
+    [Guid("000208D8-0000-0000-C000-000000000046"), ComImport]
     public interface _Worksheet
     {
         [DispId(110)]
@@ -283,12 +284,10 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// Takes one A1 reference or two corner cells and returns the range between them.
         /// </summary>
-        [IndexerName("Range"), DispId(0xc5)]
-        Range this[[In, MarshalAs(UnmanagedType.Struct)] object Cell1, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Cell2]
-        {
-            [DispId(0xc5), MethodImpl(MethodImplOptions.InternalCall)]
-            [return: MarshalAs(UnmanagedType.Interface)]
-            get;
-        }
+        [DispId(0xc5)]
+        Range get_Range([In, MarshalAs(UnmanagedType.Struct)] object Cell1, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Cell2);
+
+        /// <summary>The indexed form: Range[Cell1, Cell2].</summary>
+        dynamic Range { get; }
     }
 }

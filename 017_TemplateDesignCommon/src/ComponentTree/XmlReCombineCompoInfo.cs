@@ -1,0 +1,120 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
+
+namespace ComponentTree
+{
+    /// <summary>
+    /// 一般ユーザメニューの設定保存ファイル（モデル、コンフィギュレーション毎のXML）
+    /// </summary>
+    public class XmlReCombineCompoInfo
+    {
+        public class FrmReCombineCompoSettingInfo
+        {
+            public int level;
+            public string compoName = string.Empty;
+            public string pathName = string.Empty;
+            public string configuration = string.Empty;
+            public string beforeConfiguration = string.Empty;
+            public string process = string.Empty;
+            public string afterPathName = string.Empty;
+            public string afterConfiguration = string.Empty;
+            public string parentPathName = string.Empty;
+        }
+
+        public class AfterRecombineSettingInfo
+        {
+            public int level;
+            public string compName = string.Empty;
+            public string pathName = string.Empty;
+            public string configration = string.Empty;
+            public string parentName = string.Empty;
+            public List<SizeInfo> sizeList;
+            public List<PropInfo> propList;
+            public StatusInfo statusInfo = new StatusInfo();
+            public ConvertInfo convertInfo = new ConvertInfo();
+        }
+
+        public class SizeInfo
+        {
+            public string sizeName = string.Empty;
+            public double dimVal;
+        }
+
+        public class PropInfo
+        {
+            public string configName = string.Empty;
+            public List<string> changePropNameList = new List<string>();
+            public List<string> changePropValueList = new List<string>();
+        }
+
+        public class StatusInfo
+        {
+            public bool isSuppres;
+            public bool isHidden;
+        }
+
+        public class ConvertInfo
+        {
+            public bool convFlg;
+            public string convertPath = string.Empty;
+            public string outputFormat = string.Empty;
+            public string paraVer = string.Empty;
+        }
+
+        /// <summary>0: 未読込, 1: ファイルから読込済</summary>
+        [XmlIgnore]
+        public int fileExistFlg = 0;
+        [XmlIgnore]
+        public string FilePath = string.Empty;
+
+        /// <summary>各設定の設定済フラグ（1: 設定済）</summary>
+        public int ReCombineFlg;
+        public int ChangeSizeFlg;
+        public int ChangePropertyFlg;
+        public int ChangeStatusFlg;
+        public int ConvertDataFlg;
+
+        public List<FrmReCombineCompoSettingInfo> FrmReCombineCompoSettingList = new List<FrmReCombineCompoSettingInfo>();
+        public List<AfterRecombineSettingInfo> AfterRecombineSettingList = new List<AfterRecombineSettingInfo>();
+
+        /// <summary>XMLファイル読込（無い、読めない場合は空の設定）</summary>
+        public static XmlReCombineCompoInfo Load(string filePath)
+        {
+            XmlReCombineCompoInfo info = new XmlReCombineCompoInfo();
+            try
+            {
+                if (File.Exists(filePath))
+                {
+                    using (FileStream stream = new FileStream(filePath, FileMode.Open))
+                    {
+                        info = (XmlReCombineCompoInfo)new XmlSerializer(typeof(XmlReCombineCompoInfo)).Deserialize(stream);
+                    }
+                    info.fileExistFlg = 1;
+                }
+            }
+            catch
+            {
+            }
+            info.FilePath = filePath;
+            return info;
+        }
+
+        /// <summary>XMLファイル保存（読込んだパスへ）</summary>
+        public static bool Save(XmlReCombineCompoInfo info)
+        {
+            try
+            {
+                using (FileStream stream = new FileStream(info.FilePath, FileMode.Create))
+                {
+                    new XmlSerializer(typeof(XmlReCombineCompoInfo)).Serialize(stream, info);
+                }
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+    }
+}
