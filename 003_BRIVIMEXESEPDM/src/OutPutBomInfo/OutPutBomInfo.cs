@@ -12,6 +12,7 @@ namespace BRIVIMEX.ES.EPDM.OutPutBomInfo
     using BRIVIMEX.ES.EPDM.Common;
     using BRIVIMEX.ES.EPDM.Properties;
     using BRIVIMEX.ES.EPDM.License;
+    using Message = BRIVIMEX.ES.EPDM.Common.Message;
 
     internal class OutPutBomInfo
     {

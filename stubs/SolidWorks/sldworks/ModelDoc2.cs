@@ -9,7 +9,7 @@ namespace SolidWorks.Interop.sldworks
     using System.Linq;
     using SolidWorks.Interop.swconst;
 
-    public class ModelDoc2 : IModelDoc2
+    public partial class ModelDoc2 : IModelDoc2
     {
         public readonly SldWorks App;
         public readonly DocData Data;

@@ -10,6 +10,9 @@ namespace SolidWorks.Interop.sldworks
         /// <summary>Loaded add-ins by CLSID ("{...}"), as GetAddInObject finds them.</summary>
         public readonly Dictionary<string, object> AddIns = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 
+        /// <summary>Closes every document; the stand-in application itself stays.</summary>
+        public void ExitApp() { CloseAllDocuments(true); }
+
         public object GetAddInObject(string clsid)
         {
             object addIn;

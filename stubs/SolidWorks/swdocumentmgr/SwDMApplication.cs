@@ -114,6 +114,22 @@ namespace SolidWorks.Interop.swdocumentmgr
         }
 
         public void CloseDoc() { }
+
+        public SwDMConfigurationMgr ConfigurationManager { get { return new SwDMConfigurationMgr(Data); } }
+
+        /// <summary>The names of the file's custom properties, or null when it has none.</summary>
+        public object GetCustomPropertyNames()
+        {
+            return Data.Properties.Count == 0 ? null : Data.Properties.Select(p => p.Name).ToArray();
+        }
+
+        /// <summary>A file custom property's value ("" when missing) and its type.</summary>
+        public string GetCustomProperty(string fieldName, out SwDmCustomInfoType fieldType)
+        {
+            var prop = Data.Properties.FirstOrDefault(p => string.Equals(p.Name, fieldName, System.StringComparison.OrdinalIgnoreCase));
+            fieldType = prop == null ? SwDmCustomInfoType.swDmCustomInfoUnknown : (SwDmCustomInfoType)prop.Type;
+            return prop == null ? "" : prop.Value;
+        }
     }
 
     public class SwDMDocument15 : SwDMDocument
