@@ -804,11 +804,11 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 						{
 							DataGridViewButtonCell reselectCell = new DataGridViewButtonCell();
 							reselectCell.Value = Resources.btnReSelCell;
-							dgvTableData.Rows[i - 3].Cells[0] = reselectCell;
+							GridCell.Replace(dgvTableData.Rows[i - 3], 0, reselectCell);
 							dgvTableData.Rows[i - 3].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 							DataGridViewButtonCell deletecell = new DataGridViewButtonCell();
 							deletecell.Value = Resources.btnCell1;
-							dgvTableData.Rows[i - 3].Cells[1] = deletecell;
+							GridCell.Replace(dgvTableData.Rows[i - 3], 1, deletecell);
 							dgvTableData.Rows[i - 3].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 						}
 						dgvTableData.Rows[i - 3].Cells[2].Value = guideInfo[1];
@@ -901,7 +901,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 		{
 			AppFolder appFolder = new AppFolder();
 			commnadFolder = appFolder.CreateCommandFolder(AppFolder.SWATCommand.CreateHoleTable);
-			StreamReader fd = new StreamReader(commnadFolder +"\\" + selHeader + ".csv", Encoding.GetEncoding("shift-jis"));
+			StreamReader fd = new StreamReader(commnadFolder + Path.DirectorySeparatorChar + selHeader + ".csv", Encoding.GetEncoding("shift-jis"));
 			dgvTableData.Rows.Clear();
 			dgvTableData.Columns.Clear();
 			dgvSetList.Clear();
@@ -984,11 +984,11 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 							{
 								DataGridViewButtonCell reselectCell = new DataGridViewButtonCell();
 								reselectCell.Value = Resources.btnReSelCell;
-								dgvTableData.Rows[i - 3].Cells[0] = reselectCell;
+								GridCell.Replace(dgvTableData.Rows[i - 3], 0, reselectCell);
 								dgvTableData.Rows[i - 3].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 								DataGridViewButtonCell deletecell = new DataGridViewButtonCell();
 								deletecell.Value = Resources.btnCell1;
-								dgvTableData.Rows[i - 3].Cells[1] = deletecell;
+								GridCell.Replace(dgvTableData.Rows[i - 3], 1, deletecell);
 								dgvTableData.Rows[i - 3].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 							}
 							dgvTableData.Rows[i - 3].Cells[2].Value = guideInfo[1];
@@ -1215,22 +1215,22 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 
 			DataGridViewButtonCell reselectCell = new DataGridViewButtonCell();
 			reselectCell.Value = Resources.btnReSelCell;
-			dgvTableData.Rows[iRow].Cells[0] = reselectCell;
+			GridCell.Replace(dgvTableData.Rows[iRow], 0, reselectCell);
 			dgvTableData.Rows[iRow].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
 			DataGridViewButtonCell deleteCell = new DataGridViewButtonCell();
 			deleteCell.Value = Resources.btnNewCell1;
-			dgvTableData.Rows[iRow].Cells[1] = deleteCell;
+			GridCell.Replace(dgvTableData.Rows[iRow], 1, deleteCell);
 			dgvTableData.Rows[iRow].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
 			DataGridViewComboBoxCell cmbCell = new DataGridViewComboBoxCell();
-			dgvTableData.Rows[iRow].Cells[2] = cmbCell;
+			GridCell.Replace(dgvTableData.Rows[iRow], 2, cmbCell);
 			dgvTableData.Rows[iRow].Cells[2].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			SetCombNo(cmbCell);
 
 			DataGridViewButtonCell selectCell = new DataGridViewButtonCell();
 			selectCell.Value = Resources.btnSelCell;
-			dgvTableData.Rows[iRow].Cells[3] = selectCell;
+			GridCell.Replace(dgvTableData.Rows[iRow], 3, selectCell);
 			dgvTableData.Rows[iRow].Cells[3].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			dgvTableData.Rows[iRow].Height = 26;
 			DataGridViewCellStyle dgvStyle = new DataGridViewCellStyle();
@@ -1243,10 +1243,10 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 				dgvTableData[i, iRow].Style.BackColor = Color.LightYellow;
 			}
 			DataGridViewTextBoxCell reselectColor = new DataGridViewTextBoxCell();
-			dgvTableData.Rows[iRow].Cells[0] = reselectColor;
+			GridCell.Replace(dgvTableData.Rows[iRow], 0, reselectColor);
 			dgvTableData.Rows[iRow].Cells[0].Style.BackColor = Color.LightYellow;
 			DataGridViewTextBoxCell deleteColor = new DataGridViewTextBoxCell();
-			dgvTableData.Rows[iRow].Cells[1] = deleteColor;
+			GridCell.Replace(dgvTableData.Rows[iRow], 1, deleteColor);
 			dgvTableData.Rows[iRow].Cells[1].Style.BackColor = Color.LightYellow;
 			if (headerNum == dgvTableData.Rows.Count)
 			{
@@ -1592,7 +1592,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 				// The number is read before the combo cell is replaced by a text cell, then
 				// written back into the new cell.
 				string strDrawNo = dgvTableData[2, dgvTableData.Rows.Count - 1].Value.ToString();
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[2] = textCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 2, textCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[2].Value = strDrawNo;
 
 				// 配置情報のセルをコピー
@@ -1603,16 +1603,16 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 					dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[2].Style.Alignment = dgvTableData.Rows[dgvTableData.Rows.Count - 2].Cells[2].Style.Alignment;
 				}
 				DataGridViewTextBoxCell deleteCell = new DataGridViewTextBoxCell();
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[3] = deleteCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 3, deleteCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Height = 21;
 				DataGridViewButtonCell reselectCell = new DataGridViewButtonCell();
 				reselectCell.Value = Resources.btnReSelCell;
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[0] = reselectCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 0, reselectCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
 				DataGridViewButtonCell newdeleteCell = new DataGridViewButtonCell();
 				newdeleteCell.Value = Resources.btnNewCell1;
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[1] = newdeleteCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 1, newdeleteCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
 				for (int i = 0; i < dgvTableData.ColumnCount; i++)
@@ -1809,18 +1809,18 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 				//Copy Cell
 				DataGridViewTextBoxCell textCell = new DataGridViewTextBoxCell();
 				string strDrawNo = rGetHoleInfoList[i].renban;
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[2] = textCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 2, textCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[2].Value = strDrawNo;
 				DataGridViewTextBoxCell deleteCell = new DataGridViewTextBoxCell();
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[3] = deleteCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 3, deleteCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Height = 21;
 				DataGridViewButtonCell reselectCell = new DataGridViewButtonCell();
 				reselectCell.Value = Resources.btnReSelCell;
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[0] = reselectCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 0, reselectCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 				DataGridViewButtonCell newdeleteCell = new DataGridViewButtonCell();
 				newdeleteCell.Value = Resources.btnNewCell1;
-				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[1] = newdeleteCell;
+				GridCell.Replace(dgvTableData.Rows[dgvTableData.Rows.Count - 1], 1, newdeleteCell);
 				dgvTableData.Rows[dgvTableData.Rows.Count - 1].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 				for (int j = 0; j < dgvTableData.ColumnCount; j++)
 				{
@@ -2421,6 +2421,109 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// Finds the datum in the table's view and keeps its kind (num 1 for datum 1, 2 for datum
+		/// 2) and its place on the sheet, the triad origin's x for an X datum or its y for a Y
+		/// datum, with the view's scale.
+		/// </summary>
+		private bool GetDatumposition(string datumName, int num)
+		{
+			for (View curView = (View)swDDoc.GetFirstView(); curView != null; curView = (View)curView.GetNextView())
+			{
+				if (curView.Name != viewName)
+				{
+					continue;
+				}
+				string datumType;
+				double position;
+				if (!SelectObject.GetDatumPosition(swApp, curView, datumName, out datumType, out position))
+				{
+					return false;
+				}
+				if (num == 1)
+				{
+					datum1Type = datumType;
+				}
+				else
+				{
+					datum2Type = datumType;
+				}
+				if (datumType == "X")
+				{
+					coodinateDatumX = position;
+				}
+				else
+				{
+					coodinateDatumY = position;
+				}
+				drawScale = curView.ScaleDecimal;
+				return true;
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Puts a deleted number note back in the table's view, at the place recorded with its row.
+		/// </summary>
+		private void NoteRedraw(string featName, string noteName, string pntX, string pntY)
+		{
+			SelectObject.AddNote(swDoc, viewName, noteName, double.Parse(pntX), double.Parse(pntY));
+		}
+
+		/// <summary>
+		/// Numbers every hole of the template's standard and type in the table's view, from the
+		/// number in cmbNo on, puts each number beside its hole and fills one row per hole.
+		/// </summary>
+		private void btnAdd_Click(object sender, EventArgs e)
+		{
+			if (cmbNo.Items.Count == 0 || !chkInsRenban(cmbNo.Text))
+			{
+				Message.ShowWarningMessage(CreateHoleTable.DLL_NAME, Resources.MSG_012);
+				return;
+			}
+			SetHoletype();
+			rGetHoleInfoList.Clear();
+			string drawNo = cmbNo.Text;
+			for (View curView = (View)swDDoc.GetFirstView(); curView != null; curView = (View)curView.GetNextView())
+			{
+				if (curView.Name != viewName)
+				{
+					continue;
+				}
+				foreach (Edge swEdge in (object[])curView.GetVisibleEntities2(null, (int)swViewEntityType_e.swViewEntityType_Edge))
+				{
+					Feature swFeat = SelectObject.GetHoleFeature(swEdge);
+					if (swFeat == null)
+					{
+						continue;
+					}
+					WizardHoleFeatureData2 swWizHole = (WizardHoleFeatureData2)swFeat.GetDefinition();
+					if (swWizHole.Standard2 != selStandard || swWizHole.FastenerType2 != selType)
+					{
+						continue;
+					}
+					double[] holePoint = SelectObject.GetHolePosition(swApp, curView, swEdge);
+					holeCoodinateX = holePoint[0];
+					holeCoodinateY = holePoint[1];
+					distanceFromX = (holeCoodinateX - coodinateDatumX) / drawScale;
+					distanceFromY = (holeCoodinateY - coodinateDatumY) / drawScale;
+					GetItemValue(swWizHole, drawNo, swFeat.Name);
+					GetHoleInfo guideInfo = rGetHoleInfoList[rGetHoleInfoList.Count - 1];
+					guideInfo.pntX = (holeCoodinateX + SelectObject.NOTE_OFFSET).ToString();
+					guideInfo.pntY = (holeCoodinateY + SelectObject.NOTE_OFFSET).ToString();
+					rGetHoleInfoList[rGetHoleInfoList.Count - 1] = guideInfo;
+					SelectObject.AddNote(swDoc, viewName, drawNo, holeCoodinateX + SelectObject.NOTE_OFFSET, holeCoodinateY + SelectObject.NOTE_OFFSET);
+					drawNo = GetNextRenban(drawNo);
+				}
+			}
+			if (rGetHoleInfoList.Count == 0)
+			{
+				Message.ShowWarningMessage(CreateHoleTable.DLL_NAME, Resources.MSG_029);
+				return;
+			}
+			AutoAddData();
 		}
 
 		// マニピュレータ表示処理

@@ -96,13 +96,13 @@ namespace SolidWorks.Interop.sldworks
 
         public object FirstFeature()
         {
-            var first = Data.Features.FirstOrDefault();
+            var first = TopFeatures.FirstOrDefault();
             return first == null ? null : FeatureOf(first, null);
         }
 
         internal Feature FeatureOf(FeatureData data, FeatureData parent)
         {
-            return Wrap(data, () => new Feature(this, data, parent));
+            return Wrap(data, () => data.Type.EndsWith("ProfileFeature") ? new Sketch(this, data, parent) : new Feature(this, data, parent));
         }
 
         public int GetUserPreferenceIntegerValue(int preference)
@@ -121,11 +121,11 @@ namespace SolidWorks.Interop.sldworks
 
         public bool IsOpenedReadOnly() { return false; }
 
-        public bool EditRebuild3() { return true; }
+        public bool EditRebuild3() { RaiseRegen(); return true; }
 
-        public bool ForceRebuild3(bool topOnly) { return true; }
+        public bool ForceRebuild3(bool topOnly) { RaiseRegen(); return true; }
 
-        public void EditRebuild() { }
+        public void EditRebuild() { RaiseRegen(); }
 
         public void WindowRedraw() { }
 
@@ -141,6 +141,7 @@ namespace SolidWorks.Interop.sldworks
                 return 0;
             }
             Write(path);
+            if ((options & (int)swSaveAsOptions_e.swSaveAsOptions_SaveReferenced) != 0 && this is AssemblyDoc) ((AssemblyDoc)this).SaveReferences(options);
             return 1;
         }
 
@@ -194,7 +195,7 @@ namespace SolidWorks.Interop.sldworks
         internal virtual void RaiseDestroy() { }
     }
 
-    public class PartDoc : ModelDoc2
+    public partial class PartDoc : ModelDoc2
     {
         internal PartDoc(SldWorks app, DocData data, string path) : base(app, data, path) { }
 
