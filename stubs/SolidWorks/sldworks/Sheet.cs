@@ -1,27 +1,3 @@
-// Stand-in for the CAD host (not the host's code): a sheet of a drawing.
-namespace SolidWorks.Interop.sldworks
-{
-    public class Sheet
-    {
-        internal readonly SheetData Data;
-
-        internal Sheet(SheetData data) { Data = data; }
-
-        public string GetName() { return Data.Name; }
-
-        /// <summary>Paper size, template, scale (two values), first angle, width, height.</summary>
-        public object GetProperties()
-        {
-            return new double[] { 0, 0, Data.Scale1, Data.Scale2, 0, Data.Width, Data.Height };
-        }
-    }
-
-    public partial class DrawingDoc
-    {
-        public object GetCurrentSheet()
-        {
-            var sheet = CurrentSheetData;
-            return sheet == null ? null : Wrap(sheet, () => new Sheet(sheet));
 // Stand-in for the CAD host's drawing sheets (not the host's code): one sheet of the DocData
 // model, with its paper size worked out from its width and height.
 namespace SolidWorks.Interop.sldworks
@@ -29,7 +5,7 @@ namespace SolidWorks.Interop.sldworks
     using System;
     using SolidWorks.Interop.swconst;
 
-    public class Sheet
+    public partial class Sheet
     {
         internal readonly DrawingDoc Drawing;
         internal readonly SheetData Data;

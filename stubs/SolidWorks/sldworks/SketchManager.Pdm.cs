@@ -28,9 +28,9 @@ namespace SolidWorks.Interop.sldworks
             }
             var record = new RecordData { Kind = "SketchPicture", Text = Path.GetFullPath(fileName) };
             record.Values.AddRange(new[] { 0, 0, width, height });
-            Doc.Data.Records.Add(record);
-            Doc.Dirty = true;
-            return new SketchPicture(Doc, record);
+            doc.Data.Records.Add(record);
+            doc.Dirty = true;
+            return new SketchPicture(doc, record);
         }
     }
 }

@@ -1,19 +1,3 @@
-// Stand-in for the CAD host (not the host's code): the sketch manager of a document. What it
-// inserts is recorded in the document's Records.
-namespace SolidWorks.Interop.sldworks
-{
-    public partial class SketchManager
-    {
-        internal readonly ModelDoc2 Doc;
-
-        internal SketchManager(ModelDoc2 doc) { Doc = doc; }
-    }
-
-    public partial class ModelDoc2
-    {
-        private SketchManager sketchManager;
-
-        public SketchManager SketchManager { get { return sketchManager ?? (sketchManager = new SketchManager(this)); } }
 // Stand-in for the CAD host's sketch manager (not the host's code): opens and closes the sketch
 // being edited and adds points and segments to it, in metres. A fillet really rounds the corner
 // of two lines; a trim is recorded in DocData.Records (Kind SketchTrim) and changes no geometry.
@@ -24,7 +8,7 @@ namespace SolidWorks.Interop.sldworks
     using System.Linq;
     using SolidWorks.Interop.swconst;
 
-    public class SketchManager
+    public partial class SketchManager
     {
         private readonly ModelDoc2 doc;
 
