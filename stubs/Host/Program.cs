@@ -1,5 +1,6 @@
 // The host example (not the host's code): does the host's part for an add-in and no more.
 //   Host.exe cad <add-in assembly> [documents...]
+//   Host.exe pdm <vault folder> [files...]
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -13,7 +14,8 @@ namespace Host
         {
             Application.EnableVisualStyles();
             if (args.Length >= 2 && args[0] == "cad") return CadHost.Run(args[1], args.Skip(2).ToArray());
-            Console.Error.WriteLine("usage: Host.exe cad <add-in assembly> [documents...]");
+            if (args.Length >= 2 && args[0] == "pdm") return PdmHost.Run(args[1], args.Skip(2).ToArray());
+            Console.Error.WriteLine("usage: Host.exe cad <add-in assembly> [documents...] | pdm <vault folder> [files...]");
             return 2;
         }
     }
