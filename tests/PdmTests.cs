@@ -1,6 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BRIVIMEX.ES.EPDM;
@@ -9,9 +12,52 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Test support: a vault view folder, logged in to.</summary>
+    /// <summary>Test support: vault views, folders without dots, and a driver for a job's window.</summary>
     public static class Pdm
     {
+        /// <summary>A new empty folder whose path has no dot (the jobs' folder checks refuse dots).</summary>
+        public static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pdm-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>
+        /// Runs a job and drives its main form outside the driver's timer, so that the dialogs it
+        /// opens are answered too: a file or folder dialog gets the next answer. Gives the messages.
+        /// </summary>
+        public static List<string> Drive<TForm>(Action job, Action<TForm> steps, params string[] answers) where TForm : Form
+        {
+            var queue = new Queue<string>(answers);
+            Exception failure = null;
+            using (var ui = new UiDriver(f =>
+            {
+                if (f is TForm) f.BeginInvoke((MethodInvoker)(() =>
+                {
+                    try { steps((TForm)f); }
+                    catch (Exception e) { failure = e; }
+                    finally { f.Close(); }
+                }));
+                else if (queue.Count > 0) Answer(f, queue.Dequeue());
+            }))
+            {
+                job();
+                if (failure != null) throw new Exception("A step on the window failed.", failure);
+                return ui.Messages;
+            }
+        }
+
+        private static void Answer(Form dialogForm, string path)
+        {
+            var dialog = dialogForm.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Select(f => f.GetValue(dialogForm)).OfType<CommonDialog>().First();
+            var folder = dialog as FolderBrowserDialog;
+            if (folder != null) folder.SelectedPath = path;
+            else UiDriver.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            UiDriver.Click(dialog, folder != null ? "okButton" : "openSaveButton");
+        }
+
         public static EdmVault5 NewVault(out string root)
         {
             root = Path.Combine(Cad.NewFolder(), "Vault" + Path.GetRandomFileName().Replace(".", ""));
