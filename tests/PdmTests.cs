@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BRIVIMEX.ES.EPDM;
 using EPDM.Interop.epdm;
+using SolidWorks.Interop.sldworks;
 using Xunit;
 
 namespace Tests
@@ -46,6 +47,35 @@ namespace Tests
                 if (failure != null) throw new Exception("A step on the window failed.", failure);
                 return ui.Messages;
             }
+        }
+
+        /// <summary>Runs a job that opens only dialogs and message boxes; gives the messages.</summary>
+        public static List<string> Answering(Action job, params string[] answers)
+        {
+            return Drive<NoForm>(job, null, answers);
+        }
+
+        private sealed class NoForm : Form { }
+
+        /// <summary>Runs one of the add-in's commands, by its menu text, on the selected path.</summary>
+        public static void Command(EdmVault5 vault, string name, string path, int fileId = 0, int folderId = 0)
+        {
+            var info = new EdmAddInInfo();
+            var commands = new EdmCmdMgr();
+            var addIn = new EPDMAddIn();
+            addIn.GetAddInInfo(ref info, vault, commands);
+            var cmd = new EdmCmd { mlCmdID = commands.Commands.First(c => c.Value == name).Key, mpoVault = vault };
+            var data = new[] { new EdmCmdData { mbsStrData1 = path, mlObjectID1 = fileId, mlObjectID2 = folderId } };
+            addIn.OnCmd(ref cmd, ref data);
+        }
+
+        /// <summary>Adds a document file of the stand-in to the vault and checks it in.</summary>
+        public static void CheckIn(EdmVault5 vault, string path, SolidWorks.Interop.sldworks.DocData doc)
+        {
+            doc.Save(path);
+            IEdmFolder5 folder = vault.GetFolderFromPath(Path.GetDirectoryName(path));
+            folder.AddFile(0, path);
+            folder.GetFile(Path.GetFileName(path)).UnlockFile(0, "");
         }
 
         private static void Answer(Form dialogForm, string path)
@@ -90,25 +120,50 @@ namespace Tests
         {
             string root;
             var vault = Pdm.NewVault(out root);
-            var info = new EdmAddInInfo();
-            var commands = new EdmCmdMgr();
-            var addIn = new EPDMAddIn();
-            addIn.GetAddInInfo(ref info, vault, commands);
-            var cmd = new EdmCmd { mlCmdID = commands.Commands.First(c => c.Value == "Language").Key, mpoVault = vault };
-            var data = new[] { new EdmCmdData { mbsStrData1 = root } };
-            using (var ui = new UiDriver(form =>
+            var messages = Pdm.Drive<Form>(() => Pdm.Command(vault, "Language", root), form =>
             {
                 UiDriver.Get<RadioButton>(form, "rdoEnglish").Checked = true;
-                form.BeginInvoke((MethodInvoker)(() => UiDriver.Click(form, "btnOK")));
-            }))
-            {
-                addIn.OnCmd(ref cmd, ref data);
-                Assert.Equal(new[] { "The language is set. It takes effect the next time the add-in starts." }, ui.Messages);
-            }
+                UiDriver.Click(form, "btnOK");
+            });
+            Assert.Equal(new[] { "The language is set. It takes effect the next time the add-in starts." }, messages);
             Assert.Equal("en-US", BRIVIMEX.ES.SWAT.Common.CultureSet.GetIniCulture());
             Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+            var info = new EdmAddInInfo();
             new EPDMAddIn().GetAddInInfo(ref info, vault, new EdmCmdMgr());
             Assert.Equal("en-US", Thread.CurrentThread.CurrentUICulture.Name);
+        }
+
+        [Fact]
+        public void BomOutputWritesTheTreeAndTheSummedPartsList()
+        {
+            string root;
+            var vault = Pdm.NewVault(out root);
+            Pdm.CheckIn(vault, Path.Combine(root, "A.SLDPRT"), new DocData { Type = 1 });
+            Pdm.CheckIn(vault, Path.Combine(root, "B.SLDPRT"), new DocData { Type = 1 });
+            Pdm.CheckIn(vault, Path.Combine(root, "SUB.SLDASM"), Assembly("A.SLDPRT", "A.SLDPRT"));
+            Pdm.CheckIn(vault, Path.Combine(root, "TOP.SLDASM"), Assembly("SUB.SLDASM", "B.SLDPRT"));
+            string dir = Pdm.NewFolder(), tree = Path.Combine(dir, "tree.csv"), parts = Path.Combine(dir, "parts.csv");
+            var messages = Pdm.Answering(() => Pdm.Command(vault, "BOM Output", Path.Combine(root, "TOP.SLDASM")), tree, parts);
+            Assert.Equal(new[] { "The CSV files were written." }, messages);
+            Assert.Equal(new[] { "File name,Quantity", "TOP.SLDASM,1", "SUB.SLDASM,1", "  A.SLDPRT,2", "B.SLDPRT,1" }, File.ReadAllLines(tree));
+            Assert.Equal(new[] { "File name,Quantity", "TOP.SLDASM,1", "A.SLDPRT,2", "B.SLDPRT,1" }, File.ReadAllLines(parts));
+        }
+
+        [Fact]
+        public void BomOutputRefusesAPart()
+        {
+            string root;
+            var vault = Pdm.NewVault(out root);
+            Pdm.CheckIn(vault, Path.Combine(root, "A.SLDPRT"), new DocData { Type = 1 });
+            var messages = Pdm.Answering(() => Pdm.Command(vault, "BOM Output", Path.Combine(root, "A.SLDPRT")));
+            Assert.Equal(new[] { "Select an assembly file." }, messages);
+        }
+
+        private static DocData Assembly(params string[] components)
+        {
+            var doc = new DocData { Type = 2 };
+            doc.Components.AddRange(components.Select(c => new ComponentData { Name = c, Path = c }));
+            return doc;
         }
     }
 }

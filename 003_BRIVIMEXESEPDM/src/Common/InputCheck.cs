@@ -163,11 +163,11 @@ namespace BRIVIMEX.ES.EPDM.Common
                     case CheckTextType.Folder:  // Folder path
                         if (InputData.Length <= (int)100)
                         {
-                            charSet2 = new char[] { ':', '\\' };
+                            charSet2 = new char[] { ':', '\\', System.IO.Path.DirectorySeparatorChar };
                             charSet = new char[] { '@', '\\', '/', ':', '*', '?', '"', '<', '>', '|', '.' };
-                            // Splitting on ':' and '\\' lets a drive colon and path separators
-                            // through, so only each folder segment is checked. For example
-                            // "C:\Work\A1" passes, while "C:\Work\v1.0" fails on the '.'.
+                            // Splitting on ':', '\\' and the system's separator lets a drive colon
+                            // and path separators through, so only each folder segment is checked.
+                            // For example "C:\Work\A1" passes, while "C:\Work\v1.0" fails on the '.'.
                             strSet = InputData.Split(charSet2);
                             for (int i = 0; i < strSet.Length; i++)
                             {

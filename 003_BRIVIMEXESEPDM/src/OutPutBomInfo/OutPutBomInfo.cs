@@ -105,7 +105,7 @@ namespace BRIVIMEX.ES.EPDM.OutPutBomInfo
             {
                 if (pmpVault != null)
                 {
-                    Marshal.FinalReleaseComObject(pmpVault);
+                    if (Marshal.IsComObject(pmpVault)) Marshal.FinalReleaseComObject(pmpVault);
                     pmpVault = null;
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
