@@ -11,8 +11,5 @@ namespace SolidWorks.Interop.sldworks
         public bool UserControl { get; set; }
 
         public bool CommandInProgress { get; set; }
-
-        /// <summary>Closes every document; the stand-in itself stays, as a host would be started again.</summary>
-        public void ExitApp() { CloseAllDocuments(true); }
     }
 }
