@@ -486,7 +486,7 @@ namespace TemplateDesign.Menu
                         var configuration = recombineCompoInfo.configuration;
                         var afterConfiguration = recombineCompoInfo.afterConfiguration;
                         var afterPathName = recombineCompoInfo.afterPathName;
-                        var work_afterPathName = afterPathName != null ? workFolder + "\\" + Path.GetFileName(afterPathName) : null;
+                        var work_afterPathName = afterPathName != null ? Path.Combine(workFolder, Path.GetFileName(afterPathName)) : null;
                         if (changedAssyAndCompsName.ContainsKey(work_parentPath))
                         {
                             List<string> compNames = changedAssyAndCompsName[work_parentPath];

@@ -19,7 +19,7 @@ namespace TemplateDesign.Menu
         #region メンバ変数
 
         /// <summary>XMLファイル作業フォルダのパス</summary>
-        private string XML_FOLDERT_PATH = @"C:\Example Vendor\TemplateDesignSupportTool\tmp\";
+        private string XML_FOLDERT_PATH = @"C:\Example Vendor\TemplateDesignSupportTool\tmp\".Replace('\\', Path.DirectorySeparatorChar);
 
         /// <summary>設定済</summary>
         private const string D_CONFIGURED = "設定済";
