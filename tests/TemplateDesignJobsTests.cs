@@ -1,63 +1,68 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
-using ComponentTree;
-using Microsoft.Win32;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
+using TemplateDesign.ChangeProperty;
+using TemplateDesign.ChangeSize;
+using TemplateDesign.ChangeStatus;
 using TemplateDesign.Common;
+using TemplateDesign.convertData;
 using TemplateDesign.Menu;
-using TemplateDesign.SWAddin;
+using TemplateDesign.RecombineCompo;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>TemplateDesign's user menu (018) with its settings forms (005, 007, 008, 009,
-    /// recombine) and the batch run, on an assembly of two parts.</summary>
+    /// recombine) and the batch run, on an assembly of parts, from the main menu.</summary>
     public class TemplateDesignJobsTests
     {
-        private string dir, asmPath, part1Path, part2Path, exportDir;
+        private string dir, asmPath, part1Path, exportDir;
 
-        /// <summary>The tool's settings file (C:\...\SystemSetting.ini below a fresh working folder),
-        /// the size and property definitions of model M1, and Assem1 of Part1 (model M1, a sketch
-        /// and an extrusion with one dimension each) and Part2, open and active.</summary>
-        private SldWorks Setup()
+        /// <summary>A fresh working folder with the tool's settings file (C:\...\SystemSetting.ini),
+        /// the size (Thickness) and property (PartNo, Weight) definitions of model M1, and
+        /// Assem1 of Part1 (model M1) and the given parts (no model ID), open and active.</summary>
+        private SldWorks Setup(params string[] parts)
         {
-            Registry.CurrentUser.DeleteSubKeyTree(SwAddin.REG_KEY_NAME, false);
             Cls_Execution.isExec = false;
             dir = Cad.NewFolder();
             Directory.SetCurrentDirectory(dir);
             string ini = Cls_IniInfo.D_INIFILE_PATH.Replace('\\', '/');
             Directory.CreateDirectory(Path.GetDirectoryName(ini));
-            foreach (var sub in new[] { "sizes", "properties", "work", "export" }) Directory.CreateDirectory(Path.Combine(dir, sub));
+            foreach (var sub in new[] { "sizes", "properties", "export" }) Directory.CreateDirectory(Path.Combine(dir, sub));
             exportDir = Path.Combine(dir, "export");
             File.WriteAllText(ini, "[SIZE DEFINITION]\nSizeDefFilePath=" + Path.Combine(dir, "sizes") + "\n[PROPERTY DEFINITION]\nPropertyDefFilePath="
                 + Path.Combine(dir, "properties") + "\n[WORKFOLDER DEFINITION]\nWorkFolderPath=" + Path.Combine(dir, "work") + "\n");
             var sizes = new XmlDefinitionFileInfo { FilePath = Path.Combine(dir, "sizes", XmlDefinitionFileInfo.D_SIZE_DEFINITION_FILE_NAME) };
-            sizes.SetModelDef(new XmlDefinitionFileInfo.Model { ModelId = "M1", Sizes = new System.Collections.Generic.List<XmlDefinitionFileInfo.Size> { new XmlDefinitionFileInfo.Size("D1@Boss-Extrude1", "Thickness") } });
+            sizes.SetModelDef(new XmlDefinitionFileInfo.Model { ModelId = "M1", Sizes = new List<XmlDefinitionFileInfo.Size> { new XmlDefinitionFileInfo.Size("D1@Boss-Extrude1", "Thickness") } });
             XmlDefinitionFileInfo.Save(sizes);
             var props = new XmlDefinitionFileInfo { FilePath = Path.Combine(dir, "properties", XmlDefinitionFileInfo.D_PROPERTY_DEFINITION_FILE_NAME) };
-            props.SetModelDef(new XmlDefinitionFileInfo.Model { ModelId = "M1", Types = new System.Collections.Generic.List<XmlDefinitionFileInfo.Type> { new XmlDefinitionFileInfo.Type("ユーザ定義", new System.Collections.Generic.List<XmlDefinitionFileInfo.Property> { new XmlDefinitionFileInfo.Property("PartNo") }) } });
+            var names = new List<XmlDefinitionFileInfo.Property> { new XmlDefinitionFileInfo.Property("PartNo"), new XmlDefinitionFileInfo.Property("Weight") };
+            props.SetModelDef(new XmlDefinitionFileInfo.Model { ModelId = "M1", Types = new List<XmlDefinitionFileInfo.Type> { new XmlDefinitionFileInfo.Type("ユーザ定義", names) } });
             XmlDefinitionFileInfo.Save(props);
 
             part1Path = Path.Combine(dir, "Part1.SLDPRT");
-            var part = new DocData { Type = (int)swDocumentTypes_e.swDocPART };
-            part.Configurations.Add(new ConfigData { Name = "Default" });
+            var part = new DocData { Type = (int)swDocumentTypes_e.swDocPART, Configurations = { new ConfigData { Name = "Default" } } };
             part.Properties.Add(new PropData { Name = "SizeDefModelId", Value = "M1" });
             part.Properties.Add(new PropData { Name = "PropertyDefModelId", Value = "M1" });
             part.Properties.Add(new PropData { Name = "PartNo", Value = "A-1" });
+            part.Properties.Add(new PropData { Name = "Weight", Type = (int)swCustomInfoType_e.swCustomInfoNumber, Value = "5" });
             part.Features.Add(new FeatureData { Name = "Sketch1", Type = "ProfileFeature" });
             part.Features.Add(new FeatureData { Name = "Boss-Extrude1", Type = "Extrusion" });
             part.Dimensions.Add(new DimensionData { Name = "D1@Sketch1", Value = 0.05 });
             part.Dimensions.Add(new DimensionData { Name = "D1@Boss-Extrude1", Value = 0.02 });
             part.Save(part1Path);
-            part2Path = Path.Combine(dir, "Part2.SLDPRT");
-            new DocData { Type = (int)swDocumentTypes_e.swDocPART, Configurations = { new ConfigData { Name = "Default" } } }.Save(part2Path);
             asmPath = Path.Combine(dir, "Assem1.SLDASM");
             var asm = new DocData { Type = (int)swDocumentTypes_e.swDocASSEMBLY, Configurations = { new ConfigData { Name = "Default" } } };
             asm.Components.Add(new ComponentData { Name = "Part1-1", Path = part1Path, Configuration = "Default" });
-            asm.Components.Add(new ComponentData { Name = "Part2-1", Path = part2Path, Configuration = "Default" });
+            foreach (var name in parts.Distinct())
+                new DocData { Type = (int)swDocumentTypes_e.swDocPART, Configurations = { new ConfigData { Name = "Default" } } }.Save(Path.Combine(dir, name + ".SLDPRT"));
+            foreach (var name in parts)
+                asm.Components.Add(new ComponentData { Name = name + "-" + (asm.Components.Count(c => c.Name.StartsWith(name)) + 1), Path = Path.Combine(dir, name + ".SLDPRT"), Configuration = "Default" });
             asm.Save(asmPath);
 
             var app = Cad.Fresh();
@@ -67,14 +72,46 @@ namespace Tests
             return app;
         }
 
-        /// <summary>Runs steps on a form once it is shown, outside the driver's timer, so that the
-        /// dialogs they open are driven too; a failing step is kept to be thrown at the end.</summary>
-        private static void On<TForm>(Form form, Action<TForm> steps, Action<Exception> fail) where TForm : Form
+        /// <summary>Opens the main menu and its user menu (its button), and hands each form that
+        /// then opens to the steps once it is shown (after its Load, which may ask first);
+        /// message boxes are answered Yes. Gives the messages shown.</summary>
+        private static List<string> UserMenu(SldWorks app, Action<Form> steps)
         {
-            if (form is TForm) form.BeginInvoke((Action)(() => { try { steps((TForm)form); } catch (Exception ex) { fail(ex); form.Close(); } }));
+            Exception failure = null;
+            bool opened = false;
+            var forms = new List<Form>();
+            using (var ui = new UiDriver(form =>
+            {
+                opened |= form is FrmUserMenu;
+                forms.Insert(0, form);
+                Action run = null;
+                run = () =>
+                {
+                    if (!UiDriver.Get<bool>(form, "shown_raised"))
+                    {
+                        var later = new Timer { Interval = 50 };
+                        later.Tick += (s, e) => { later.Dispose(); run(); };
+                        later.Start();
+                        return;
+                    }
+                    try { if (form is FrmMainMenu) UiDriver.Click(form, "btn_UserMenu"); else steps(form); }
+                    catch (Exception ex) { failure = failure ?? ex; form.Close(); }
+                };
+                form.BeginInvoke(run);
+            }))
+            {
+                var menu = new FrmMainMenu(app);
+                menu.Show();
+                Assert.True(UiDriver.WaitFor(() => opened && !Application.OpenForms.OfType<FrmUserMenu>().Any(), 60000));
+                menu.Close();
+                // Closed dialogs are disposed here: Mono's finalizer of an undisposed one lays out its owner.
+                foreach (var form in forms.Where(f => !f.IsDisposed && !f.InvokeRequired)) form.Dispose();
+                if (failure != null) throw new Exception("A step on a window failed.", failure);
+                return ui.Messages;
+            }
         }
 
-        /// <summary>Types a value into a grid cell as the user does (enter, edit, leave).</summary>
+        /// <summary>Types a value into a grid cell as the user does.</summary>
         private static void Type(DataGridView grid, int column, int row, string value)
         {
             grid.CurrentCell = grid[column, row];
@@ -83,91 +120,244 @@ namespace Tests
             grid.EndEdit();
         }
 
-        private static void Select(TreeView tree, string text)
+        private static void Select(Form form, string node)
         {
-            tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Text == text);
+            var tree = UiDriver.Get<TreeView>(form, "trv_CompTree");
+            tree.SelectedNode = tree.Nodes[0].Text == node ? tree.Nodes[0] : tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == node);
         }
 
-        private static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        private static void Invoke(Form form, string handler)
         {
-            foreach (TreeNode node in nodes)
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        private static void AnswerFileDialog(Form dialog, string file)
+        {
+            var owner = dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(f => f.GetValue(dialog)).OfType<FileDialog>().First();
+            UiDriver.Get<ComboBox>(owner, "fileNameComboBox").Text = file;
+            UiDriver.Click(owner, "openSaveButton");
+        }
+
+        private static string[] Labels(Form menu)
+        {
+            return new[] { "lbl_Recombine", "lbl_ChangeSize", "lbl_ChangeProperty", "lbl_ChangeStatus", "lbl_ConversionData" }.Select(l => UiDriver.Get<Label>(menu, l).Text).ToArray();
+        }
+
+        /// <summary>In the user menu: Thickness of Part1 30, its PartNo B-2, Part2 hidden, Part1 to
+        /// STEP, then the settings saved (through the save button's handler: the designer hides
+        /// the button); with run, the batch run started too.</summary>
+        private void MakeSettings(Form form, bool run)
+        {
+            if (form is FrmUserMenu)
             {
-                yield return node;
-                foreach (var child in Nodes(node.Nodes)) yield return child;
+                UiDriver.Click(form, "btn_ChangeSize");
+                UiDriver.Click(form, "btn_ChangeProperty");
+                UiDriver.Click(form, "btn_ChangeStatus");
+                UiDriver.Click(form, "btn_ConversionData");
+                Invoke(form, "btn_Save_Click");
+                if (run) UiDriver.Click(form, "btn_Run");
+                else form.Close();
             }
+            else if (form is Frm_changeSize)
+            {
+                Select(form, "Part1(Default)");
+                Type(UiDriver.Get<DataGridView>(form, "dgv_DimensionList"), 2, 0, "30");
+                UiDriver.Click(form, "btn_Enter");
+            }
+            else if (form is Frm_changeProperty)
+            {
+                Select(form, "Part1(Default)");
+                Type(UiDriver.Get<DataGridView>(form, "dgv_PropertyList"), 2, 0, "B-2");
+                UiDriver.Click(form, "btn_Enter");
+            }
+            else if (form is Frm_changeStatus)
+            {
+                UiDriver.Get<DataGridView>(form, "tgv_CompTree")[2, 2].Value = "0";
+                UiDriver.Click(form, "btn_Enter");
+            }
+            else if (form is Frm_convertData)
+            {
+                UiDriver.Get<TextBox>(form, "txt_3DdataSavePath").Text = exportDir;
+                var grid = UiDriver.Get<DataGridView>(form, "tgv_CompTree");
+                grid[0, 1].Value = "1";
+                grid[2, 1].Value = "STEP214";
+                UiDriver.Click(form, "btn_Enter");
+            }
+            else if (form is FrmExeCute) UiDriver.Click(form, "btn_ExeCute");
         }
 
         [Fact]
         public void UserMenuSettingsAreSavedAndOfferedAgain()
         {
+            var app = Setup("Part2");
+            UserMenu(app, form => MakeSettings(form, false));
+            var saved = ComponentTree.XmlReCombineCompoInfo.Load(Path.Combine(dir, "C:/Example Vendor/TemplateDesignSupportTool/tmp/Assem1.SLDASM_Default.xml"));
+            var part1 = saved.AfterRecombineSettingList.Single(c => c.compName == "Part1");
+            Assert.Equal(new[] { "D1@Boss-Extrude1:30" }, part1.sizeList.Select(s => s.sizeName + ":" + s.dimVal));
+            Assert.Equal("ユーザ定義 PartNo=B-2", string.Join(";", part1.propList.Select(p => p.configName + " " + p.changePropNameList.Single() + "=" + p.changePropValueList.Single())));
+            Assert.True(saved.AfterRecombineSettingList.Single(c => c.compName == "Part2").statusInfo.isHidden);
+            Assert.Equal("STEP214 " + exportDir, part1.convertInfo.outputFormat + " " + part1.convertInfo.convertPath);
+            Assert.Equal(new[] { 0, 1, 1, 1, 1 }, new[] { saved.ReCombineFlg, saved.ChangeSizeFlg, saved.ChangePropertyFlg, saved.ChangeStatusFlg, saved.ConvertDataFlg });
+
+            string[] labels = null;
+            var messages = UserMenu(app, form =>
+            {
+                labels = Labels(form);
+                form.Close();
+            });
+            Assert.Equal(new[] { "Saved settings exist for this model. Load them?" }, messages);
+            Assert.Equal(new[] { "未設定", "設定済", "設定済", "設定済", "設定済" }, labels);
+        }
+
+        [Fact]
+        public void SettingsFormsRefuseWrongInput()
+        {
+            var app = Setup("Part2");
+            string[] labels = null;
+            var messages = UserMenu(app, form =>
+            {
+                if (form is FrmUserMenu)
+                {
+                    UiDriver.Click(form, "btn_ChangeSize");
+                    UiDriver.Click(form, "btn_ChangeProperty");
+                    UiDriver.Click(form, "btn_ConversionData");
+                    labels = Labels(form);
+                    form.Close();
+                    return;
+                }
+                if (form is Frm_changeSize)
+                {
+                    Select(form, "Part2(Default)");
+                    Select(form, "Part1(Default)");
+                    Type(UiDriver.Get<DataGridView>(form, "dgv_DimensionList"), 2, 0, "3O");
+                    Assert.Equal("", UiDriver.Get<DataGridView>(form, "dgv_DimensionList")[2, 0].Value);
+                }
+                else if (form is Frm_changeProperty)
+                {
+                    Select(form, "Part1(Default)");
+                    Type(UiDriver.Get<DataGridView>(form, "dgv_PropertyList"), 2, 1, "heavy");
+                    Assert.Equal("5", UiDriver.Get<DataGridView>(form, "dgv_PropertyList")[2, 1].Value);
+                }
+                else if (form is Frm_convertData) UiDriver.Click(form, "btn_Enter");
+                UiDriver.Click(form, "btn_Cancel");
+            });
+            string discard = "設定が保存されていません。" + Environment.NewLine + "入力値がリセットされますがよろしいですか？";
+            Assert.Equal(new[] { "モデルIDが設定されていません。", "数値以外は入力できません。", discard, "数値以外は入力できません。", discard, "「3Dデータ変換先」の指定が空です。", discard }, messages);
+            Assert.Equal(new[] { "未設定", "未設定", "未設定", "未設定", "未設定" }, labels);
+        }
+
+        [Fact]
+        public void PropertyImportReadsTheWorkbook()
+        {
             var app = Setup();
-            Exception failure = null;
-            Action<Exception> fail = ex => failure = failure ?? ex;
-            UiDriver ui0 = null;
-            using (var ui = ui0 = new UiDriver(form =>
+            string book = Path.Combine(dir, "import.xlsx");
+            using (var workbook = new ClosedXML.Excel.XLWorkbook())
             {
-                Console.WriteLine("FORM " + form.GetType().Name + " " + string.Join(" | ", ui0.Messages));
-                On<FrmMainMenu>(form, f => UiDriver.Click(f, "btn_UserMenu"), fail);
-                On<FrmUserMenu>(form, f =>
-                {
-                    Console.WriteLine("start " + UiDriver.Get<Button>(f, "btn_Save").CanSelect + " " + f.Enabled);
-                    UiDriver.Click(f, "btn_ChangeSize");
-                    Console.WriteLine("after size " + UiDriver.Get<Button>(f, "btn_Save").CanSelect + " " + f.Enabled + " " + UiDriver.Get<ComponentTree.ComponentTree>(f, "changeAfterCompsInfo").Sum(c => c.sizeList.Count));
-                    UiDriver.Click(f, "btn_ChangeProperty");
-                    UiDriver.Click(f, "btn_ChangeStatus");
-                    UiDriver.Click(f, "btn_ConversionData");
-                    Console.WriteLine("before save " + f.Visible + " " + f.IsDisposed + " " + UiDriver.Get<Button>(f, "btn_Save").CanSelect+ " " + UiDriver.Get<Label>(f, "lbl_ChangeSize").Text);
-                    f.GetType().GetMethod("btn_Save_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-                    Console.WriteLine("after save");
-                    f.Close();
-                }, fail);
-                On<TemplateDesign.ChangeSize.Frm_changeSize>(form, f =>
-                {
-                    Select(UiDriver.Get<TreeView>(f, "trv_CompTree"), "Part1(Default)");
-                    var grid = UiDriver.Get<DataGridView>(f, "dgv_DimensionList");
-                    Console.WriteLine("rows " + grid.Rows.Count);
-                    grid.CellEndEdit += (a, b) => Console.WriteLine("endedit");
-                    Type(grid, 2, 0, "30");
-                    UiDriver.Click(f, "btn_Enter");
-                }, fail);
-                On<TemplateDesign.ChangeProperty.Frm_changeProperty>(form, f =>
-                {
-                    Select(UiDriver.Get<TreeView>(f, "trv_CompTree"), "Part1(Default)");
-                    var grid = UiDriver.Get<DataGridView>(f, "dgv_PropertyList");
-                    Console.WriteLine("prows " + grid.Rows.Count);
-                    Type(grid, 2, 0, "B-2");
-                    UiDriver.Click(f, "btn_Enter");
-                }, fail);
-                On<TemplateDesign.ChangeStatus.Frm_changeStatus>(form, f =>
-                {
-                    var grid = UiDriver.Get<DataGridView>(f, "tgv_CompTree");
-                    grid[2, 2].Value = "0";
-                    UiDriver.Click(f, "btn_Enter");
-                }, fail);
-                On<TemplateDesign.convertData.Frm_convertData>(form, f =>
-                {
-                    UiDriver.Get<TextBox>(f, "txt_3DdataSavePath").Text = exportDir;
-                    var grid = UiDriver.Get<DataGridView>(f, "tgv_CompTree");
-                    Console.WriteLine("c1");
-                    grid[0, 1].Value = "1";
-                    Console.WriteLine("c2");
-                    grid[2, 1].Value = "STEP214";
-                    Console.WriteLine("c3 " + grid.Rows.Count + " " + UiDriver.Get<bool>(f, "is3DModel"));
-                    foreach (DataGridViewRow r in grid.Rows) Console.WriteLine(string.Join(";", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value + ":" + (c.Value == null ? "null" : c.Value.GetType().Name))));
-                    var m = f.GetType().GetMethod("checkConvertDataAllNodes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    Console.WriteLine("check " + m.Invoke(f, new object[] { UiDriver.Get<AdvancedDataGridView.TreeGridView>(f, "tgv_CompTree").Nodes[0] }));
-                    UiDriver.Click(f, "btn_Enter");
-                    Console.WriteLine("after convert " + string.Join(" | ", ui0.Messages));
-                }, fail);
-            }))
-            {
-                var menu = new FrmMainMenu(app);
-                menu.Show();
-                UiDriver.WaitFor(() => false, 8000);
-                Console.WriteLine(string.Join("\n", ui.Messages));
-                Assert.Null(failure);
+                var sheet = workbook.AddWorksheet("Sheet1");
+                var rows = new[] { new[] { "部品名", "種類", "プロパティ名", "タイプ", "値", "適用先" },
+                    new[] { "Part1", "SLDPRT", "PartNo", "テキスト", "C-3", "ユーザ定義" },
+                    new[] { "Part1", "SLDPRT", "Weight", "数字", "heavy", "ユーザ定義" } };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < 6; c++) sheet.Cell(r + 1, c + 1).Value = rows[r][c];
+                workbook.SaveAs(book);
             }
-            foreach (var f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
+            string[] labels = null;
+            var messages = UserMenu(app, form =>
+            {
+                if (form is FrmUserMenu)
+                {
+                    UiDriver.Click(form, "btn_ChangeProperty");
+                    labels = Labels(form);
+                    var tree = UiDriver.Get<ComponentTree.ComponentTree>(form, "changeAfterCompsInfo");
+                    Assert.Equal("PartNo=C-3", string.Join(";", tree[1].propList.Select(p => p.changePropNameList.Single() + "=" + p.changePropValueList.Single())));
+                    form.Close();
+                }
+                else if (form is Frm_changeProperty)
+                {
+                    UiDriver.Click(form, "btn_Import");
+                    UiDriver.Click(form, "btn_Enter");
+                }
+                else AnswerFileDialog(form, book);
+            });
+            Assert.Equal(new[] { "インポートが完了しました。\r\nインポートされていないプロパティ値が存在します。Excelファイルを確認してください。", "プロパティ変更情報の設定を完了しました。" }, messages);
+            Assert.Equal("設定済", labels[2]);
+            using (var workbook = new ClosedXML.Excel.XLWorkbook(book))
+                Assert.Equal(ClosedXML.Excel.XLColor.Yellow, workbook.Worksheet(1).Cell(3, 5).Style.Fill.BackgroundColor);
+        }
+
+        [Fact]
+        public void BatchRunAppliesTheSettingsToACopy()
+        {
+            var app = Setup("Part2");
+            string original = File.ReadAllText(part1Path);
+            var messages = UserMenu(app, form => MakeSettings(form, true));
+            Assert.Equal("一括実行が完了しました。", messages.Last());
+            string copy = Directory.GetDirectories(Path.Combine(dir, "work")).Single();
+            Assert.Matches("^[0-9]{14}$", Path.GetFileName(copy));
+            var part1 = DocData.Load(Path.Combine(copy, "Part1.SLDPRT"));
+            Assert.Equal("0.03", part1.Dimensions.Single(d => d.Name == "D1@Boss-Extrude1").ConfigValues.Single(v => v.Name == "Default").Value);
+            Assert.Equal("B-2", part1.Properties.Single(p => p.Name == "PartNo").Value);
+            var asm = DocData.Load(Path.Combine(copy, "Assem1.SLDASM"));
+            Assert.Equal(new[] { "Part1-1 False", "Part2-1 True" }, asm.Components.Select(c => c.Name + " " + c.Hidden));
+            Assert.All(asm.Components, c => Assert.Equal(copy, Path.GetDirectoryName(c.Path)));
+            Assert.True(File.Exists(Path.Combine(exportDir, "Part1.step")));
+            Assert.Equal(original, File.ReadAllText(part1Path));
+            Assert.False(DocData.Load(asmPath).Components.Any(c => c.Hidden));
+        }
+
+        [Fact]
+        public void RecombinationIsSetAndApplied()
+        {
+            var app = Setup("Part2", "Part2");
+            foreach (var name in new[] { "Part3", "Part4" })
+                new DocData { Type = (int)swDocumentTypes_e.swDocPART, Configurations = { new ConfigData { Name = "Default" } } }.Save(Path.Combine(dir, name + ".SLDPRT"));
+            var files = new Queue<string>(new[] { Path.Combine(dir, "Part3.SLDPRT"), Path.Combine(dir, "Part4.SLDPRT") });
+            ComponentTree.ComponentTree tree = null;
+            var messages = UserMenu(app, form =>
+            {
+                if (form is FrmUserMenu)
+                {
+                    UiDriver.Click(form, "btn_Recombine");
+                    tree = UiDriver.Get<ComponentTree.ComponentTree>(form, "changeAfterCompsInfo");
+                    UiDriver.Click(form, "btn_Run");
+                }
+                else if (form is FrmRecombineCompo)
+                {
+                    var grid = UiDriver.Get<DataGridView>(form, "dgv_CompoList");
+                    Assert.Equal(new[] { "Assem1", "    Part1<1>", "    Part2<1>", "    Part2<2>" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                    grid.CurrentCell = grid[0, 1];
+                    UiDriver.Click(form, "btn_Ref");
+                    grid[2, 2].Value = "削除";
+                    grid[2, 3].Value = "参照切替";
+                    grid[4, 3].Value = "Long";
+                    UiDriver.Click(form, "btn_Add");
+                    UiDriver.Click(form, "btn_Enter");
+                }
+                else if (form is FrmExeCute) UiDriver.Click(form, "btn_ExeCute");
+                else if (!(form is FrmProcessing)) AnswerFileDialog(form, files.Dequeue());
+            });
+            Assert.Equal(new[] { "Assem1(Default)", "Part3(Default)", "Part2(Long)", "Part4(Default)" }, tree.Select(c => c.compName + "(" + c.configration + ")"));
+            Assert.Equal("一括実行が完了しました。", messages.Last());
+            string copy = Directory.GetDirectories(Path.Combine(dir, "work")).Single();
+            var asm = DocData.Load(Path.Combine(copy, "Assem1.SLDASM"));
+            Assert.Equal(new[] { "Part3.SLDPRT Default", "Part2.SLDPRT Long", "Part4.SLDPRT Default" }, asm.Components.Select(c => Path.GetFileName(c.Path) + " " + c.Configuration));
+            Assert.Contains("Long", DocData.Load(Path.Combine(copy, "Part2.SLDPRT")).Configurations.Select(c => c.Name));
+            Assert.Equal(3, DocData.Load(asmPath).Components.Count);
+        }
+
+        [Fact]
+        public void BatchRunStopsWhenTheWorkFolderCannotBeMade()
+        {
+            var app = Setup("Part2");
+            File.WriteAllText(Path.Combine(dir, "work"), "a file where the work folder should be");
+            var messages = UserMenu(app, form =>
+            {
+                if (form is FrmUserMenu) UiDriver.Click(form, "btn_Run");
+                else if (form is FrmExeCute) UiDriver.Click(form, "btn_ExeCute");
+            });
+
+            Assert.Equal(new[] { "作業フォルダの作成に失敗しました。" }, messages);
+            Assert.Equal(asmPath, ((ModelDoc2)app.ActiveDoc).GetPathName());
         }
     }
 }

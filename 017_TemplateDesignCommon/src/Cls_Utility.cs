@@ -55,10 +55,10 @@ namespace TemplateDesign.Common
             }
         }
 
-        /// <summary>大文字と小文字を区別しない文字列比較</summary>
+        /// <summary>大文字と小文字、全角と半角、ひらがなとカタカナを区別しない文字列比較（"テキスト"と"ﾃｷｽﾄ"は同じ）</summary>
         public static bool func_IsCompareString(string a, string b)
         {
-            return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
+            return string.Compare(a, b, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.CompareOptions.IgnoreCase | System.Globalization.CompareOptions.IgnoreWidth | System.Globalization.CompareOptions.IgnoreKanaType) == 0;
         }
 
         /// <summary>配列やリストを型付きの配列に（nullは空の配列）</summary>

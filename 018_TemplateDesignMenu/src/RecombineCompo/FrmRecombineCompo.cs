@@ -47,9 +47,9 @@ namespace TemplateDesign.RecombineCompo
             Text = "Recombine components";
             ClientSize = new Size(760, 392);
             StartPosition = FormStartPosition.CenterScreen;
-            dgv_CompoList.Columns.Add(new DataGridViewTextBoxColumn { Name = "col_Compo", HeaderText = "Component", Width = 200, ReadOnly = true });
+            dgv_CompoList.Columns.Add(new DataGridViewTextBoxColumn { Name = "col_Compo", HeaderText = "Component", Width = 190, ReadOnly = true });
             dgv_CompoList.Columns.Add(new DataGridViewTextBoxColumn { Name = "col_Config", HeaderText = "Configuration", Width = 110, ReadOnly = true });
-            var process = new DataGridViewComboBoxColumn { Name = "col_Process", HeaderText = "Change", Width = 90 };
+            var process = new DataGridViewComboBoxColumn { Name = "col_Process", HeaderText = "Change", Width = 100 };
             process.Items.AddRange("", D_PROCESS_REFERENCE_SWITCHING, D_PROCESS_REPLACEMENT, D_PROCESS_DELETE, D_PROCESS_ADD);
             dgv_CompoList.Columns.Add(process);
             dgv_CompoList.Columns.Add(new DataGridViewTextBoxColumn { Name = "col_AfterPath", HeaderText = "New file", Width = 220 });

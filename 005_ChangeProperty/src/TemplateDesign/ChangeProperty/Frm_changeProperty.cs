@@ -1248,6 +1248,8 @@ namespace TemplateDesign.ChangeProperty
                                     ////編集モード
                                     this.dgv_PropertyList.BeginEdit(false);
                                     this.dgv_PropertyList.CurrentCell.Value = data[4];
+                                    // Mono's grid commits the editing box's text on EndEdit, even when unchanged.
+                                    this.dgv_PropertyList.EditingControl.Text = data[4];
 
                                     ////編集作業終了
                                     this.dgv_PropertyList.EndEdit();
