@@ -62,5 +62,224 @@ namespace Tests
             }
             Assert.Equal(menuItems, app.MenuItems.Count);
         }
+
+        private static Form WaitForForm<T>() where T : Form
+        {
+            Form form = null;
+            Assert.True(UiDriver.WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null));
+            return form;
+        }
+
+        private static object SettingsValue(string name)
+        {
+            using (var key = Registry.CurrentUser.OpenSubKey(SwAddin.REG_KEY_NAME + "\\" + SwAddin.SUB_KEY_SET))
+                return key == null ? null : key.GetValue(name);
+        }
+
+        [Fact]
+        public void ConsentWithBoxTickedIsNotAskedAgainAndMainMenuOpens()
+        {
+            Setup(true);
+            SwUtil.SldApp = Cad.Fresh();
+            var addin = new SwAddin();
+            int agreements = 0;
+            using (new UiDriver(form =>
+            {
+                if (!(form is AgreementDispMenu)) return;
+                agreements++;
+                UiDriver.Get<CheckBox>(form, "checkBox1").Checked = true;
+                UiDriver.Click(form, "btnAgree");
+            }))
+            {
+                addin.CallbackCommand((int)Enums.MenuCommand.TemplateDesignSupportTools);
+                WaitForForm<FrmMainMenu>().Close();
+                Assert.Equal(1, SettingsValue("Application00"));
+
+                addin.CallbackCommand((int)Enums.MenuCommand.TemplateDesignSupportTools);
+                WaitForForm<FrmMainMenu>().Close();
+            }
+            Assert.Equal(1, agreements);
+        }
+
+        [Fact]
+        public void ConsentDeclinedOpensNoMenu()
+        {
+            Setup(true);
+            SwUtil.SldApp = Cad.Fresh();
+            int menus = Application.OpenForms.OfType<FrmMainMenu>().Count();
+            using (new UiDriver(form => { if (form is AgreementDispMenu) UiDriver.Click(form, "btnCancel"); }))
+            {
+                new SwAddin().TemplateDesignSupportTools();
+                Assert.False(UiDriver.WaitFor(() => Application.OpenForms.OfType<FrmMainMenu>().Count() > menus, 1000));
+            }
+            Assert.Null(SettingsValue("Application00"));
+            Assert.False(Cls_Execution.isExec);
+        }
+
+        [Fact]
+        public void VersionCommandShowsLicenceDates()
+        {
+            Setup(false);
+            var app = Cad.Fresh();
+            var addin = new SwAddin();
+            string term = null;
+            using (new UiDriver(form =>
+            {
+                if (!(form is VersionDispMenu)) return;
+                term = UiDriver.Get<Label>(form, "lblContractTerm").Text;
+                form.Close();
+            }))
+            {
+                addin.ConnectToSW(app, 1);
+                addin.CallbackCommand((int)Enums.MenuCommand.VersionDispMenu);
+            }
+            Assert.Equal(" - ", term);
+            Assert.False(Cls_Execution.isExec);
+            using (var dialog = new VersionDispMenu("2025/04/01", "2026/03/31"))
+                Assert.Equal("2025/04/01 - 2026/03/31", UiDriver.Get<Label>(dialog, "lblContractTerm").Text);
+        }
+
+        [Fact]
+        public void LicenceNoticeNotShownAgainWhenTicked()
+        {
+            Setup(false);
+            using (var notice = new LicenseInfomation())
+            {
+                notice.Show();
+                UiDriver.Get<CheckBox>(notice, "chkNoDisplay").Checked = true;
+                UiDriver.Click(notice, "btnOK");
+            }
+            Assert.Equal(1, SettingsValue("Application99"));
+        }
+
+        [Fact]
+        public void ModelEventsAttachUntilTheDocumentCloses()
+        {
+            string dir = Setup(false);
+            var app = Cad.Fresh();
+            var part = OpenPart(app, dir);
+            var drawing = (ModelDoc2)app.NewDocument("x.drwdot", 0, 0.42, 0.297);
+            var handlers = new[] { new SwAddin.ModelEventsHandler(part), new SwAddin.ModelEventsHandler(drawing) };
+            foreach (var handler in handlers) handler.Attach();
+            using (var ui = new UiDriver())
+            {
+                part.Extension.get_CustomPropertyManager("").Add2("Mark", 30, "1");
+                drawing.Extension.get_CustomPropertyManager("").Add2("Mark", 30, "2");
+                Assert.Equal(new[] { "ChangeCustomPropertyNotify:Mark,,,1,30", "ChangeCustomPropertyNotify:Mark,,,2,30" }, ui.Messages);
+
+                app.CloseDoc(part.GetPathName());
+                part.Extension.get_CustomPropertyManager("").Set2("Mark", "3");
+                Assert.Equal(2, ui.Messages.Count);
+            }
+        }
+
+        /// <summary>Ticks the grid row whose column holds name, and sets its other cells.</summary>
+        private static void Tick(Form form, string grid, int column, string name, params object[] cells)
+        {
+            var row = UiDriver.Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[column].Value == name);
+            row.Cells[0].Value = true;
+            for (int i = 0; i + 1 < cells.Length; i += 2) row.Cells[(int)cells[i]].Value = cells[i + 1];
+        }
+
+        [Fact]
+        public void ModelIdAndDefinitionsMadeFromTheMainMenuDriveTheSizeForm()
+        {
+            string dir = Setup(true);
+            var app = Cad.Fresh();
+            SwUtil.SldApp = app;
+            var part = OpenPart(app, dir);
+            int sizeRows = 0;
+            using (var ui = new UiDriver(form => form.BeginInvoke((MethodInvoker)(() =>
+            {
+                if (form is TemplateDesign.SetModelId.FrmSetModelId)
+                {
+                    UiDriver.Get<TextBox>(form, "txt_SizeDefModelId").Text = "M1";
+                    UiDriver.Get<TextBox>(form, "txt_PropertyDefModelId").Text = "P1";
+                    UiDriver.Click(form, "btn_OK");
+                }
+                else if (form is TemplateDesign.SizeDefinition.FrmCreateSizeDefinition)
+                {
+                    sizeRows = UiDriver.Get<DataGridView>(form, "dgv_SizeList").Rows.Count;
+                    Tick(form, "dgv_SizeList", 1, "D1@Sketch1", 3, "Width");
+                    UiDriver.Click(form, "btn_Save");
+                    form.Close();
+                }
+                else if (form is TemplateDesign.PropertyDefinition.FrmCreatePropertyDefinition)
+                {
+                    Tick(form, "dgv_PropertyList", 2, "PartNo");
+                    UiDriver.Click(form, "btn_Save");
+                    form.Close();
+                }
+            }))))
+            {
+                var menu = new FrmMainMenu(app);
+                menu.Show();
+                UiDriver.Click(menu, "btn_SetModelId");
+                UiDriver.Click(menu, "btn_AdminMenu");
+                var admin = WaitForForm<FrmAdminMenu>();
+                UiDriver.Click(admin, "btn_CreateSizeDef");
+                UiDriver.Click(admin, "btn_CreatePropertyDef");
+                admin.Close();
+                menu.Close();
+                Assert.DoesNotContain(ui.Messages, m => m.Contains("could not"));
+            }
+            Assert.Equal(2, sizeRows);
+
+            Assert.Equal("M1", SwUtil.GetCustomPropertyValue(part, "SizeDefModelId"));
+            var sizes = XmlDefinitionFileInfo.Load(Path.Combine(dir, "sizes", XmlDefinitionFileInfo.D_SIZE_DEFINITION_FILE_NAME)).GetDefByModelId("M1");
+            Assert.Equal(new[] { "D1@Sketch1:Width" }, sizes.Sizes.Select(x => x.SizeName + ":" + x.SizeDispName));
+            var properties = XmlDefinitionFileInfo.Load(Path.Combine(dir, "properties", XmlDefinitionFileInfo.D_PROPERTY_DEFINITION_FILE_NAME));
+            var propertyModel = properties.GetDefByModelId("P1");
+            Assert.Equal(new[] { "PartNo" }, properties.GetPropertyDefByPropertyType(propertyModel, "ユーザ定義"));
+            Assert.Empty(properties.GetPropertyDefByPropertyType(propertyModel, "コンフィギュレーション特有"));
+
+            var tree = new ComponentTree.ComponentTree { new ComponentTree.ComponentTree.CompInfo { compName = "Part1", configration = "Default", pathName = part.GetPathName() } };
+            var ini = new Cls_IniInfo();
+            ini.func_ReadIniFile();
+            using (var sizeForm = new TemplateDesign.ChangeSize.Frm_changeSize(tree, ini))
+            {
+                sizeForm.Show();
+                var nodes = UiDriver.Get<TreeView>(sizeForm, "trv_CompTree");
+                nodes.SelectedNode = nodes.Nodes[0];
+                var rows = UiDriver.Get<DataGridView>(sizeForm, "dgv_DimensionList").Rows.Cast<DataGridViewRow>();
+                Assert.Equal(new[] { "Width:50" }, rows.Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
+            }
+        }
+
+        [Fact]
+        public void MainMenuWithoutSettingsFileSaysSoAndCloses()
+        {
+            Setup(false);
+            using (var ui = new UiDriver())
+            {
+                var menu = new FrmMainMenu(Cad.Fresh());
+                menu.Show();
+                Assert.True(UiDriver.WaitFor(() => menu.IsDisposed));
+                Assert.Contains(ui.Messages, m => m.Contains("SystemSetting.ini"));
+            }
+        }
+
+        [Fact]
+        public void DefinitionFormsCheckTheirInput()
+        {
+            string dir = Setup(true);
+            var app = Cad.Fresh();
+            SwUtil.SldApp = app;
+            OpenPart(app, dir);
+            var ini = new Cls_IniInfo();
+            ini.func_ReadIniFile();
+            using (var ui = new UiDriver(form => form.BeginInvoke((MethodInvoker)(() =>
+            {
+                UiDriver.Click(form, "btn_OK");
+                form.Close();
+            }))))
+            {
+                new TemplateDesign.SetModelId.FrmSetModelId(app).ShowDialog();
+                new TemplateDesign.SizeDefinition.FrmCreateSizeDefinition(app, ini).ShowDialog();
+                new TemplateDesign.SizeDefinition.FrmDeleteSizeDefinition(ini).ShowDialog();
+                Assert.Equal(new[] { "Enter a model ID.", "The model ID is not set. Set it with the model ID setting first.",
+                    "The definition file was not found: " + Path.Combine(dir, "sizes", XmlDefinitionFileInfo.D_SIZE_DEFINITION_FILE_NAME) }, ui.Messages);
+            }
+        }
     }
 }

@@ -151,7 +151,7 @@ namespace TemplateDesign.Common
         {
             // Runs on the finalizer thread and only drops this wrapper's reference. It does not
             // exit the application.
-            if (this.swApp != null)
+            if (this.swApp != null && Marshal.IsComObject(this.swApp))
             {
                 Marshal.ReleaseComObject(this.swApp);
                 this.swApp = null;
@@ -239,7 +239,7 @@ namespace TemplateDesign.Common
             {
                 // The reference is released even when ExitApp failed, so the object can be
                 // attached again with func_StartSw.
-                if (this.swApp != null)
+                if (this.swApp != null && Marshal.IsComObject(this.swApp))
                 {
                     Marshal.ReleaseComObject(this.swApp);
                     this.swApp = null;

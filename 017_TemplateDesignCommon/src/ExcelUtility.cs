@@ -33,7 +33,7 @@ namespace TemplateDesign.Common
         {
             foreach (object obj in objs)
             {
-                if (obj != null)
+                if (obj != null && Marshal.IsComObject(obj))
                 {
                     // Marshal.ReleaseComObject decrements the runtime callable wrapper's count.
                     // Releasing the same wrapper twice, or using it afterwards, throws.
