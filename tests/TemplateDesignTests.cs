@@ -210,6 +210,12 @@ namespace Tests
                     UiDriver.Click(form, "btn_Save");
                     form.Close();
                 }
+                else if (form is TemplateDesign.PropertyDefinition.FrmDeletePropertyDefinition)
+                {
+                    UiDriver.Get<ListBox>(form, "lst_ModelId").SelectedItem = "P0";
+                    UiDriver.Click(form, "btn_Delete");
+                    form.Close();
+                }
             }))))
             {
                 var menu = new FrmMainMenu(app);
@@ -219,6 +225,10 @@ namespace Tests
                 var admin = WaitForForm<FrmAdminMenu>();
                 UiDriver.Click(admin, "btn_CreateSizeDef");
                 UiDriver.Click(admin, "btn_CreatePropertyDef");
+                var other = XmlDefinitionFileInfo.Load(Path.Combine(dir, "properties", XmlDefinitionFileInfo.D_PROPERTY_DEFINITION_FILE_NAME));
+                other.SetPropertyDef(new System.Collections.Generic.List<XmlDefinitionFileInfo.Property>(), "P0", "ユーザ定義");
+                XmlDefinitionFileInfo.Save(other);
+                UiDriver.Click(admin, "btn_DeletePropertyDef");
                 admin.Close();
                 menu.Close();
                 Assert.DoesNotContain(ui.Messages, m => m.Contains("could not"));
@@ -229,6 +239,7 @@ namespace Tests
             var sizes = XmlDefinitionFileInfo.Load(Path.Combine(dir, "sizes", XmlDefinitionFileInfo.D_SIZE_DEFINITION_FILE_NAME)).GetDefByModelId("M1");
             Assert.Equal(new[] { "D1@Sketch1:Width" }, sizes.Sizes.Select(x => x.SizeName + ":" + x.SizeDispName));
             var properties = XmlDefinitionFileInfo.Load(Path.Combine(dir, "properties", XmlDefinitionFileInfo.D_PROPERTY_DEFINITION_FILE_NAME));
+            Assert.Equal(new[] { "P1" }, properties.Models.Select(m => m.ModelId));
             var propertyModel = properties.GetDefByModelId("P1");
             Assert.Equal(new[] { "PartNo" }, properties.GetPropertyDefByPropertyType(propertyModel, "ユーザ定義"));
             Assert.Empty(properties.GetPropertyDefByPropertyType(propertyModel, "コンフィギュレーション特有"));
