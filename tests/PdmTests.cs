@@ -25,37 +25,33 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs a job and drives its main form outside the driver's timer, so that the dialogs it
-        /// opens are answered too: a file or folder dialog gets the next answer. Gives the messages.
+        /// Runs a job and answers the windows it opens, in order, with the next answer: a path
+        /// for a file or folder dialog, or steps (an Action of Form) run on the window's own loop,
+        /// after which it is closed. Message boxes are answered Yes/OK. Gives their texts.
         /// </summary>
-        public static List<string> Drive<TForm>(Action job, Action<TForm> steps, params string[] answers) where TForm : Form
+        public static List<string> Drive(Action job, params object[] answers)
         {
-            var queue = new Queue<string>(answers);
+            var queue = new Queue<object>(answers);
             Exception failure = null;
             using (var ui = new UiDriver(f =>
             {
-                if (f is TForm) f.BeginInvoke((MethodInvoker)(() =>
+                if (queue.Count == 0) return;
+                object next = queue.Dequeue();
+                var steps = next as Action<Form>;
+                if (steps == null) Answer(f, (string)next);
+                else f.BeginInvoke((MethodInvoker)(() =>
                 {
-                    try { steps((TForm)f); }
-                    catch (Exception e) { failure = e; }
-                    finally { f.Close(); }
+                    try { steps(f); }
+                    catch (Exception e) { failure = failure ?? e; }
+                    finally { if (!f.IsDisposed && f.Visible) f.Close(); }
                 }));
-                else if (queue.Count > 0) Answer(f, queue.Dequeue());
             }))
             {
                 job();
-                if (failure != null) throw new Exception("A step on the window failed.", failure);
+                if (failure != null) throw new Exception("A step on a window failed.", failure);
                 return ui.Messages;
             }
         }
-
-        /// <summary>Runs a job that opens only dialogs and message boxes; gives the messages.</summary>
-        public static List<string> Answering(Action job, params string[] answers)
-        {
-            return Drive<NoForm>(job, null, answers);
-        }
-
-        private sealed class NoForm : Form { }
 
         /// <summary>Runs one of the add-in's commands, by its menu text, on the selected path.</summary>
         public static void Command(EdmVault5 vault, string name, string path, int fileId = 0, int folderId = 0)
@@ -120,11 +116,11 @@ namespace Tests
         {
             string root;
             var vault = Pdm.NewVault(out root);
-            var messages = Pdm.Drive<Form>(() => Pdm.Command(vault, "Language", root), form =>
+            var messages = Pdm.Drive(() => Pdm.Command(vault, "Language", root), (Action<Form>)(form =>
             {
                 UiDriver.Get<RadioButton>(form, "rdoEnglish").Checked = true;
                 UiDriver.Click(form, "btnOK");
-            });
+            }));
             Assert.Equal(new[] { "The language is set. It takes effect the next time the add-in starts." }, messages);
             Assert.Equal("en-US", BRIVIMEX.ES.SWAT.Common.CultureSet.GetIniCulture());
             Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
@@ -143,7 +139,7 @@ namespace Tests
             Pdm.CheckIn(vault, Path.Combine(root, "SUB.SLDASM"), Assembly("A.SLDPRT", "A.SLDPRT"));
             Pdm.CheckIn(vault, Path.Combine(root, "TOP.SLDASM"), Assembly("SUB.SLDASM", "B.SLDPRT"));
             string dir = Pdm.NewFolder(), tree = Path.Combine(dir, "tree.csv"), parts = Path.Combine(dir, "parts.csv");
-            var messages = Pdm.Answering(() => Pdm.Command(vault, "BOM Output", Path.Combine(root, "TOP.SLDASM")), tree, parts);
+            var messages = Pdm.Drive(() => Pdm.Command(vault, "BOM Output", Path.Combine(root, "TOP.SLDASM")), tree, parts);
             Assert.Equal(new[] { "The CSV files were written." }, messages);
             Assert.Equal(new[] { "File name,Quantity", "TOP.SLDASM,1", "SUB.SLDASM,1", "  A.SLDPRT,2", "B.SLDPRT,1" }, File.ReadAllLines(tree));
             Assert.Equal(new[] { "File name,Quantity", "TOP.SLDASM,1", "A.SLDPRT,2", "B.SLDPRT,1" }, File.ReadAllLines(parts));
@@ -155,7 +151,7 @@ namespace Tests
             string root;
             var vault = Pdm.NewVault(out root);
             Pdm.CheckIn(vault, Path.Combine(root, "A.SLDPRT"), new DocData { Type = 1 });
-            var messages = Pdm.Answering(() => Pdm.Command(vault, "BOM Output", Path.Combine(root, "A.SLDPRT")));
+            var messages = Pdm.Drive(() => Pdm.Command(vault, "BOM Output", Path.Combine(root, "A.SLDPRT")));
             Assert.Equal(new[] { "Select an assembly file." }, messages);
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -20,7 +21,7 @@ namespace Tests
             data.Save(path);
         }
 
-        private static string[] Rows(FrmShowFileVersion form)
+        private static string[] Rows(Form form)
         {
             return UiDriver.Get<DataGridView>(form, "grdFileList").Rows.Cast<DataGridViewRow>()
                 .Select(r => r.Cells["colFileName"].Value + " " + r.Cells["colLastSaveVersion"].Value).ToArray();
@@ -35,12 +36,12 @@ namespace Tests
             Document(Path.Combine(dir, "A.SLDPRT"), swDocumentTypes_e.swDocPART, "4400[2010/45]");
             Document(Path.Combine(dir, "C.SLDDRW"), swDocumentTypes_e.swDocDRAWING, "13000[2020/1]");
             string[] rows = null;
-            var messages = Pdm.Drive<FrmShowFileVersion>(() => new ShowFileVersion(app).Run(), form =>
+            var messages = Pdm.Drive(() => new ShowFileVersion(app).Run(), (Action<Form>)(form =>
             {
                 UiDriver.Click(form, "btnFolderDesignation");
                 rows = Rows(form);
                 UiDriver.Click(form, "btnCsv");
-            }, dir, csv);
+            }), dir, csv);
             Assert.Equal(new[] { "B.SLDASM SOLIDWORKS 2017", "A.SLDPRT SolidWorks 2010", "C.SLDDRW SOLIDWORKS 2020" }, rows);
             Assert.Equal(new[] { "The CSV file was written." }, messages);
             string[] lines = File.ReadAllLines(csv);
@@ -56,11 +57,11 @@ namespace Tests
             string file = Path.Combine(Pdm.NewFolder(), "notes.txt");
             File.WriteAllText(file, "");
             string[] rows = null;
-            var messages = Pdm.Drive<FrmShowFileVersion>(() => new ShowFileVersion(app).Run(), form =>
+            var messages = Pdm.Drive(() => new ShowFileVersion(app).Run(), (Action<Form>)(form =>
             {
                 UiDriver.Click(form, "btnFileAdd");
                 rows = Rows(form);
-            }, file);
+            }), file);
             Assert.Equal(new[] { "Only assembly, part and drawing files can be added." }, messages);
             Assert.Empty(rows);
         }
@@ -86,11 +87,11 @@ namespace Tests
             app.AddIns[VAULT_ADDIN] = vault;
             try
             {
-                Pdm.Drive<FrmShowFileVersion>(() => new ShowFileVersion(app).Run(), form =>
+                Pdm.Drive(() => new ShowFileVersion(app).Run(), (Action<Form>)(form =>
                 {
                     UiDriver.Click(form, "btnFolderDesignation");
                     rows = Rows(form);
-                }, root);
+                }), root);
             }
             finally { app.AddIns.Remove(VAULT_ADDIN); }
             Assert.Equal(new[] { "In.SLDPRT SOLIDWORKS 2019", "Out.SLDPRT SOLIDWORKS 2015" }, rows);

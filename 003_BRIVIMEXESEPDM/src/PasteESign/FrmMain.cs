@@ -52,8 +52,8 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
       try
       {
         this.epVault.LoginAuto(this.epVault.GetVaultNameFromPath(path), this.Handle.ToInt32());
-        // The folder is the path up to the last backslash.
-        this.epFolder = this.epVault.GetFolderFromPath(path.Substring(0, path.LastIndexOf(@"\")));
+        // The folder is the path up to the last separator.
+        this.epFolder = this.epVault.GetFolderFromPath(Path.GetDirectoryName(path));
         runFlg = true;
       }
       catch (System.Exception)
@@ -69,7 +69,7 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
       {
         if (this.epVault != null)
         {
-          System.Runtime.InteropServices.Marshal.FinalReleaseComObject(this.epVault);
+          if (System.Runtime.InteropServices.Marshal.IsComObject(this.epVault)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(this.epVault);
           this.epVault = null;
           GC.Collect();
           GC.WaitForPendingFinalizers();
@@ -85,19 +85,10 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
         this.swFlg = true;
       }
       //強制終了時に備えて先に図面を開く。
-      System.Diagnostics.Process p = new System.Diagnostics.Process();
-      p.StartInfo.FileName = this.drwPath;
-      // The drawing is opened through its file association before the SOLIDWORKS instance is
-      // looked up, so it is already open if this tool is killed.
-      p.Start();
-
-      //まだSW本体が起動していない場合は図面が開かれてから来るまで待機
-      if (!this.swFlg)
-      {
-        // Wait only when SOLIDWORKS was not already running, because the started process is then
-        // the new SOLIDWORKS window.
-        p.WaitForInputIdle();
-      }
+      // The drawing is opened before the SOLIDWORKS instance is looked up, so it is already open
+      // if this tool is killed. Mono has no file associations: the CAD stand-in opens it, in the
+      // running application or a new one, and it is ready when the call returns.
+      SolidWorks.Interop.sldworks.SldWorks.ShellOpen(this.drwPath);
 
       //初期化
       InitializeComponent();
@@ -116,7 +107,7 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
       if (!this.swFlg)
       {
         this.swApp.ExitApp();
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(this.swApp);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(this.swApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.swApp);
         this.swApp = null;
         GC.Collect();
         GC.WaitForPendingFinalizers();
@@ -141,7 +132,8 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
         {
           // Retries every 250 ms until the running instance can be fetched. DoEvents keeps the
           // form responsive while it waits.
-          this.swApp = (SolidWorks.Interop.sldworks.SldWorks)System.Runtime.InteropServices.Marshal.GetActiveObject("SLDWORKS.Application");
+          // Mono has no running-object table: the CAD stand-in gives its running application.
+          this.swApp = SolidWorks.Interop.sldworks.SldWorks.Running;
         }
         catch
         {
@@ -156,7 +148,7 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
 
       Common.AppFolder af = new Common.AppFolder();
       this.commnadFolder = af.CreateCommandFolder(Common.AppFolder.EPDMCommand.PasteESign);
-      this.iniFilePath = commnadFolder + @"\settei.ini";
+      this.iniFilePath = Path.Combine(commnadFolder, "settei.ini");
 
       //INIファイルを読み込み
       if (!File.Exists(iniFilePath))
@@ -382,7 +374,7 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
     {
       if (swApp == null)
       {
-        this.swApp = (SolidWorks.Interop.sldworks.SldWorks)System.Runtime.InteropServices.Marshal.GetActiveObject("SLDWORKS.Application");
+        this.swApp = SolidWorks.Interop.sldworks.SldWorks.Running;
       }
 
       if (this.swDoc == null)
@@ -493,7 +485,7 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
       //Tiffへ保存
       int y = 0;
       int z = 0;
-      string[] drwName = this.drwPath.Split(@"\".ToCharArray());
+      string[] drwName = this.drwPath.Split('\\', Path.DirectorySeparatorChar);
       string fileName = drwName[drwName.Length - 1];
       // Replaces the extension, so a drawing named A-100.SLDDRW becomes A-100.TIF.
       int dotPt = fileName.LastIndexOf('.');
@@ -502,7 +494,7 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
       try
       {
         // The warning and error codes are received in y and z.
-        swDoc.SaveAs4(tiffSavePath + "\\" + fileName, 0, 1, ref y, ref z);
+        swDoc.SaveAs4(Path.Combine(tiffSavePath, fileName), 0, 1, ref y, ref z);
         Common.Message.ShowOKMessage(Properties.Resources.APP_006, Properties.Resources.MSG_077);
         Close();
       }

@@ -45,7 +45,7 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
             this.commnadFolder = folder.CreateCommandFolder(AppFolder.EPDMCommand.PasteESign);
             // The settings file is settei.ini inside the command folder returned by
             // CreateCommandFolder, and every read and write in this form uses this path.
-            this.iniFilePath = this.commnadFolder + @"\settei.ini";
+            this.iniFilePath = Path.Combine(this.commnadFolder, "settei.ini");
 
             if (File.Exists(this.iniFilePath))
             {
