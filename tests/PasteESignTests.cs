@@ -47,7 +47,7 @@ namespace Tests
         private static void Pick(DataGridView grid, int column, string image)
         {
             grid.CurrentCell = grid.Rows[0].Cells[column];
-            grid.Rows[0].Cells[column].Value = image;
+            grid.Rows[0].Cells[column].Value = Path.GetFileName(image);
         }
 
         [Fact]

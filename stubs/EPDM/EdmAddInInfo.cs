@@ -8,7 +8,5 @@ namespace EPDM.Interop.epdm
         public string mbsCompany;
         public string mbsDescription;
         public int mlAddInVersion;
-        public int mlRequiredVersionMajor;
-        public int mlRequiredVersionMinor;
     }
 }

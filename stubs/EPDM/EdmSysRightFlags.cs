@@ -4,7 +4,6 @@ namespace EPDM.Interop.epdm
     [System.Flags]
     public enum EdmSysRightFlags
     {
-        EdmSysRight_None = 0,
         EdmSysRight_EditAddins = 1
     }
 }

@@ -4,7 +4,6 @@ namespace EPDM.Interop.epdm
     [System.Flags]
     public enum EdmUnlockFlag
     {
-        EdmUnlock_Simple = 0,
         EdmUnlock_IgnoreRefsNotLockedByCaller = 1,
         EdmUnlock_ForceUnlock = 2
     }

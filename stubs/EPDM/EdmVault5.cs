@@ -94,7 +94,7 @@ namespace EPDM.Interop.epdm
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(VIEWS_KEY))
                 ppoViews = (key == null ? new string[0] : key.GetValueNames())
                     .Where(name => ReadVaultId(key.GetValue(name) as string) != null)
-                    .Select(name => new EdmViewInfo { mbsVaultName = name, mbsPath = (string)key.GetValue(name) }).ToArray();
+                    .Select(name => new EdmViewInfo { mbsVaultName = name }).ToArray();
         }
 
         public IEdmFile5 GetFileFromPath(string bsFilePath, out IEdmFolder5 ppoRetParentFolder)

@@ -45,7 +45,7 @@ namespace Host
                     int id = command.Key;
                     button.Click += (sender, e) =>
                     {
-                        var cmd = new EdmCmd { meCmdType = EdmCmdType.EdmCmd_Menu, mlCmdID = id, mpoVault = vault, mlParentWnd = form.Handle.ToInt32() };
+                        var cmd = new EdmCmd { mlCmdID = id, mpoVault = vault };
                         var data = selection.ToArray();
                         addin.OnCmd(ref cmd, ref data);
                     };

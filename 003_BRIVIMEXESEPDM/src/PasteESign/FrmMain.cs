@@ -297,7 +297,7 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
       cmbcell.Items.Add("");
       for (int i = 0; i < this.signList.Count; i++)
       {
-        string[] s = signList[i].Split(@"\".ToCharArray());
+        string[] s = signList[i].Split('\\', Path.DirectorySeparatorChar);
         // Only the file name is listed. The lookup in btnExe_Click matches on this name, so the
         // same name in two subfolders resolves to the first one found.
         cmbcell.Items.Add(s[s.Length - 1]);
@@ -467,7 +467,7 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
               string imgPath = "";
               for (int k = 0; k < this.signList.Count; k++)
               {
-                string[] s = signList[k].Split(@"\".ToCharArray());
+                string[] s = signList[k].Split('\\', Path.DirectorySeparatorChar);
                 if (dgvSelList.Rows[0].Cells[i].Value.ToString() == s[s.Length - 1])
                 {
                   imgPath = signList[k];
