@@ -8,7 +8,7 @@ namespace SolidWorks.Interop.sldworks
     using System.Linq;
     using SolidWorks.Interop.swconst;
 
-    public class SketchManager
+    public partial class SketchManager
     {
         private readonly ModelDoc2 doc;
 
