@@ -9,17 +9,8 @@ namespace ComponentTree
     /// </summary>
     public class XmlReCombineCompoInfo
     {
-        public class FrmReCombineCompoSettingInfo
+        public class FrmReCombineCompoSettingInfo : RecombineCompoInfo
         {
-            public int level;
-            public string compoName = string.Empty;
-            public string pathName = string.Empty;
-            public string configuration = string.Empty;
-            public string beforeConfiguration = string.Empty;
-            public string process = string.Empty;
-            public string afterPathName = string.Empty;
-            public string afterConfiguration = string.Empty;
-            public string parentPathName = string.Empty;
         }
 
         public class AfterRecombineSettingInfo
@@ -35,31 +26,24 @@ namespace ComponentTree
             public ConvertInfo convertInfo = new ConvertInfo();
         }
 
-        public class SizeInfo
+        [XmlType("SavedSizeInfo")]
+        public class SizeInfo : ComponentTree.SizeInfo
         {
-            public string sizeName = string.Empty;
-            public double dimVal;
         }
 
-        public class PropInfo
+        [XmlType("SavedPropInfo")]
+        public class PropInfo : ComponentTree.PropInfo
         {
-            public string configName = string.Empty;
-            public List<string> changePropNameList = new List<string>();
-            public List<string> changePropValueList = new List<string>();
         }
 
-        public class StatusInfo
+        [XmlType("SavedStatusInfo")]
+        public class StatusInfo : ComponentTree.StatusInfo
         {
-            public bool isSuppres;
-            public bool isHidden;
         }
 
-        public class ConvertInfo
+        [XmlType("SavedConvertInfo")]
+        public class ConvertInfo : ComponentTree.ConvertInfo
         {
-            public bool convFlg;
-            public string convertPath = string.Empty;
-            public string outputFormat = string.Empty;
-            public string paraVer = string.Empty;
         }
 
         /// <summary>0: 未読込, 1: ファイルから読込済</summary>
