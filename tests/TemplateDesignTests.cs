@@ -77,6 +77,29 @@ namespace Tests
         }
 
         [Fact]
+        public void MenuAndToolbarAreAddedPerDocumentTypeAndRemoved()
+        {
+            Setup(false);
+            var app = Cad.Fresh();
+            SwUtil.SldApp = app;
+            SwUtil.AddinID = 7;
+            var addin = new SwAddin();
+            // What ConnectToSW does once the licence check has passed.
+            typeof(SwAddin).GetMethod("AddCommand", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(addin, null);
+            var items = app.MenuItems.Where(m => m.Cookie == 7 && m.ToolbarId == 0).ToList();
+            Assert.Equal(new[] { "CallbackCommand(1)" }, items.Where(m => m.DocType == (int)SolidWorks.Interop.swconst.swDocumentTypes_e.swDocNONE).Select(m => m.Callback));
+            var main = items.Where(m => m.Callback == "CallbackCommand(0)").ToList();
+            Assert.Equal(3, main.Count);
+            Assert.All(main, m => Assert.True(File.Exists(m.Bitmap)));
+            Assert.Contains(app.MenuItems, m => m.Cookie == 7 && m.ToolbarId != 0 && m.Callback == "TemplateDesignSupportTools" && m.EnableMethod == "MenuControl_PartAssyDraw");
+            Assert.Equal((int)SolidWorks.Interop.swconst.swMenuItemFlags_e.swMenuItem_Enabled, addin.CallbackStatus(0));
+            Assert.Equal(0, addin.MenuControl_PartAssyDraw());
+
+            addin.DisconnectFromSW();
+            Assert.DoesNotContain(app.MenuItems, m => m.Cookie == 7 || m.Text == "Tempalate Design Support Tools");
+        }
+
+        [Fact]
         public void ConsentWithBoxTickedIsNotAskedAgainAndMainMenuOpens()
         {
             Setup(true);
