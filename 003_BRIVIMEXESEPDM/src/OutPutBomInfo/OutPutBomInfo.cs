@@ -8,10 +8,11 @@ namespace BRIVIMEX.ES.EPDM.OutPutBomInfo
     using System.IO;
     using System.IO.Compression;
 
-    using EPDM.Interop.epdm;
+    using global::EPDM.Interop.epdm;
     using BRIVIMEX.ES.EPDM.Common;
     using BRIVIMEX.ES.EPDM.Properties;
     using BRIVIMEX.ES.EPDM.License;
+    using Message = BRIVIMEX.ES.EPDM.Common.Message;
 
     internal class OutPutBomInfo
     {
@@ -104,7 +105,7 @@ namespace BRIVIMEX.ES.EPDM.OutPutBomInfo
             {
                 if (pmpVault != null)
                 {
-                    Marshal.FinalReleaseComObject(pmpVault);
+                    if (Marshal.IsComObject(pmpVault)) Marshal.FinalReleaseComObject(pmpVault);
                     pmpVault = null;
                     GC.Collect();
                     GC.WaitForPendingFinalizers();

@@ -35,6 +35,8 @@ namespace SolidWorks.Interop.sldworks
         /// <summary>Free values the feature carries (for example the points of a sketch entity).</summary>
         public List<double> Values = new List<double>();
         [XmlAttribute] public string Text = "";
+        /// <summary>A hole feature's wizard data; its holes' centres are the Values (x, y, z each).</summary>
+        public WizardHoleFeatureData2 HoleWizard;
     }
 
     /// <summary>A component of an assembly: the file it points at and how it is used.</summary>
@@ -46,6 +48,8 @@ namespace SolidWorks.Interop.sldworks
         [XmlAttribute] public bool Suppressed;
         [XmlAttribute] public bool Hidden;
         public List<ComponentData> Children = new List<ComponentData>();
+        /// <summary>Placement in the assembly (the host's 16 transform values); empty: at the origin.</summary>
+        public List<double> Transform = new List<double>();
     }
 
     /// <summary>A drawing view and the model it shows.</summary>
@@ -55,6 +59,13 @@ namespace SolidWorks.Interop.sldworks
         [XmlAttribute] public string Model = "";
         [XmlAttribute] public string Configuration = "";
         [XmlAttribute] public double Scale = 1;
+        /// <summary>View type (swViewTypes_e), and the sheet point (metres) where the model's origin lands, and the size.</summary>
+        [XmlAttribute] public int Type = (int)SolidWorks.Interop.swconst.swViewTypes_e.swDrawingNamedView;
+        [XmlAttribute] public double X = 0.1;
+        [XmlAttribute] public double Y = 0.1;
+        [XmlAttribute] public double Width = 0.1;
+        [XmlAttribute] public double Height = 0.1;
+        [XmlAttribute] public bool Suppressed;
     }
 
     /// <summary>A drawing sheet and its views.</summary>
@@ -73,6 +84,7 @@ namespace SolidWorks.Interop.sldworks
     {
         [XmlAttribute] public string Name = "";
         [XmlAttribute] public double Value;
+        [XmlAttribute] public bool Driven;
         /// <summary>Values set for single configurations.</summary>
         public List<PropData> ConfigValues = new List<PropData>();
     }
@@ -102,7 +114,9 @@ namespace SolidWorks.Interop.sldworks
         public List<DimensionData> Dimensions = new List<DimensionData>();
         public List<string> Equations = new List<string>();
         public List<RecordData> Records = new List<RecordData>();
+        public List<AnnotationData> Annotations = new List<AnnotationData>();
         public List<BodyData> Bodies = new List<BodyData>();
+        public List<SketchData> Sketches = new List<SketchData>();
 
         private static readonly XmlSerializer serializer = new XmlSerializer(typeof(DocData));
 

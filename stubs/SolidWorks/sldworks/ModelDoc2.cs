@@ -74,7 +74,7 @@ namespace SolidWorks.Interop.sldworks
 
         public ConfigurationManager ConfigurationManager { get { return configurationManager ?? (configurationManager = new ConfigurationManager(this)); } }
 
-        public object GetConfigurationNames() { return Data.Configurations.Select(c => c.Name).ToArray(); }
+        public dynamic GetConfigurationNames() { return Data.Configurations.Select(c => c.Name).ToArray(); }
 
         public int GetConfigurationCount() { return Data.Configurations.Count; }
 
@@ -94,7 +94,7 @@ namespace SolidWorks.Interop.sldworks
             return true;
         }
 
-        public object FirstFeature()
+        public dynamic FirstFeature()
         {
             var first = TopFeatures.FirstOrDefault();
             return first == null ? null : FeatureOf(first, null);
@@ -102,7 +102,7 @@ namespace SolidWorks.Interop.sldworks
 
         internal Feature FeatureOf(FeatureData data, FeatureData parent)
         {
-            return Wrap(data, () => new Feature(this, data, parent));
+            return Wrap(data, () => data.Type.EndsWith("ProfileFeature") ? new Sketch(this, data, parent) : new Feature(this, data, parent));
         }
 
         public int GetUserPreferenceIntegerValue(int preference)
@@ -121,30 +121,31 @@ namespace SolidWorks.Interop.sldworks
 
         public bool IsOpenedReadOnly() { return false; }
 
-        public bool EditRebuild3() { return true; }
+        public bool EditRebuild3() { RaiseRegen(); return true; }
 
-        public bool ForceRebuild3(bool topOnly) { return true; }
+        public bool ForceRebuild3(bool topOnly) { RaiseRegen(); return true; }
 
-        public void EditRebuild() { }
+        public void EditRebuild() { RaiseRegen(); }
 
         public void WindowRedraw() { }
 
         public void ViewZoomtofit2() { }
 
-        public int Save3(int options, ref int errors, ref int warnings)
+        public bool Save3(int options, ref int errors, ref int warnings)
         {
             errors = 0;
             warnings = 0;
             if (path == "")
             {
                 errors = (int)swFileSaveError_e.swGenericSaveError;
-                return 0;
+                return false;
             }
             Write(path);
-            return 1;
+            if ((options & (int)swSaveAsOptions_e.swSaveAsOptions_SaveReferenced) != 0 && this is AssemblyDoc) ((AssemblyDoc)this).SaveReferences(options);
+            return true;
         }
 
-        public bool Save() { int e = 0, w = 0; return Save3(0, ref e, ref w) == 1; }
+        public bool Save() { int e = 0, w = 0; return Save3(0, ref e, ref w); }
 
         public int SaveAs3(string newName, int version, int options)
         {
@@ -184,8 +185,9 @@ namespace SolidWorks.Interop.sldworks
         private void Write(string file)
         {
             Data.SavedVersion = int.Parse(App.Revision.Split('.')[0]);
-            string release = "sldworks_fcs_" + (Data.SavedVersion + 1992);
-            if (Data.VersionHistory.LastOrDefault() != release) Data.VersionHistory.Add(release);
+            // One entry per release that saved the file: its save number, then [year/day of the save].
+            string release = (Data.SavedVersion - 15) * 1000 + "[" + DateTime.Now.Year + "/" + DateTime.Now.DayOfYear + "]";
+            if (Data.VersionHistory.LastOrDefault()?.Split('[')[0] != release.Split('[')[0]) Data.VersionHistory.Add(release);
             Data.Save(file);
             Dirty = false;
         }
@@ -202,7 +204,7 @@ namespace SolidWorks.Interop.sldworks
 
         internal override void RaiseDestroy() { DestroyNotify?.Invoke(); }
 
-        internal void RaisePropertyChange(string name, string config, string oldValue, string newValue, int type)
+        internal override void RaisePropertyChange(string name, string config, string oldValue, string newValue, int type)
         {
             ChangeCustomPropertyNotify?.Invoke(name, config, oldValue, newValue, type);
         }

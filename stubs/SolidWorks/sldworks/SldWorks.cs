@@ -22,7 +22,7 @@ namespace SolidWorks.Interop.sldworks
         /// <summary>Messages shown to the user through SendMsgToUser2.</summary>
         public readonly List<string> Messages = new List<string>();
         /// <summary>The host's revision as RevisionNumber gives it ("major.sp.minor").</summary>
-        public string Revision = "31.1.0";
+        public string Revision = "28.0.0";
         public readonly Dictionary<int, int> IntegerPreferences = new Dictionary<int, int>();
         public readonly Dictionary<int, string> StringPreferences = new Dictionary<int, string>();
         public readonly Dictionary<int, bool> TogglePreferences = new Dictionary<int, bool>();
@@ -38,9 +38,10 @@ namespace SolidWorks.Interop.sldworks
             IntegerPreferences[(int)swUserPreferenceIntegerValue_e.swUnitSystem] = (int)swUnitSystem_e.swUnitSystem_MMGS;
             IntegerPreferences[(int)swUserPreferenceIntegerValue_e.swUnitsLinear] = (int)swLengthUnit_e.swMM;
             IntegerPreferences[(int)swUserPreferenceIntegerValue_e.swUnitsAngular] = (int)swAngleUnit_e.swDEGREES;
+            ReadSettings();
         }
 
-        public object ActiveDoc { get { return active; } }
+        public dynamic ActiveDoc { get { return active; } }
 
         public bool Visible { get; set; }
 
@@ -63,7 +64,7 @@ namespace SolidWorks.Interop.sldworks
         public void DocumentVisible(bool visible, int type) { documentVisible[type] = visible; }
 
         /// <summary>Finds an open document by its path or its title.</summary>
-        public object GetOpenDocumentByName(string name)
+        public dynamic GetOpenDocumentByName(string name)
         {
             return Documents.FirstOrDefault(d => string.Equals(d.GetPathName(), name, StringComparison.OrdinalIgnoreCase)
                 || string.Equals(d.GetTitle(), name, StringComparison.OrdinalIgnoreCase));

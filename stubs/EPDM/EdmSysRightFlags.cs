@@ -1,0 +1,9 @@
+// Stand-in for the PDM vault API (not the vault's code): the members the add-ins call.
+namespace EPDM.Interop.epdm
+{
+    [System.Flags]
+    public enum EdmSysRightFlags
+    {
+        EdmSysRight_EditAddins = 1
+    }
+}
