@@ -216,7 +216,7 @@ namespace Tests
             string dir = Cad.NewFolder();
             string text = Path.Combine(dir, "notes.txt");
             File.WriteAllText(text, "");
-            var newer = new DocData { Type = (int)swDocumentTypes_e.swDocDRAWING, VersionHistory = { "sldworks_fcs_2024" } };
+            var newer = new DocData { Type = (int)swDocumentTypes_e.swDocDRAWING, VersionHistory = { "17000[2024/1]" } };
             string newerPath = Save(newer, dir, "newer.SLDDRW");
             int rows = -1;
             using (var ui = Drive(form =>

@@ -36,9 +36,20 @@ namespace Tests
             return asmPath;
         }
 
-        /// <summary>Runs the steps after the driver's tick: the message boxes they open are answered
-        /// only outside it.</summary>
-        internal static void Later(Form form, System.Action steps) { form.BeginInvoke(steps); }
+        /// <summary>Runs the steps after the driver's tick (the message boxes they open are answered
+        /// only outside it); a step that fails is written out and closes the window.</summary>
+        internal static void Later(Form form, System.Action steps)
+        {
+            form.BeginInvoke((System.Action)(() =>
+            {
+                try { steps(); }
+                catch (System.Exception e)
+                {
+                    System.Console.WriteLine(e);
+                    form.Close();
+                }
+            }));
+        }
 
         /// <summary>Sets the cell of the row of a file and the column of a property.</summary>
         private static void Edit(Form form, string file, string property, string value)
