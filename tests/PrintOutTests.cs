@@ -210,6 +210,32 @@ namespace Tests
         }
 
         [Fact]
+        public void ConvertsADrawingToOnePdfPerSheet()
+        {
+            var app = Start();
+            string output = Cad.NewFolder();
+            Pick = new[] { Drawing(Cad.NewFolder(), "d1.SLDDRW", 0.42, 0.297) };
+            using (Drive(form =>
+            {
+                UiDriver.Get<TabControl>(form, "tabPrintFileList").SelectedIndex = 1;
+                UiDriver.Click(form, "btnConvertAddFile");
+                var format = UiDriver.Get<ComboBox>(form, "cmbConvertOutputFormat");
+                format.SelectedIndex = format.FindStringExact("PDF");
+                UiDriver.Get<CheckBox>(form, "chk_Option").Checked = true;
+                UiDriver.Get<TextBox>(form, "txtConvertOutputFolderName").Text = output;
+                UiDriver.Click(form, "btnConvertAllChoice");
+                UiDriver.Click(form, "btnConvertOutputSetting");
+                UiDriver.Click(form, "btnConvertOutput");
+                UiDriver.Click(form, "btnConvertClose");
+            }))
+            {
+                new PrintOut(app).Run();
+            }
+            Assert.Contains("Sheets: Sheet1", File.ReadAllText(Path.Combine(output, "d1_Sheet1.PDF")));
+            Assert.Contains("Sheets: Sheet2", File.ReadAllText(Path.Combine(output, "d1_Sheet2.PDF")));
+        }
+
+        [Fact]
         public void AddingRefusesOtherFilesAndNewerReleases()
         {
             var app = Start();

@@ -115,7 +115,7 @@ namespace Tests
         }
 
         [Fact]
-        public void RunRefusesDrawingsUnsavedDocumentsAndCalculatedDesignTables()
+        public void RunRefusesDrawingsUnsavedDocumentsCalculatedDesignTablesAndReadOnlyFiles()
         {
             var app = Cad.Fresh();
             using (var ui = new UiDriver())
@@ -128,7 +128,13 @@ namespace Tests
                 part.Data.Features.Add(new FeatureData { Type = "DesignTable", Text = "\tD1@Sketch1\nDefault\t=A1*2" });
                 part.SaveAs3(Path.Combine(Cad.NewFolder(), "table.SLDPRT"), 0, 0);
                 Assert.False(new PropertyEdit(app).Run());
-                Assert.Equal(new[] { Res("MSG_006"), Res("MSG_007"), Res("MSG_008") }, ui.Messages);
+                string locked = Path.Combine(Cad.NewFolder(), "locked.SLDPRT");
+                new DocData { Type = (int)swDocumentTypes_e.swDocPART }.Save(locked);
+                File.SetAttributes(locked, FileAttributes.ReadOnly);
+                int errors = 0, warnings = 0;
+                app.OpenDoc6(locked, (int)swDocumentTypes_e.swDocPART, 0, "", ref errors, ref warnings);
+                Assert.False(new PropertyEdit(app).Run());
+                Assert.Equal(new[] { Res("MSG_006"), Res("MSG_007"), Res("MSG_008"), Res("MSG_009") }, ui.Messages);
             }
         }
     }

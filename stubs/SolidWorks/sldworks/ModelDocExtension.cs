@@ -38,6 +38,8 @@ namespace SolidWorks.Interop.sldworks
         {
             warnings = 0;
             errors = Doc.SaveAs3(name, version, options);
+            var pdf = exportData as ExportPdfData;
+            if (errors == 0 && pdf != null && pdf.Sheets != null) System.IO.File.AppendAllText(name, "Sheets: " + string.Join(", ", pdf.Sheets) + System.Environment.NewLine);
             return errors == 0;
         }
     }
