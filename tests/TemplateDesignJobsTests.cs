@@ -357,6 +357,8 @@ namespace Tests
             });
 
             Assert.Equal(new[] { "作業フォルダの作成に失敗しました。" }, messages);
+            UiDriver.WaitFor(() => false, 1000);
+            Assert.Empty(Application.OpenForms.OfType<FrmProcessing>());
             Assert.Equal(asmPath, ((ModelDoc2)app.ActiveDoc).GetPathName());
         }
     }

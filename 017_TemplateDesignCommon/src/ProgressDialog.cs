@@ -18,6 +18,9 @@ namespace TemplateDesign.Common
         private Form frm_owner;
 
         private string mainMsg;
+
+        // ダイアログが表示されたら立つ（Closeはそれを待つ）
+        private readonly ManualResetEvent shown = new ManualResetEvent(false);
         #endregion
 
 
@@ -69,6 +72,7 @@ namespace TemplateDesign.Common
             // ShowDialog runs this thread's message loop until the dialog closes. The topmost
             // hidden owner keeps the dialog in front without taking the owner from the main
             // window.
+            frmProc.Shown += (sender, e) => shown.Set();
             frmProc.ShowDialog((IWin32Window)dummyForm);
             frmProc.Dispose();
             frmProc = null;
@@ -82,14 +86,15 @@ namespace TemplateDesign.Common
         /// </summary>
         public void Close()
         {
+            // A short run can end before the dialog thread has shown the dialog: wait for it.
+            shown.WaitOne(10000);
             if (frmProc != null)
             {
                 // プログレス・ダイアログが正常に閉じなかったのを防ぐ为に
                 // 100ms間処理を待つ。
                 System.Threading.Thread.Sleep(100);
                 // Close is called from the caller's thread, so the close is marshalled to the
-                // dialog's thread through Invoke. If the dialog thread has not yet created
-                // frmProc, nothing is closed.
+                // dialog's thread through Invoke.
                 frmProc.Invoke(new MethodInvoker(frmProc.Close));
             }
         }
