@@ -68,9 +68,9 @@ namespace BRIVIMEX.ES.SWAT.Common
         /// </summary>
         public void Close()
         {
-            // Waits briefly so a Run() that has just started can create frmProc; if the dialog
-            // still does not exist after this, the call does nothing.
-            Thread.Sleep(100);
+            // Waits until a Run() that has just started has shown the dialog, so that a Close
+            // right after Show is not lost.
+            while (thread != null && thread.IsAlive && (frmProc == null || !frmProc.IsHandleCreated)) Thread.Sleep(10);
             if (frmProc != null)
             {
                 // The form belongs to the dialog thread, so Close must be marshalled there through

@@ -82,14 +82,16 @@ namespace TemplateDesign.Common
         /// </summary>
         public void Close()
         {
+            // Waits until the dialog thread has shown frmProc, so that a Close right after Show
+            // is not lost.
+            while (thread != null && thread.IsAlive && (frmProc == null || !frmProc.IsHandleCreated)) System.Threading.Thread.Sleep(10);
             if (frmProc != null)
             {
                 // プログレス・ダイアログが正常に閉じなかったのを防ぐ为に
                 // 100ms間処理を待つ。
                 System.Threading.Thread.Sleep(100);
                 // Close is called from the caller's thread, so the close is marshalled to the
-                // dialog's thread through Invoke. If the dialog thread has not yet created
-                // frmProc, nothing is closed.
+                // dialog's thread through Invoke.
                 frmProc.Invoke(new MethodInvoker(frmProc.Close));
             }
         }
