@@ -803,7 +803,7 @@ namespace BRIVIMEX.ES.EPDM.AutoCheckIn
                     // The vault object is released even when a step threw, then the garbage
                     // collector is run so the COM object is really freed before the next row
                     // creates a new one.
-                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(vault);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(vault)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(vault);
                     vault = null;
 
                     GC.Collect();
@@ -1125,7 +1125,7 @@ namespace BRIVIMEX.ES.EPDM.AutoCheckIn
                 // Vaultオブジェクトを解放する
                 if (objVault != null)
                 {
-                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(objVault);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(objVault)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(objVault);
                     objVault = null;
 
                     GC.Collect();
@@ -1223,7 +1223,7 @@ namespace BRIVIMEX.ES.EPDM.AutoCheckIn
             public Logger(int flg, string folderPath)
             {
                 // 作成日付入りでファイル作成
-                filePath = folderPath + "\\AutoCheckInLog_" +
+                filePath = folderPath + Path.DirectorySeparatorChar + "AutoCheckInLog_" +
                     DateTime.Now.ToString("yyyyMMdd_hhmmss") + ".txt";
 
                 outputFlag = flg;

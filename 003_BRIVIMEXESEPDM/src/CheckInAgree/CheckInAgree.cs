@@ -170,6 +170,8 @@ namespace BRIVIMEX.ES.EPDM.CheckInAgree
             // Reset, then ORed across all vaults: true if the user has the add-in edit right in
             // any of them.
             bEditRight = false;
+            // Node paths use the separator that GetVaultName and the folder rules split on.
+            tv.PathSeparator = Path.DirectorySeparatorChar.ToString();
 
             foreach (EdmViewInfo view in views)//Viewはログイン中のUserに紐づいている
             {

@@ -166,7 +166,7 @@ namespace BRIVIMEX.ES.EPDM.PropertyEditPDM
             {
                 // Releasing the wrapper and forcing a collection frees the COM object now rather
                 // than at some later collection.
-                Marshal.FinalReleaseComObject(epVault);
+                if (Marshal.IsComObject(epVault)) Marshal.FinalReleaseComObject(epVault);
                 epVault = null;
 
                 GC.Collect();
@@ -470,7 +470,7 @@ namespace BRIVIMEX.ES.EPDM.PropertyEditPDM
             {
                 // Releases the vault COM object in the same way as the constructor does on a
                 // failed login.
-                Marshal.FinalReleaseComObject(epVault);
+                if (Marshal.IsComObject(epVault)) Marshal.FinalReleaseComObject(epVault);
                 epVault = null;
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
@@ -1129,7 +1129,7 @@ namespace BRIVIMEX.ES.EPDM.PropertyEditPDM
             {
                 if (vault5 != null)
                 {
-                    Marshal.FinalReleaseComObject(vault5);
+                    if (Marshal.IsComObject(vault5)) Marshal.FinalReleaseComObject(vault5);
                     vault5 = null;
 
                     GC.Collect();
