@@ -81,16 +81,69 @@ namespace Tests
             Assert.False(file.IsLocked);
             Assert.Equal("Editing", file.CurrentState.Name);
             Assert.Equal(new[] { Path.Combine(std, "P1.SLDPRT"), Path.Combine(work, "P2.SLDPRT") }, DocData.Load(asmPath).Components.Select(c => Path.GetFullPath(Path.Combine(work, c.Path))));
-            string log = Directory.GetFiles(new BRIVIMEX.ES.EPDM.Common.AppFolder().CreateCommandFolder(BRIVIMEX.ES.EPDM.Common.AppFolder.EPDMCommand.AutoCheckIn)).Single();
-            Assert.Contains("Reference after: " + Path.Combine(std, "P1.SLDPRT"), File.ReadAllLines(log));
-            Assert.Contains("Checked in: " + asmPath, File.ReadAllLines(log));
+            string[] log = Directory.GetFiles(new BRIVIMEX.ES.EPDM.Common.AppFolder().CreateCommandFolder(BRIVIMEX.ES.EPDM.Common.AppFolder.EPDMCommand.AutoCheckIn))
+                .Select(File.ReadAllLines).Single(lines => lines.Contains("Assembly: " + asmPath));
+            Assert.Contains("Reference after: " + Path.Combine(std, "P1.SLDPRT"), log);
+            Assert.Contains("Checked in: " + asmPath, log);
             Assert.False(vault.GetFileFromPath(Path.Combine(work, "P2.SLDPRT"), out parent).IsLocked);
             Assert.False(vault.GetFileFromPath(Path.Combine(work, "ASM.SLDDRW"), out parent).IsLocked);
+        }
+        [Fact]
+        public void RefusesAnEmptyListAndFilesThatAreNotAssemblies()
+        {
+            string root;
+            NewVault(out root);
+            string part = Path.Combine(root, "P1.SLDPRT");
+            new DocData { Type = 1 }.Save(part);
+            int rows = -1;
+            var messages = Pdm.Drive<FrmAutoCheckIn>(() => new AutoCheckIn().Run(""), form =>
+            {
+                UiDriver.Click(form, "btnOk");
+                UiDriver.Click(form, "btnSelectFile");
+                rows = UiDriver.Get<DataGridView>(form, "dgvMain").Rows.Count;
+            }, part);
+            Assert.Equal(new[] { "Add assemblies to the list.", "Select assembly files (.sldasm)." }, messages);
+            Assert.Equal(0, rows);
+        }
+
+        [Fact]
+        public void FailsTheRowsWhoseAssemblyOrReferenceNameIsAlreadyAmbiguousInTheVault()
+        {
+            string root;
+            var vault = NewVault(out root);
+            foreach (string dir in new[] { "A", "B", "Work" }) Directory.CreateDirectory(Path.Combine(root, dir));
+            Pdm.CheckIn(vault, Path.Combine(root, "A", "ASM1.SLDASM"), new DocData { Type = 2 });
+            Pdm.CheckIn(vault, Path.Combine(root, "A", "P1.SLDPRT"), new DocData { Type = 1 });
+            Pdm.CheckIn(vault, Path.Combine(root, "B", "P1.SLDPRT"), new DocData { Type = 1 });
+            string asm1 = Path.Combine(root, "Work", "ASM1.SLDASM"), asm2 = Path.Combine(root, "Work", "ASM2.SLDASM");
+            new DocData { Type = 2 }.Save(asm1);
+            var asm = new DocData { Type = 2 };
+            asm.Components.Add(new ComponentData { Name = "P1-1", Path = "P1.SLDPRT" });
+            asm.Save(asm2);
+            Func<string, string> run = path =>
+            {
+                string result = null;
+                Pdm.Drive<FrmAutoCheckIn>(() => new AutoCheckIn().Run(""), form =>
+                {
+                    UiDriver.Click(form, "btnSelectFile");
+                    UiDriver.Click(form, "btnOk");
+                    DataGridViewRow row = UiDriver.Get<DataGridView>(form, "dgvMain").Rows[0];
+                    result = row.Cells[3].Value + " " + row.ErrorText.Trim();
+                }, path);
+                return result;
+            };
+            var results = new[] { run(asm1), run(asm2) };
+            Assert.Equal(new[] { "× The assembly is already checked in to the vault.", "× Several vault files have this name: P1.SLDPRT" }, results);
         }
     }
 
     public class CheckInAgreeTests
     {
+        private static readonly string Rules = Path.Combine(new BRIVIMEX.ES.EPDM.Common.AppFolder().CreateCommandFolder(BRIVIMEX.ES.EPDM.Common.AppFolder.EPDMCommand.CheckInAgree), "CheckInAgree.xml");
+
+        /// <summary>Each test starts without rules.</summary>
+        public CheckInAgreeTests() { File.Delete(Rules); }
+
         [Fact]
         public void RegistersTheFileThatKeepsTheRulesCheckedInUnderItsFolder()
         {
@@ -135,8 +188,216 @@ namespace Tests
             Assert.Equal(1, added.CurrentVersion);
             Assert.Null(folder.GetFile("X.SLDPRT"));
             var rules = new System.Data.DataSet();
-            rules.ReadXml(Path.Combine(new BRIVIMEX.ES.EPDM.Common.AppFolder().CreateCommandFolder(BRIVIMEX.ES.EPDM.Common.AppFolder.EPDMCommand.CheckInAgree), "CheckInAgree.xml"));
+            rules.ReadXml(Rules);
             Assert.Equal(parts + @" ^P\d+\.SLDPRT$", rules.Tables["TFOLDER"].Rows[0]["Path"] + " " + rules.Tables["TFOLDER"].Rows[0]["NamePat"]);
+        }
+
+        /// <summary>Puts files on the clipboard and pastes them onto a folder of the vault tree ("/" between names).</summary>
+        private static void Paste(Form form, string folder, params string[] files)
+        {
+            var data = new DataObject();
+            data.SetData(DataFormats.FileDrop, files);
+            Clipboard.SetDataObject(data);
+            var tree = UiDriver.Get<TreeView>(form, "tvVaultList");
+            TreeNodeCollection nodes = tree.Nodes;
+            TreeNode node = null;
+            foreach (string name in folder.Split('/'))
+            {
+                node = nodes.Cast<TreeNode>().First(n => n.Text == name);
+                nodes = node.Nodes;
+            }
+            tree.SelectedNode = null;
+            tree.SelectedNode = node;
+            UiDriver.Click(form, "btnPaste");
+        }
+
+        private static List<string> Rows(Form form)
+        {
+            return UiDriver.Get<System.Data.DataSet>(form, "dsAgree").Tables["TFILE"].Rows.Cast<System.Data.DataRow>()
+                .Select(r => r["Name"] + ":" + r["Info"]).OrderBy(r => r).ToList();
+        }
+
+        [Fact]
+        public void WarnsOfTheWrongFolderNameAndMissingOrUnreadableProperties()
+        {
+            string root;
+            var vault = AutoCheckInTests.NewVault(out root);
+            foreach (string dir in new[] { "Parts/Sub", "Other" }) Directory.CreateDirectory(Path.Combine(root, dir));
+            string source = Pdm.NewFolder();
+            var described = new DocData { Type = 1 };
+            described.Properties.Add(new PropData { Name = "Description", Value = "Plate" });
+            described.Save(Path.Combine(source, "P1.SLDPRT"));
+            new DocData { Type = 1 }.Save(Path.Combine(source, "X.SLDPRT"));
+            new DocData { Type = 1 }.Save(Path.Combine(source, "P2.SLDPRT"));
+            File.WriteAllText(Path.Combine(source, "P3.SLDPRT"), "not a document");
+            new DocData { Type = 3 }.Save(Path.Combine(source, "D.SLDDRW"));
+            var rows = new List<string>();
+            var messages = AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), f =>
+            {
+                if (f is BRIVIMEX.ES.EPDM.CheckInAgree.FrmAgreeEdit)
+                {
+                    UiDriver.Get<TextBox>(f, "txtToFld").Text = vault.Name + "/Parts";
+                    UiDriver.Get<TextBox>(f, "txtFileNameReg").Text = "^P";
+                    UiDriver.Get<Label>(f, "lblProp").Text = "Description";
+                    UiDriver.Click(f, "btnAdd");
+                    UiDriver.Click(f, "btnCancel");
+                    return;
+                }
+                UiDriver.Click(f, "btnAgreeEdit");
+                Paste(f, vault.Name + "/Parts/Sub", Path.Combine(source, "P1.SLDPRT"), Path.Combine(source, "X.SLDPRT"));
+                Paste(f, vault.Name + "/Parts", Path.Combine(source, "P3.SLDPRT"));
+                Paste(f, vault.Name + "/Other", Path.Combine(source, "P2.SLDPRT"), Path.Combine(source, "D.SLDDRW"));
+                rows.AddRange(Rows(f));
+                f.Close();
+            });
+            // 1: folder, 2: name, 4: properties, 8: the document could not be read.
+            Assert.Equal(new[] { "D.SLDDRW:0", "P1.SLDPRT:0", "P2.SLDPRT:1", "P3.SLDPRT:12", "X.SLDPRT:6" }, rows);
+            Assert.Equal(new[] { "The document could not be read through the Document Manager.\n" + Path.Combine(source, "P3.SLDPRT") }, messages);
+        }
+
+        [Fact]
+        public void RegisterCopiesOverAFileCheckedOutToTheUserAndRefusesOneCheckedIn()
+        {
+            string root;
+            var vault = AutoCheckInTests.NewVault(out root);
+            Directory.CreateDirectory(Path.Combine(root, "Parts"));
+            new DocData { Type = 1 }.Save(Path.Combine(root, "Parts", "A.SLDPRT"));
+            vault.GetFolderFromPath(Path.Combine(root, "Parts")).AddFile(0, Path.Combine(root, "Parts", "A.SLDPRT"));
+            Pdm.CheckIn(vault, Path.Combine(root, "Parts", "B.SLDPRT"), new DocData { Type = 1 });
+            string source = Pdm.NewFolder();
+            var changed = new DocData { Type = 1 };
+            changed.Properties.Add(new PropData { Name = "Description", Value = "New" });
+            changed.Save(Path.Combine(source, "A.SLDPRT"));
+            changed.Save(Path.Combine(source, "B.SLDPRT"));
+            var messages = AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), f =>
+            {
+                Paste(f, vault.Name + "/Parts", Path.Combine(source, "A.SLDPRT"), Path.Combine(source, "B.SLDPRT"));
+                UiDriver.Click(f, "btnRun");
+                f.Close();
+            });
+            Assert.Equal(new[] { "1 file(s) updated.\r\n1 error(s):\r\n" + vault.Name + "/Parts/B.SLDPRT :\r\nThe file in the vault is not checked out to you." }, messages);
+            IEdmFolder5 folder;
+            IEdmFile5 file = vault.GetFileFromPath(Path.Combine(root, "Parts", "A.SLDPRT"), out folder);
+            Assert.False(file.IsLocked);
+            Assert.Equal("New", DocData.Load(Path.Combine(root, "Parts", "A.SLDPRT")).Properties[0].Value);
+        }
+    }
+
+    public class PropertyEditPdmTests
+    {
+        /// <summary>
+        /// A vault whose card for assemblies and parts shows "Description" and the integer "Qty";
+        /// an assembly and its part, both added and so checked out to the user.
+        /// </summary>
+        private static EdmVault5 AssemblyInVault(out string asmPath, out string partPath)
+        {
+            string root;
+            var vault = AutoCheckInTests.NewVault(out root);
+            VaultData data = VaultData.Load(root);
+            data.Variables.Add(new VariableData { Id = data.NextId++, Name = "Description" });
+            data.Variables.Add(new VariableData { Id = data.NextId++, Name = "Qty", Type = EdmVariableType.EdmVarType_Int });
+            data.Cards.Add(new CardData { Extensions = "sldasm,sldprt", Controls = { new ControlData { Variable = "Description" }, new ControlData { Variable = "Qty" } } });
+            data.Save(root);
+            partPath = Path.Combine(root, "P1.SLDPRT");
+            asmPath = Path.Combine(root, "ASM.SLDASM");
+            new DocData { Type = 1 }.Save(partPath);
+            var asm = new DocData { Type = 2 };
+            asm.Components.Add(new ComponentData { Name = "P1-1", Path = "P1.SLDPRT" });
+            asm.Save(asmPath);
+            vault.RootFolder.AddFile(0, partPath);
+            vault.RootFolder.AddFile(0, asmPath);
+            IEdmFile5 part = vault.RootFolder.GetFile("P1.SLDPRT");
+            part.UnlockFile(0, "");
+            part.LockFile(0, 0);
+            data = VaultData.Load(root);
+            data.File(vault.RootFolder.ID, "P1.SLDPRT").Revision = "A";
+            data.Save(root);
+            return vault;
+        }
+
+        private static object Value(EdmVault5 vault, string path, string name)
+        {
+            IEdmFolder5 folder;
+            object value;
+            vault.GetFileFromPath(path, out folder).GetEnumeratorVariable().GetVar(name, "Default", out value);
+            return value;
+        }
+
+        private static void Edit(DataGridView grid, int row, string column, string value)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == column).Index];
+            grid.CurrentCell.Value = value;
+        }
+
+        [Fact]
+        public void UpdateWritesTheChangedVariablesOfTheAssemblyAndItsPart()
+        {
+            string asmPath, partPath;
+            var vault = AssemblyInVault(out asmPath, out partPath);
+            var rows = new List<string>();
+            var messages = AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), f =>
+            {
+                var grid = UiDriver.Get<DataGridView>(f, "dgvProperty");
+                rows.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+                Edit(grid, 0, "Description", "Frame");
+                Edit(grid, 1, "Description", "Plate");
+                UiDriver.Click(f, "btnUpdate");
+                f.Close();
+            });
+            Assert.Equal(new[] { "ASM.SLDASM|Default|0||" + Environment.UserName + "|True||", "P1.SLDPRT|Default|1|A|" + Environment.UserName + "|True||" }, rows);
+            Assert.Equal(new[] { "The values were written." }, messages);
+            Assert.Equal("Frame", Value(vault, asmPath, "Description"));
+            Assert.Equal("Plate", Value(vault, partPath, "Description"));
+        }
+
+        [Fact]
+        public void AnIntegerVariableRefusesText()
+        {
+            string asmPath, partPath;
+            AssemblyInVault(out asmPath, out partPath);
+            var messages = AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), f =>
+            {
+                var grid = UiDriver.Get<DataGridView>(f, "dgvProperty");
+                grid.CurrentCell = grid.Rows[1].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == "Qty").Index];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "two";
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                grid.CancelEdit();
+                f.Close();
+            });
+            Assert.Equal(new[] { "Enter a whole number." }, messages);
+        }
+
+        [Fact]
+        public void UpdateListsTheFilesNoLongerCheckedOutToTheUser()
+        {
+            string asmPath, partPath;
+            var vault = AssemblyInVault(out asmPath, out partPath);
+            var listed = new List<string>();
+            var messages = AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), f =>
+            {
+                if (f is BRIVIMEX.ES.EPDM.PropertyEditPDM.LogWrite)
+                {
+                    listed.AddRange(f.Controls.OfType<TextBox>().Single().Lines);
+                    f.Close();
+                    return;
+                }
+                Edit(UiDriver.Get<DataGridView>(f, "dgvProperty"), 1, "Description", "Plate");
+                vault.RootFolder.GetFile("P1.SLDPRT").UnlockFile(0, "");
+                UiDriver.Click(f, "btnUpdate");
+                f.Close();
+            });
+            Assert.Empty(messages);
+            Assert.Equal(new[] { partPath }, listed);
+            Assert.Null(Value(vault, partPath, "Description"));
+        }
+
+        [Fact]
+        public void RunRefusesNoFileAndOtherFileTypes()
+        {
+            var tool = new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM();
+            var messages = Pdm.Answering(() => { tool.Run("", ""); tool.Run(Path.Combine(Pdm.NewFolder(), "a.txt"), ""); });
+            Assert.Equal(new[] { "No file is selected.", "Select an assembly, part or drawing file." }, messages);
         }
     }
 }

@@ -133,9 +133,8 @@ namespace BRIVIMEX.ES.EPDM.PropertyEditPDM
         {
             bool b = false;
 
-            // Creates the PDM vault object through COM by its class id.
-            epVault = (EdmVault5)Activator.CreateInstance(Type.GetTypeFromCLSID(
-                new Guid("AE784C6C-0155-11D3-B24B-0000F879F93B")));
+            // Creates the PDM vault object (without COM, which Mono lacks, not through its class id).
+            epVault = new EdmVault5();
             try
             {
                 // Reading Handle here creates the window handle before InitializeComponent, so the
@@ -143,7 +142,7 @@ namespace BRIVIMEX.ES.EPDM.PropertyEditPDM
                 epVault.LoginAuto(epVault.GetVaultNameFromPath(path), this.Handle.ToInt32());
                 // The folder is the path up to the last backslash, so path must be a full local
                 // path inside the vault.
-                epFolder = epVault.GetFolderFromPath(path.Substring(0, path.LastIndexOf("\\")));
+                epFolder = epVault.GetFolderFromPath(path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar)));
                 b = true;
             }
             catch (Exception)
@@ -587,7 +586,7 @@ namespace BRIVIMEX.ES.EPDM.PropertyEditPDM
                                 if (file.LockedByUser == null ||
                                     file.LockedByUser.Name.Equals(loginUser.Name) == false)
                                 {
-                                    string filePath = folder.LocalPath + "\\" + file.Name;
+                                    string filePath = folder.LocalPath + Path.DirectorySeparatorChar + file.Name;
                                     if (pathList.Exists(delegate(string name)
                                     {
                                         return name.Equals(filePath);
@@ -1097,8 +1096,7 @@ namespace BRIVIMEX.ES.EPDM.PropertyEditPDM
             EdmVault5 vault5 = null;
             try
             {
-                vault5 = (EdmVault5)Activator.CreateInstance(
-                    Type.GetTypeFromCLSID(new Guid("AE784C6C-0155-11D3-B24B-0000F879F93B")));
+                vault5 = new EdmVault5();
                 if (vault5 == null) return false;
 
                 string VaultName = vault5.GetVaultNameFromPath(strPath);
@@ -1297,7 +1295,8 @@ namespace BRIVIMEX.ES.EPDM.PropertyEditPDM
             docMgrSearchOption = docMgr.GetSearchOptionObject();
 
             SolidWorks.Interop.swdocumentmgr.SwDMDocument swDoc;
-            swDoc = BRIVIMEX.ES.EPDM.Common.DmUtility.GetSwDmDocument(BRIVIMEX.ES.EPDM.Properties.Resources.APP_002, docMgr, path, SolidWorks.Interop.swdocumentmgr.SwDmDocumentType.swDmDocumentAssembly, true);
+            swDoc = BRIVIMEX.ES.EPDM.Common.DmUtility.GetSwDmDocument(BRIVIMEX.ES.EPDM.Properties.Resources.APP_002, docMgr, path, string.Compare(Path.GetExtension(path), ".sldasm", true) == 0 ? SolidWorks.Interop.swdocumentmgr.SwDmDocumentType.swDmDocumentAssembly
+                : string.Compare(Path.GetExtension(path), ".sldprt", true) == 0 ? SolidWorks.Interop.swdocumentmgr.SwDmDocumentType.swDmDocumentPart : SolidWorks.Interop.swdocumentmgr.SwDmDocumentType.swDmDocumentDrawing, true);
 
             // A file the Document Manager cannot open adds nothing, not even its own entry.
             if (swDoc != null)
