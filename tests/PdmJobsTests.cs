@@ -187,9 +187,15 @@ namespace Tests
             Assert.False(added.IsLocked);
             Assert.Equal(1, added.CurrentVersion);
             Assert.Null(folder.GetFile("X.SLDPRT"));
-            var rules = new System.Data.DataSet();
-            rules.ReadXml(Rules);
-            Assert.Equal(parts + @" ^P\d+\.SLDPRT$", rules.Tables["TFOLDER"].Rows[0]["Path"] + " " + rules.Tables["TFOLDER"].Rows[0]["NamePat"]);
+            // The rules were saved in CheckInAgree.xml; the next run reads them.
+            Assert.True(File.Exists(Rules));
+            var rules = new List<string>();
+            AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), f =>
+            {
+                rules.AddRange(UiDriver.Get<System.Data.DataSet>(f, "dsAgree").Tables["TFOLDER"].Rows.Cast<System.Data.DataRow>().Select(r => r["Path"] + " " + r["NamePat"]));
+                f.Close();
+            });
+            Assert.Equal(new[] { parts + @" ^P\d+\.SLDPRT$" }, rules);
         }
 
         /// <summary>Puts files on the clipboard and pastes them onto a folder of the vault tree ("/" between names).</summary>
@@ -334,18 +340,18 @@ namespace Tests
         {
             string asmPath, partPath;
             var vault = AssemblyInVault(out asmPath, out partPath);
-            var rows = new List<string>();
-            var messages = AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), f =>
+            string csv = Path.Combine(Pdm.NewFolder(), "values.CSV");
+            var messages = Pdm.Drive<BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEdit>(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), f =>
             {
                 var grid = UiDriver.Get<DataGridView>(f, "dgvProperty");
-                rows.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
                 Edit(grid, 0, "Description", "Frame");
                 Edit(grid, 1, "Description", "Plate");
                 UiDriver.Click(f, "btnUpdate");
-                f.Close();
-            });
-            Assert.Equal(new[] { "ASM.SLDASM|Default|0||" + Environment.UserName + "|True||", "P1.SLDPRT|Default|1|A|" + Environment.UserName + "|True||" }, rows);
-            Assert.Equal(new[] { "The values were written." }, messages);
+                UiDriver.Click(f, "btnOutput");
+            }, csv);
+            Assert.Equal(new[] { "The values were written.", "The CSV file was written." }, messages);
+            Assert.Equal(new[] { "File,Configuration,Version,Revision,Checked out by,Checked out,Description,Qty",
+                "ASM.SLDASM,Default,0,," + Environment.UserName + ",Yes,Frame,", "P1.SLDPRT,Default,1,A," + Environment.UserName + ",Yes,Plate," }, File.ReadAllLines(csv));
             Assert.Equal("Frame", Value(vault, asmPath, "Description"));
             Assert.Equal("Plate", Value(vault, partPath, "Description"));
         }
