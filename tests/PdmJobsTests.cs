@@ -22,25 +22,6 @@ namespace Tests
             return vault;
         }
 
-        /// <summary>
-        /// Runs a job and hands each window it opens to steps, outside the driver's timer so that
-        /// the windows these open are handed on too; the steps close their window. Gives the messages.
-        /// </summary>
-        internal static List<string> Drive(Action job, Action<Form> steps)
-        {
-            Exception failure = null;
-            using (var ui = new UiDriver(f => f.BeginInvoke((MethodInvoker)(() =>
-            {
-                try { steps(f); }
-                catch (Exception e) { failure = failure ?? e; f.Close(); }
-            }))))
-            {
-                job();
-                if (failure != null) throw new Exception("A step on a window failed.", failure);
-                return ui.Messages;
-            }
-        }
-
         [Fact]
         public void ChecksTheAssemblyInAndPointsItsReferenceAtTheVaultCopy()
         {
@@ -66,14 +47,14 @@ namespace Tests
             folder.AddFile(0, Path.Combine(work, "ASM.SLDDRW"));
 
             string status = null;
-            var messages = Pdm.Drive<FrmAutoCheckIn>(() => new AutoCheckIn().Run(""), form =>
+            var messages = Pdm.Drive(() => new AutoCheckIn().Run(""), (Action<Form>)(form =>
             {
                 UiDriver.Click(form, "btnSelectFile");
                 UiDriver.Get<CheckBox>(form, "chkOptionA").Checked = UiDriver.Get<CheckBox>(form, "chkOptionB").Checked = true;
                 UiDriver.Click(form, "btnOk");
                 DataGridViewRow row = UiDriver.Get<DataGridView>(form, "dgvMain").Rows[0];
                 status = row.Cells[3].Value + row.ErrorText;
-            }, asmPath);
+            }), asmPath);
             Assert.Equal(new[] { "Auto check-in finished." }, messages);
             Assert.Equal("○", status);
             IEdmFolder5 parent;
@@ -96,12 +77,12 @@ namespace Tests
             string part = Path.Combine(root, "P1.SLDPRT");
             new DocData { Type = 1 }.Save(part);
             int rows = -1;
-            var messages = Pdm.Drive<FrmAutoCheckIn>(() => new AutoCheckIn().Run(""), form =>
+            var messages = Pdm.Drive(() => new AutoCheckIn().Run(""), (Action<Form>)(form =>
             {
                 UiDriver.Click(form, "btnOk");
                 UiDriver.Click(form, "btnSelectFile");
                 rows = UiDriver.Get<DataGridView>(form, "dgvMain").Rows.Count;
-            }, part);
+            }), part);
             Assert.Equal(new[] { "Add assemblies to the list.", "Select assembly files (.sldasm)." }, messages);
             Assert.Equal(0, rows);
         }
@@ -123,13 +104,13 @@ namespace Tests
             Func<string, string> run = path =>
             {
                 string result = null;
-                Pdm.Drive<FrmAutoCheckIn>(() => new AutoCheckIn().Run(""), form =>
+                Pdm.Drive(() => new AutoCheckIn().Run(""), (Action<Form>)(form =>
                 {
                     UiDriver.Click(form, "btnSelectFile");
                     UiDriver.Click(form, "btnOk");
                     DataGridViewRow row = UiDriver.Get<DataGridView>(form, "dgvMain").Rows[0];
                     result = row.Cells[3].Value + " " + row.ErrorText.Trim();
-                }, path);
+                }), path);
                 return result;
             };
             var results = new[] { run(asm1), run(asm2) };
@@ -156,16 +137,8 @@ namespace Tests
             File.WriteAllText(Path.Combine(source, "note.txt"), "");
             string parts = vault.Name + Path.DirectorySeparatorChar + "Parts";
             var info = new List<string>();
-            var messages = AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), f =>
+            var messages = Pdm.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), (Action<Form>)(f =>
             {
-                if (f is BRIVIMEX.ES.EPDM.CheckInAgree.FrmAgreeEdit)
-                {
-                    UiDriver.Get<TextBox>(f, "txtToFld").Text = parts;
-                    UiDriver.Get<TextBox>(f, "txtFileNameReg").Text = @"^P\d+\.SLDPRT$";
-                    UiDriver.Click(f, "btnAdd");
-                    UiDriver.Click(f, "btnCancel");
-                    return;
-                }
                 UiDriver.Click(f, "btnAgreeEdit");
                 var files = UiDriver.Get<System.Data.DataSet>(f, "dsAgree").Tables["TFILE"];
                 var tree = UiDriver.Get<TreeView>(f, "tvVaultList");
@@ -178,8 +151,12 @@ namespace Tests
                 info.AddRange(files.Rows.Cast<System.Data.DataRow>().Select(r => r["Name"] + ":" + r["Info"] + ":" + r["ToFld"]));
                 UiDriver.Click(f, "btnDelWarn");
                 UiDriver.Click(f, "btnRun");
-                f.Close();
-            });
+            }), (Action<Form>)(rules =>
+            {
+                UiDriver.Get<TextBox>(rules, "txtToFld").Text = parts;
+                UiDriver.Get<TextBox>(rules, "txtFileNameReg").Text = @"^P\d+\.SLDPRT$";
+                UiDriver.Click(rules, "btnAdd");
+            }));
             Assert.Equal(new[] { "P001.SLDPRT:0:" + parts, "X.SLDPRT:2:" + parts }, info.OrderBy(i => i));
             Assert.Equal(new[] { "1 file(s) added." }, messages);
             IEdmFolder5 folder;
@@ -190,11 +167,8 @@ namespace Tests
             // The rules were saved in CheckInAgree.xml; the next run reads them.
             Assert.True(File.Exists(Rules));
             var rules = new List<string>();
-            AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), f =>
-            {
-                rules.AddRange(UiDriver.Get<System.Data.DataSet>(f, "dsAgree").Tables["TFOLDER"].Rows.Cast<System.Data.DataRow>().Select(r => r["Path"] + " " + r["NamePat"]));
-                f.Close();
-            });
+            Pdm.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), (Action<Form>)(f =>
+                rules.AddRange(UiDriver.Get<System.Data.DataSet>(f, "dsAgree").Tables["TFOLDER"].Rows.Cast<System.Data.DataRow>().Select(r => r["Path"] + " " + r["NamePat"]))));
             Assert.Equal(new[] { parts + @" ^P\d+\.SLDPRT$" }, rules);
         }
 
@@ -238,24 +212,20 @@ namespace Tests
             File.WriteAllText(Path.Combine(source, "P3.SLDPRT"), "not a document");
             new DocData { Type = 3 }.Save(Path.Combine(source, "D.SLDDRW"));
             var rows = new List<string>();
-            var messages = AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), f =>
+            var messages = Pdm.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), (Action<Form>)(f =>
             {
-                if (f is BRIVIMEX.ES.EPDM.CheckInAgree.FrmAgreeEdit)
-                {
-                    UiDriver.Get<TextBox>(f, "txtToFld").Text = vault.Name + "/Parts";
-                    UiDriver.Get<TextBox>(f, "txtFileNameReg").Text = "^P";
-                    UiDriver.Get<Label>(f, "lblProp").Text = "Description";
-                    UiDriver.Click(f, "btnAdd");
-                    UiDriver.Click(f, "btnCancel");
-                    return;
-                }
                 UiDriver.Click(f, "btnAgreeEdit");
                 Paste(f, vault.Name + "/Parts/Sub", Path.Combine(source, "P1.SLDPRT"), Path.Combine(source, "X.SLDPRT"));
                 Paste(f, vault.Name + "/Parts", Path.Combine(source, "P3.SLDPRT"));
                 Paste(f, vault.Name + "/Other", Path.Combine(source, "P2.SLDPRT"), Path.Combine(source, "D.SLDDRW"));
                 rows.AddRange(Rows(f));
-                f.Close();
-            });
+            }), (Action<Form>)(rules =>
+            {
+                UiDriver.Get<TextBox>(rules, "txtToFld").Text = vault.Name + "/Parts";
+                UiDriver.Get<TextBox>(rules, "txtFileNameReg").Text = "^P";
+                UiDriver.Get<Label>(rules, "lblProp").Text = "Description";
+                UiDriver.Click(rules, "btnAdd");
+            }));
             // 1: folder, 2: name, 4: properties, 8: the document could not be read.
             Assert.Equal(new[] { "D.SLDDRW:0", "P1.SLDPRT:0", "P2.SLDPRT:1", "P3.SLDPRT:12", "X.SLDPRT:6" }, rows);
             Assert.Equal(new[] { "The document could not be read through the Document Manager.\n" + Path.Combine(source, "P3.SLDPRT") }, messages);
@@ -275,12 +245,11 @@ namespace Tests
             changed.Properties.Add(new PropData { Name = "Description", Value = "New" });
             changed.Save(Path.Combine(source, "A.SLDPRT"));
             changed.Save(Path.Combine(source, "B.SLDPRT"));
-            var messages = AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), f =>
+            var messages = Pdm.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), (Action<Form>)(f =>
             {
                 Paste(f, vault.Name + "/Parts", Path.Combine(source, "A.SLDPRT"), Path.Combine(source, "B.SLDPRT"));
                 UiDriver.Click(f, "btnRun");
-                f.Close();
-            });
+            }));
             Assert.Equal(new[] { "1 file(s) updated.\r\n1 error(s):\r\n" + vault.Name + "/Parts/B.SLDPRT :\r\nThe file in the vault is not checked out to you." }, messages);
             IEdmFolder5 folder;
             IEdmFile5 file = vault.GetFileFromPath(Path.Combine(root, "Parts", "A.SLDPRT"), out folder);
@@ -341,14 +310,14 @@ namespace Tests
             string asmPath, partPath;
             var vault = AssemblyInVault(out asmPath, out partPath);
             string csv = Path.Combine(Pdm.NewFolder(), "values.CSV");
-            var messages = Pdm.Drive<BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEdit>(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), f =>
+            var messages = Pdm.Drive(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), (Action<Form>)(f =>
             {
                 var grid = UiDriver.Get<DataGridView>(f, "dgvProperty");
                 Edit(grid, 0, "Description", "Frame");
                 Edit(grid, 1, "Description", "Plate");
                 UiDriver.Click(f, "btnUpdate");
                 UiDriver.Click(f, "btnOutput");
-            }, csv);
+            }), csv);
             Assert.Equal(new[] { "The values were written.", "The CSV file was written." }, messages);
             Assert.Equal(new[] { "File,Configuration,Version,Revision,Checked out by,Checked out,Description,Qty",
                 "ASM.SLDASM,Default,0,," + Environment.UserName + ",Yes,Frame,", "P1.SLDPRT,Default,1,A," + Environment.UserName + ",Yes,Plate," }, File.ReadAllLines(csv));
@@ -361,7 +330,7 @@ namespace Tests
         {
             string asmPath, partPath;
             AssemblyInVault(out asmPath, out partPath);
-            var messages = AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), f =>
+            var messages = Pdm.Drive(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), (Action<Form>)(f =>
             {
                 var grid = UiDriver.Get<DataGridView>(f, "dgvProperty");
                 grid.CurrentCell = grid.Rows[1].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == "Qty").Index];
@@ -369,8 +338,7 @@ namespace Tests
                 grid.EditingControl.Text = "two";
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 grid.CancelEdit();
-                f.Close();
-            });
+            }));
             Assert.Equal(new[] { "Enter a whole number." }, messages);
         }
 
@@ -380,19 +348,12 @@ namespace Tests
             string asmPath, partPath;
             var vault = AssemblyInVault(out asmPath, out partPath);
             var listed = new List<string>();
-            var messages = AutoCheckInTests.Drive(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), f =>
+            var messages = Pdm.Drive(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), (Action<Form>)(f =>
             {
-                if (f is BRIVIMEX.ES.EPDM.PropertyEditPDM.LogWrite)
-                {
-                    listed.AddRange(f.Controls.OfType<TextBox>().Single().Lines);
-                    f.Close();
-                    return;
-                }
                 Edit(UiDriver.Get<DataGridView>(f, "dgvProperty"), 1, "Description", "Plate");
                 vault.RootFolder.GetFile("P1.SLDPRT").UnlockFile(0, "");
                 UiDriver.Click(f, "btnUpdate");
-                f.Close();
-            });
+            }), (Action<Form>)(log => listed.AddRange(log.Controls.OfType<TextBox>().Single().Lines)));
             Assert.Empty(messages);
             Assert.Equal(new[] { partPath }, listed);
             Assert.Null(Value(vault, partPath, "Description"));
@@ -402,7 +363,7 @@ namespace Tests
         public void RunRefusesNoFileAndOtherFileTypes()
         {
             var tool = new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM();
-            var messages = Pdm.Answering(() => { tool.Run("", ""); tool.Run(Path.Combine(Pdm.NewFolder(), "a.txt"), ""); });
+            var messages = Pdm.Drive(() => { tool.Run("", ""); tool.Run(Path.Combine(Pdm.NewFolder(), "a.txt"), ""); });
             Assert.Equal(new[] { "No file is selected.", "Select an assembly, part or drawing file." }, messages);
         }
     }
