@@ -18,9 +18,6 @@ namespace TemplateDesign.Common
         private Form frm_owner;
 
         private string mainMsg;
-
-        // ダイアログが表示されたら立つ（Closeはそれを待つ）
-        private readonly ManualResetEvent shown = new ManualResetEvent(false);
         #endregion
 
 
@@ -72,7 +69,6 @@ namespace TemplateDesign.Common
             // ShowDialog runs this thread's message loop until the dialog closes. The topmost
             // hidden owner keeps the dialog in front without taking the owner from the main
             // window.
-            frmProc.Shown += (sender, e) => shown.Set();
             frmProc.ShowDialog((IWin32Window)dummyForm);
             frmProc.Dispose();
             frmProc = null;
@@ -86,8 +82,9 @@ namespace TemplateDesign.Common
         /// </summary>
         public void Close()
         {
-            // A short run can end before the dialog thread has shown the dialog: wait for it.
-            shown.WaitOne(10000);
+            // Waits until the dialog thread has shown frmProc, so that a Close right after Show
+            // is not lost.
+            while (thread != null && thread.IsAlive && (frmProc == null || !frmProc.IsHandleCreated)) System.Threading.Thread.Sleep(10);
             if (frmProc != null)
             {
                 // プログレス・ダイアログが正常に閉じなかったのを防ぐ为に
