@@ -24,10 +24,11 @@ namespace Tests
             return App;
         }
 
-        /// <summary>A new empty folder under the temporary folder.</summary>
+        /// <summary>A new empty folder under the temporary folder, with no dot in its path (the
+        /// add-ins' folder checks refuse dots).</summary>
         public static string NewFolder()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "addin-tests", Path.GetRandomFileName());
+            string dir = Path.Combine(Path.GetTempPath(), "addin-tests", System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
         }

@@ -12,14 +12,6 @@ namespace Tests
     /// <summary>The material jobs: RegistMaterial (004), EditHoleDimText (010) and MaterialPropertyEdit (011).</summary>
     public class MaterialTests
     {
-        /// <summary>A new folder whose path has no dot, which the add-ins' folder check refuses.</summary>
-        static string PlainFolder()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "addin-tests", "m" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         /// <summary>Runs a job with the host at a revision the jobs support (17 to 28).</summary>
         static void AtRevision28(SldWorks app, Action job)
         {
@@ -84,7 +76,7 @@ namespace Tests
         public void RegistMaterialSavesANewLibraryThenUpdatesItBesideABackup()
         {
             var app = Cad.Fresh();
-            string dir = PlainFolder(), library = Path.Combine(dir, "shop.sldmat");
+            string dir = Cad.NewFolder(), library = Path.Combine(dir, "shop.sldmat");
             app.StringPreferences[SldWorks.MaterialDatabaseFolderPreference] = dir;
             AtRevision28(app, () => Drive<BRIVIMEX.ES.SWAT.RegistMaterial.FrmMain>(() => new BRIVIMEX.ES.SWAT.RegistMaterial.RegistMaterial(app).Run(), f =>
             {
@@ -110,7 +102,7 @@ namespace Tests
         public void RegistMaterialReadsBackTheRowsItExportsAsCsv()
         {
             var app = Cad.Fresh();
-            string csv = Path.Combine(PlainFolder(), "materials.csv");
+            string csv = Path.Combine(Cad.NewFolder(), "materials.csv");
             string[] before = null, after = null;
             Func<DataGridView, string[]> rows = grid => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => Convert.ToString(c.Value)))).ToArray();
@@ -152,7 +144,7 @@ namespace Tests
         static System.Collections.Generic.List<string> EditCallouts(Action<Form> steps, out string[] copy)
         {
             var app = Cad.Fresh();
-            string templates = PlainFolder(), file = null;
+            string templates = Cad.NewFolder(), file = null;
             File.WriteAllText(Path.Combine(templates, "calloutformat.txt"), Callouts);
             // No working copy yet, so the job asks nothing while its window loads.
             File.Delete(Path.Combine(new BRIVIMEX.ES.SWAT.Common.AppFolder().CreateCommandFolder(BRIVIMEX.ES.SWAT.Common.AppFolder.SWATCommand.EditHoleDimText), "calloutformat.txt"));

@@ -13,7 +13,7 @@ namespace Tests
 {
     public class PasteESignTests
     {
-        private readonly string root, drawing, signs = Pdm.NewFolder(), tiff = Pdm.NewFolder(), tanaka, sato;
+        private readonly string root, drawing, signs = Cad.NewFolder(), tiff = Cad.NewFolder(), tanaka, sato;
         private readonly EdmVault5 vault;
 
         public PasteESignTests()

@@ -12,21 +12,11 @@ namespace Tests
 {
     public class AutoCheckInTests
     {
-        /// <summary>A vault view whose path has no dot (the jobs refuse such folders); its name is unique.</summary>
-        internal static EdmVault5 NewVault(out string root)
-        {
-            root = Pdm.NewFolder();
-            File.WriteAllText(Path.Combine(root, "desktop.ini"), "[Conisio]\r\nVaultID=1\r\n");
-            var vault = new EdmVault5();
-            vault.LoginAuto(vault.GetVaultNameFromPath(root), 0);
-            return vault;
-        }
-
         [Fact]
         public void ChecksTheAssemblyInAndPointsItsReferenceAtTheVaultCopy()
         {
             string root;
-            var vault = NewVault(out root);
+            var vault = Pdm.NewVault(out root);
             string std = Path.Combine(root, "Std"), work = Path.Combine(root, "Work");
             Directory.CreateDirectory(std);
             Directory.CreateDirectory(work);
@@ -73,7 +63,7 @@ namespace Tests
         public void RefusesAnEmptyListAndFilesThatAreNotAssemblies()
         {
             string root;
-            NewVault(out root);
+            Pdm.NewVault(out root);
             string part = Path.Combine(root, "P1.SLDPRT");
             new DocData { Type = 1 }.Save(part);
             int rows = -1;
@@ -91,7 +81,7 @@ namespace Tests
         public void FailsTheRowsWhoseAssemblyOrReferenceNameIsAlreadyAmbiguousInTheVault()
         {
             string root;
-            var vault = NewVault(out root);
+            var vault = Pdm.NewVault(out root);
             foreach (string dir in new[] { "A", "B", "Work" }) Directory.CreateDirectory(Path.Combine(root, dir));
             Pdm.CheckIn(vault, Path.Combine(root, "A", "ASM1.SLDASM"), new DocData { Type = 2 });
             Pdm.CheckIn(vault, Path.Combine(root, "A", "P1.SLDPRT"), new DocData { Type = 1 });
@@ -129,8 +119,8 @@ namespace Tests
         public void RegistersTheFileThatKeepsTheRulesCheckedInUnderItsFolder()
         {
             string root;
-            var vault = AutoCheckInTests.NewVault(out root);
-            string source = Path.Combine(Pdm.NewFolder(), "Parts");
+            var vault = Pdm.NewVault(out root);
+            string source = Path.Combine(Cad.NewFolder(), "Parts");
             Directory.CreateDirectory(source);
             new DocData { Type = 1 }.Save(Path.Combine(source, "P001.SLDPRT"));
             new DocData { Type = 1 }.Save(Path.Combine(source, "X.SLDPRT"));
@@ -201,9 +191,9 @@ namespace Tests
         public void WarnsOfTheWrongFolderNameAndMissingOrUnreadableProperties()
         {
             string root;
-            var vault = AutoCheckInTests.NewVault(out root);
+            var vault = Pdm.NewVault(out root);
             foreach (string dir in new[] { "Parts/Sub", "Other" }) Directory.CreateDirectory(Path.Combine(root, dir));
-            string source = Pdm.NewFolder();
+            string source = Cad.NewFolder();
             var described = new DocData { Type = 1 };
             described.Properties.Add(new PropData { Name = "Description", Value = "Plate" });
             described.Save(Path.Combine(source, "P1.SLDPRT"));
@@ -235,12 +225,12 @@ namespace Tests
         public void RegisterCopiesOverAFileCheckedOutToTheUserAndRefusesOneCheckedIn()
         {
             string root;
-            var vault = AutoCheckInTests.NewVault(out root);
+            var vault = Pdm.NewVault(out root);
             Directory.CreateDirectory(Path.Combine(root, "Parts"));
             new DocData { Type = 1 }.Save(Path.Combine(root, "Parts", "A.SLDPRT"));
             vault.GetFolderFromPath(Path.Combine(root, "Parts")).AddFile(0, Path.Combine(root, "Parts", "A.SLDPRT"));
             Pdm.CheckIn(vault, Path.Combine(root, "Parts", "B.SLDPRT"), new DocData { Type = 1 });
-            string source = Pdm.NewFolder();
+            string source = Cad.NewFolder();
             var changed = new DocData { Type = 1 };
             changed.Properties.Add(new PropData { Name = "Description", Value = "New" });
             changed.Save(Path.Combine(source, "A.SLDPRT"));
@@ -267,7 +257,7 @@ namespace Tests
         private static EdmVault5 AssemblyInVault(out string asmPath, out string partPath)
         {
             string root;
-            var vault = AutoCheckInTests.NewVault(out root);
+            var vault = Pdm.NewVault(out root);
             VaultData data = VaultData.Load(root);
             data.Variables.Add(new VariableData { Id = data.NextId++, Name = "Description" });
             data.Variables.Add(new VariableData { Id = data.NextId++, Name = "Qty", Type = EdmVariableType.EdmVarType_Int });
@@ -309,7 +299,7 @@ namespace Tests
         {
             string asmPath, partPath;
             var vault = AssemblyInVault(out asmPath, out partPath);
-            string csv = Path.Combine(Pdm.NewFolder(), "values.CSV");
+            string csv = Path.Combine(Cad.NewFolder(), "values.CSV");
             var messages = Pdm.Drive(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), (Action<Form>)(f =>
             {
                 var grid = UiDriver.Get<DataGridView>(f, "dgvProperty");
@@ -363,7 +353,7 @@ namespace Tests
         public void RunRefusesNoFileAndOtherFileTypes()
         {
             var tool = new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM();
-            var messages = Pdm.Drive(() => { tool.Run("", ""); tool.Run(Path.Combine(Pdm.NewFolder(), "a.txt"), ""); });
+            var messages = Pdm.Drive(() => { tool.Run("", ""); tool.Run(Path.Combine(Cad.NewFolder(), "a.txt"), ""); });
             Assert.Equal(new[] { "No file is selected.", "Select an assembly, part or drawing file." }, messages);
         }
     }

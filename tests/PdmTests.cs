@@ -13,17 +13,9 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Test support: vault views, folders without dots, and a driver for a job's window.</summary>
+    /// <summary>Test support: vault views and a driver for a job's window.</summary>
     public static class Pdm
     {
-        /// <summary>A new empty folder whose path has no dot (the jobs' folder checks refuse dots).</summary>
-        public static string NewFolder()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "pdm-tests", Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         /// <summary>
         /// Runs a job and answers the windows it opens, in order, with the next answer: a path
         /// for a file or folder dialog, or steps (an Action of Form) run on the window's own loop,
@@ -86,7 +78,7 @@ namespace Tests
 
         public static EdmVault5 NewVault(out string root)
         {
-            root = Path.Combine(Cad.NewFolder(), "Vault" + Path.GetRandomFileName().Replace(".", ""));
+            root = Path.Combine(Cad.NewFolder(), "Vault" + System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(root);
             File.WriteAllText(Path.Combine(root, "desktop.ini"), "[Conisio]\r\nVaultID=1\r\n");
             var vault = new EdmVault5();
@@ -138,7 +130,7 @@ namespace Tests
             Pdm.CheckIn(vault, Path.Combine(root, "B.SLDPRT"), new DocData { Type = 1 });
             Pdm.CheckIn(vault, Path.Combine(root, "SUB.SLDASM"), Assembly("A.SLDPRT", "A.SLDPRT"));
             Pdm.CheckIn(vault, Path.Combine(root, "TOP.SLDASM"), Assembly("SUB.SLDASM", "B.SLDPRT"));
-            string dir = Pdm.NewFolder(), tree = Path.Combine(dir, "tree.csv"), parts = Path.Combine(dir, "parts.csv");
+            string dir = Cad.NewFolder(), tree = Path.Combine(dir, "tree.csv"), parts = Path.Combine(dir, "parts.csv");
             var messages = Pdm.Drive(() => Pdm.Command(vault, "BOM Output", Path.Combine(root, "TOP.SLDASM")), tree, parts);
             Assert.Equal(new[] { "The CSV files were written." }, messages);
             Assert.Equal(new[] { "File name,Quantity", "TOP.SLDASM,1", "SUB.SLDASM,1", "  A.SLDPRT,2", "B.SLDPRT,1" }, File.ReadAllLines(tree));

@@ -31,7 +31,7 @@ namespace Tests
         public void AddingAFolderListsTheReleasesAndTheCsvHoldsThem()
         {
             var app = Cad.Fresh();
-            string dir = Pdm.NewFolder(), csv = Path.Combine(Pdm.NewFolder(), "versions.csv");
+            string dir = Cad.NewFolder(), csv = Path.Combine(Cad.NewFolder(), "versions.csv");
             Document(Path.Combine(dir, "B.SLDASM"), swDocumentTypes_e.swDocASSEMBLY, "9000[2016/5]", "10500[2017/20]");
             Document(Path.Combine(dir, "A.SLDPRT"), swDocumentTypes_e.swDocPART, "4400[2010/45]");
             Document(Path.Combine(dir, "C.SLDDRW"), swDocumentTypes_e.swDocDRAWING, "13000[2020/1]");
@@ -54,7 +54,7 @@ namespace Tests
         public void AFileOfAnotherKindIsRefused()
         {
             var app = Cad.Fresh();
-            string file = Path.Combine(Pdm.NewFolder(), "notes.txt");
+            string file = Path.Combine(Cad.NewFolder(), "notes.txt");
             File.WriteAllText(file, "");
             string[] rows = null;
             var messages = Pdm.Drive(() => new ShowFileVersion(app).Run(), (Action<Form>)(form =>
