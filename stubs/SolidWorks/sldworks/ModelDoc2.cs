@@ -55,9 +55,6 @@ namespace SolidWorks.Interop.sldworks
             return (T)wrapper;
         }
 
-        /// <summary>Files the stand-in wrote for exports, by full path.</summary>
-        public readonly List<string> Exports = new List<string>();
-
         public bool Visible { get; set; }
 
         public bool Dirty { get; set; }
@@ -172,10 +169,7 @@ namespace SolidWorks.Interop.sldworks
                     path = Path.GetFullPath(newName);
                 }
                 else
-                {
                     File.WriteAllText(newName, "Export of " + GetTitle() + " as " + ext.TrimStart('.') + Environment.NewLine);
-                    Exports.Add(Path.GetFullPath(newName));
-                }
                 return true;
             }
             catch (IOException) { return false; }
