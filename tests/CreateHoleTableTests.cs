@@ -35,7 +35,7 @@ namespace Tests
             string path = Path.Combine(folder, "hole_plate.SLDDRW");
             drawing.Save(path);
             File.WriteAllText(Path.Combine(new AppFolder().CreateCommandFolder(AppFolder.SWATCommand.CreateHoleTable), "T_Std.csv"),
-                "T,JIS : Tapped hole\r\n4,1\r\n60,60,70,70\r\n21,No.,Size,X,Y,MC,MC,MC,MC\r\n21,No.,Size,Datum 1,Datum 2,MC,MC,MC,MC\r\n");
+                "T,JIS : Tapped hole\r\n4,1\r\n60,60,70,80\r\n21,No.,Size,X,Y,MC,MC,MC,MC\r\n21,No.,Size,Datum 1,Datum 2,MC,MC,MC,MC\r\n");
             int errors = 0, warnings = 0;
             var doc = (DrawingDoc)app.OpenDoc6(path, (int)swDocumentTypes_e.swDocDRAWING, 0, "", ref errors, ref warnings);
             app.SetUserPreferenceIntegerValue(49, 2);
@@ -67,12 +67,14 @@ namespace Tests
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
-        /// <summary>Adds the table definition (view, datums A and B, tapped holes) in FrmMain.</summary>
-        internal static void AddTable(DrawingDoc doc, FrmMain main)
+        /// <summary>Adds the table definition (view, datums A and B, tapped holes or, with the type's
+        /// radio button, other holes) in FrmMain.</summary>
+        internal static void AddTable(DrawingDoc doc, FrmMain main, string type = "rdoTap")
         {
             UiDriver.Click(main, "btnDetermination");
             UiDriver.Click(main, "btnAdd");
             var add = Open<AddDatum>();
+            UiDriver.Get<RadioButton>(add, type).Checked = true;
             UiDriver.Click(add, "btnView");
             Assert.True(doc.SelectAt(0.1, 0.14, false));
             UiDriver.Click(add, "btnDatum1");
@@ -116,6 +118,7 @@ namespace Tests
 
                 var table = doc.Data.Annotations.Single(a => a.Kind == "Table");
                 Assert.Equal(new[] { "No.", "Size", "X", "Y", "T01", "M6", "20.00", "15.00", "T02", "M8", "50.00", "30.00" }, table.Cells);
+                Assert.Equal(new[] { 70, 80 }, table.ColumnWidths.Skip(2).Select(w => (int)System.Math.Round(w * 96 / 0.0254)));
                 Assert.Equal(new[] { "T01", "T02" }, doc.Data.Annotations.Where(a => a.Kind == "Note").Select(a => a.Text));
                 string csv = Path.Combine(folder, "hole_plate_T_H_S_2_Drawing View1_A_B_T.csv");
                 Assert.True(File.Exists(csv));
@@ -128,7 +131,32 @@ namespace Tests
                 Assert.Equal(new[] { "T01", "M6", "20.00", "15.00" }, Enumerable.Range(0, 4).Select(c => (string)preview[c, 1].Value));
                 Assert.Equal(new[] { "T02", "M8", "50.00", "30.00" }, Enumerable.Range(0, 4).Select(c => (string)preview[c, 2].Value));
 
+                // A second table, of the drill hole: each row chosen previews its own table, and
+                // Delete acts on that table alone.
+                File.WriteAllText(Path.Combine(new AppFolder().CreateCommandFolder(AppFolder.SWATCommand.CreateHoleTable), "H_Std.csv"),
+                    "H," + CreateHoleTable.ISO_DRILL_SIZES + "\r\n4,1\r\n60,60,70,80\r\n21,No.,Size,X,Y,MC,MC,MC,MC\r\n21,No.,Size,Datum 1,Datum 2,MC,MC,MC,MC\r\n");
+                AddTable(doc, main, "rdoHole");
+                var datums = UiDriver.Get<DataGridView>(main, "dgvDatum");
+                Assert.Equal(0, preview.Rows.Count);
+                Assert.False(UiDriver.Get<Button>(main, "btnDispAdd").Enabled);
+                edit = EditTable(main);
+                grid = UiDriver.Get<DataGridView>(edit, "dgvTableData");
+                Invoke(edit, "dgvTableData_CellContentClick", grid, new DataGridViewCellEventArgs(3, grid.Rows.Count - 1));
+                Click(doc, 0.07, 0.01);
+                UiDriver.Click(edit, "btnSave");
+                datums.CurrentCell = datums[0, 0];
+                Assert.Equal("T01", preview[0, 1].Value);
+                datums.CurrentCell = datums[0, 1];
+                Assert.Equal(new[] { "H01", "5.5" }, Enumerable.Range(0, 2).Select(c => (string)preview[c, 1].Value));
+                UiDriver.Click(main, "btnDispAdd");
+                Assert.Contains(doc.Data.Annotations, a => a.Kind == "Table" && a.Cells.Contains("H01") && !a.Cells.Contains("T01"));
+                UiDriver.Click(main, "btnDelete");
+                Assert.Equal(new[] { "T01", "T02" }, doc.Data.Annotations.Where(a => a.Kind == "Note").Select(a => a.Text));
+                Assert.Equal("T01", doc.Data.Annotations.Single(a => a.Kind == "Table").Cells[4]);
+                Assert.True(File.Exists(csv));
+
                 // Delete removes the notes, the table and the file.
+                datums.CurrentCell = datums[0, 0];
                 UiDriver.Click(main, "btnDelete");
                 Assert.DoesNotContain(doc.Data.Annotations, a => a.Kind != "DatumTag");
                 Assert.False(File.Exists(csv));
@@ -152,6 +180,11 @@ namespace Tests
                 Assert.Equal(new[] { "T01", "M6", "20.00", "15.00" }, new[] { 2, 4, 5, 6 }.Select(c => (string)grid[c, 1].Value));
                 Assert.Equal(new[] { "T02", "M8", "50.00", "30.00" }, new[] { 2, 4, 5, 6 }.Select(c => (string)grid[c, 2].Value));
                 Assert.Equal(new[] { 0.1, 0.1, 0 }, (double[])((TriadManipulator)doc.ModelViewManager.Shown.Single().GetSpecificManipulator()).Origin.ArrayData);
+                // Text added around a value taken from the model is kept, in every row.
+                grid[4, 2].Value = "M8 (x)";
+                Invoke(edit, "dgvTableData_CellValidated", grid, new DataGridViewCellEventArgs(4, 2));
+                Assert.Equal("M8 (x)", grid[4, 2].Value);
+                Assert.Empty(ui.Messages);
 
                 Invoke(edit, "dgvTableData_CellContentClick", grid, new DataGridViewCellEventArgs(3, grid.Rows.Count - 1));
                 Click(doc, 0.07, 0.01);

@@ -965,7 +965,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 						dgvTableData.Columns[2].Width = 75;
 						dgvTableData.Columns[3].Width = 50;
 						string[] guideInfo = bufrec.Split(',');
-						for (int m = 1; m <= guideInfo.GetLength(0) - 3; m++)
+						for (int m = 1; m <= guideInfo.GetLength(0) - 1; m++)
 						{
 							if (m < dgvTableData.Columns.Count - 4)
 							{
@@ -1931,8 +1931,8 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 							dgvSizeValList.Add(rGetHoleInfoList[i].holeFastenerSize);
 						}
 					}
-					AddChkValList(dgvTableData.Rows.Count - 1, 0, 0);
 				}
+				AddChkValList(dgvTableData.Rows.Count - 1, 0, 0);
 				InsertNewRow(dgvTableData.Rows.Count);
 				datum1Direction = "P";
 				datum2Direction = "P";

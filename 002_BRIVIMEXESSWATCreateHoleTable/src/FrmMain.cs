@@ -790,12 +790,8 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable {
             if (dgvDatum.Rows.Count == 0) {
                 return;
             }
-            // The selected row picks which table file is previewed. If none is selected, the first
-            // row is used.
-            foreach (DataGridViewRow dr in dgvDatum.SelectedRows) {
-                System.Console.WriteLine(dr.Index);
-                rowIndex = dr.Index;
-            }
+            // The row entered picks which table file is previewed.
+            rowIndex = e.RowIndex;
             this.ReadCsv(rViewDatamInfoList[rowIndex].tableFileName);
             if (dgvPreView.Rows.Count > 0) {
                 btnDispAdd.Enabled = true;
