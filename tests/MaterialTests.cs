@@ -122,15 +122,17 @@ namespace Tests
         }
 
         [Fact]
-        public void RegistMaterialRefusesToSaveARowWithoutAMaterialName()
+        public void RegistMaterialRefusesARowWithoutAMaterialNameAndALoadWithoutAFile()
         {
             var app = Cad.Fresh();
-            AtRevision28(app, () => Assert.Equal(new[] { "Enter a material name." }, Drive<BRIVIMEX.ES.SWAT.RegistMaterial.FrmMain>(
+            AtRevision28(app, () => Assert.Equal(new[] { "Enter a material name.", "Select a library file." }, Drive<BRIVIMEX.ES.SWAT.RegistMaterial.FrmMain>(
                 () => new BRIVIMEX.ES.SWAT.RegistMaterial.RegistMaterial(app).Run(), f =>
                 {
                     UiDriver.Get<TextBox>(f, "txtLibraryName").Text = "shop";
                     AddMaterial(UiDriver.Get<DataGridView>(f, "dgvMain"), "Steel", " ", "7850");
                     UiDriver.Click(f, "btnSave");
+                    UiDriver.Get<RadioButton>(f, "rdoOldLibrary").Checked = true;
+                    UiDriver.Click(f, "btnLoadLibrary");
                 })));
         }
 

@@ -107,14 +107,17 @@ namespace Tests
                 UiDriver.Click(form, "btnOK");
             };
             var sizes = new List<object>();
+            var results = new List<object>();
             using (var ui = Drive(form =>
             {
                 UiDriver.Click(form, "btnAddFile");
                 UiDriver.Click(form, "btnAllChoice");
                 UiDriver.Get<ComboBox>(form, "cmbPrinterChoice").SelectedItem = printer;
                 UiDriver.Click(form, "btnPrinterSetting");
+                File.Delete(Pick[1]);
                 UiDriver.Click(form, "btnPrint");
                 sizes.AddRange(UiDriver.Get<DataGridView>(form, "grdFileList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colPrintDrawingSize"].Value));
+                results.AddRange(UiDriver.Get<DataGridView>(form, "grdFileList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colPrintResult"].Value));
                 UiDriver.Click(form, "btnClose");
             }))
             {
@@ -122,7 +125,8 @@ namespace Tests
                 Assert.Equal(new[] { Res("MSG_004") + Message.END_PROCESS }, ui.Messages);
             }
             Assert.Equal(new object[] { "A3", "A4_h" }, sizes);
-            Assert.Equal(Pick, app.PrintJobs.Select(j => j.Document));
+            Assert.Equal(new[] { Res("COL_RESULT2"), Res("COL_RESULT1") }, results);
+            Assert.Equal(new[] { Pick[0] }, app.PrintJobs.Select(j => j.Document));
             Assert.All(app.PrintJobs, j => Assert.Equal(printer, j.Printer));
             Assert.All(app.PrintJobs, j => Assert.Equal(2, j.Copies));
             Assert.All(app.PrintJobs, j => Assert.Equal(new[] { "Sheet1", "Sheet2" }, j.Sheets));

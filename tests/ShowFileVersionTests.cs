@@ -34,6 +34,9 @@ namespace Tests
             string dir = Cad.NewFolder(), csv = Path.Combine(Cad.NewFolder(), "versions.csv");
             Document(Path.Combine(dir, "B.SLDASM"), swDocumentTypes_e.swDocASSEMBLY, "9000[2016/5]", "10500[2017/20]");
             Document(Path.Combine(dir, "A.SLDPRT"), swDocumentTypes_e.swDocPART, "4400[2010/45]");
+            int errors = 0, warnings = 0;
+            ((ModelDoc2)app.OpenDoc6(Path.Combine(dir, "A.SLDPRT"), (int)swDocumentTypes_e.swDocPART, 0, "", ref errors, ref warnings)).Save();
+            app.CloseDoc(Path.Combine(dir, "A.SLDPRT"));
             Document(Path.Combine(dir, "C.SLDDRW"), swDocumentTypes_e.swDocDRAWING, "13000[2020/1]");
             string[] rows = null;
             var messages = Pdm.Drive(() => new ShowFileVersion(app).Run(), (Action<Form>)(form =>
@@ -42,12 +45,12 @@ namespace Tests
                 rows = Rows(form);
                 UiDriver.Click(form, "btnCsv");
             }), dir, csv);
-            Assert.Equal(new[] { "B.SLDASM SOLIDWORKS 2017", "A.SLDPRT SolidWorks 2010", "C.SLDDRW SOLIDWORKS 2020" }, rows);
+            Assert.Equal(new[] { "B.SLDASM SOLIDWORKS 2017", "A.SLDPRT SOLIDWORKS 2020", "C.SLDDRW SOLIDWORKS 2020" }, rows);
             Assert.Equal(new[] { "The CSV file was written." }, messages);
             string[] lines = File.ReadAllLines(csv);
             Assert.Equal(3, lines.Length);
             Assert.StartsWith("\"B.SLDASM\",\"" + dir + "\",\"SOLIDWORKS 2017\",\"SOLIDWORKS 2016 2016/01/06\",\"SOLIDWORKS 2017 2017/01/21\"", lines[0]);
-            Assert.Equal("\"A.SLDPRT\",\"" + dir + "\",\"SolidWorks 2010\"", lines[1]);
+            Assert.Equal("\"A.SLDPRT\",\"" + dir + "\",\"SOLIDWORKS 2020\",\"SolidWorks 2010 2010/02/15\",\"SOLIDWORKS 2020 " + DateTime.Today.ToString("yyyy/MM/dd") + "\"", lines[1]);
         }
 
         [Fact]

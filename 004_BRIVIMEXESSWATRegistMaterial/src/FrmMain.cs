@@ -1091,13 +1091,12 @@ namespace BRIVIMEX.ES.SWAT.RegistMaterial
         private bool ValidLoadSldmat()
         {
             string strTarget = this.txtPath.Text.Trim();
-            FileInfo fileInfo = new FileInfo(strTarget);
-
             if (strTarget.Length.Equals(0))
             {
                 Message.ShowWarningMessage(Properties.Resources.DLL_NAME, Properties.Resources.MSG_008);
                 return false;
             }
+            FileInfo fileInfo = new FileInfo(strTarget);
             // The two default libraries are refused by file name, compared in lower case.
             if (fileInfo.Name.ToLower().Equals(FNAME_SW_DEFAULT) || fileInfo.Name.ToLower().Equals(FNAME_SW_DEFAULTSUB))
             {

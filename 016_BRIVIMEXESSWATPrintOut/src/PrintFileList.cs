@@ -3039,20 +3039,16 @@ namespace BRIVIMEX.ES.SWAT.PrintOut
                     }
 
                     // The path is the folder cell, a backslash and the file-name cell.
-                    if (PrintDrawFile(r.Cells[GrdFileListColName.COL_PRINT_FOLDER_PATH].Value + Path.DirectorySeparatorChar.ToString() +
-                        r.Cells[GrdFileListColName.COL_PRINT_FILE_NAME].Value, ps))
-                    {
-                        r.Cells[GrdFileListColName.COL_PRINT_RESULT].Value = BRIVIMEX.ES.SWAT.PrintOut.Properties.Resources.COL_RESULT1;
-                        r.Selected = false;
-                    }
+                    bool printed = PrintDrawFile(r.Cells[GrdFileListColName.COL_PRINT_FOLDER_PATH].Value + Path.DirectorySeparatorChar.ToString() +
+                        r.Cells[GrdFileListColName.COL_PRINT_FILE_NAME].Value, ps);
 
                     /*デフォルトの図面印刷設定に戻す処理*/
                     if (!ps.AllowDocument)
                     {
                         SetDefaultPrintSetting(bkColor, bkSize, bkSource, bkFit, bkScale, bkUseResolution, bkResolution);
                     }
-                    //成功時の処理
-                    r.Cells[GrdFileListColName.COL_PRINT_RESULT].Value = BRIVIMEX.ES.SWAT.PrintOut.Properties.Resources.COL_RESULT2;
+                    // A printed row ends "Done", one that was not printed "Failed".
+                    r.Cells[GrdFileListColName.COL_PRINT_RESULT].Value = printed ? BRIVIMEX.ES.SWAT.PrintOut.Properties.Resources.COL_RESULT2 : BRIVIMEX.ES.SWAT.PrintOut.Properties.Resources.COL_RESULT1;
                     r.Selected = false;
                     isPrint = true;
                 }

@@ -179,8 +179,8 @@ namespace SolidWorks.Interop.sldworks
         private void Write(string file)
         {
             Data.SavedVersion = int.Parse(App.Revision.Split('.')[0]);
-            // One entry per release that saved the file: its save number, then [year/day of the save].
-            string release = (Data.SavedVersion - 15) * 1000 + "[" + DateTime.Now.Year + "/" + DateTime.Now.DayOfYear + "]";
+            // One entry per release that saved the file: its save number, then [year/days from 1 January to the save].
+            string release = (Data.SavedVersion - 15) * 1000 + "[" + DateTime.Now.Year + "/" + (DateTime.Now.DayOfYear - 1) + "]";
             if (Data.VersionHistory.LastOrDefault()?.Split('[')[0] != release.Split('[')[0]) Data.VersionHistory.Add(release);
             Data.Save(file);
             Dirty = false;
