@@ -52,7 +52,8 @@ namespace Host
                     form.Controls.Add(button);
                     top += 32;
                 }
-                Application.Run(form);
+                // Under Mono a command's own Application.Run ends this loop too when its window closes.
+                while (!form.IsDisposed) Application.Run(form);
             }
             return 0;
         }
