@@ -251,8 +251,8 @@ namespace Tests
     public class PropertyEditPdmTests
     {
         /// <summary>
-        /// A vault whose card for assemblies and parts shows "Description" and the integer "Qty";
-        /// an assembly and its part, both added and so checked out to the user.
+        /// A vault whose card for parts shows "Description" and the integer "Qty", and whose card for
+        /// assemblies only "Description"; an assembly and its part, both added and so checked out to the user.
         /// </summary>
         private static EdmVault5 AssemblyInVault(out string asmPath, out string partPath)
         {
@@ -261,7 +261,8 @@ namespace Tests
             VaultData data = VaultData.Load(root);
             data.Variables.Add(new VariableData { Id = data.NextId++, Name = "Description" });
             data.Variables.Add(new VariableData { Id = data.NextId++, Name = "Qty", Type = EdmVariableType.EdmVarType_Int });
-            data.Cards.Add(new CardData { Extensions = "sldasm,sldprt", Controls = { new ControlData { Variable = "Description" }, new ControlData { Variable = "Qty" } } });
+            data.Cards.Add(new CardData { Extensions = "sldprt", Controls = { new ControlData { Variable = "Description" }, new ControlData { Variable = "Qty" } } });
+            data.Cards.Add(new CardData { Extensions = "sldasm", Controls = { new ControlData { Variable = "Description" } } });
             data.Save(root);
             partPath = Path.Combine(root, "P1.SLDPRT");
             asmPath = Path.Combine(root, "ASM.SLDASM");
@@ -303,16 +304,20 @@ namespace Tests
             var messages = Pdm.Drive(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), (Action<Form>)(f =>
             {
                 var grid = UiDriver.Get<DataGridView>(f, "dgvProperty");
-                Edit(grid, 0, "Description", "Frame");
+                Edit(grid, 1, "Qty", "3");
                 Edit(grid, 1, "Description", "Plate");
+                Edit(grid, 0, "Description", "Frame");
+                grid.BeginEdit(true);
+                grid.CurrentCell = grid.Rows[0].Cells[0];
                 UiDriver.Click(f, "btnUpdate");
                 UiDriver.Click(f, "btnOutput");
             }), csv);
             Assert.Equal(new[] { "The values were written.", "The CSV file was written." }, messages);
             Assert.Equal(new[] { "File,Configuration,Version,Revision,Checked out by,Checked out,Description,Qty",
-                "ASM.SLDASM,Default,0,," + Environment.UserName + ",Yes,Frame,", "P1.SLDPRT,Default,1,A," + Environment.UserName + ",Yes,Plate," }, File.ReadAllLines(csv));
+                "ASM.SLDASM,Default,0,," + Environment.UserName + ",Yes,Frame,", "P1.SLDPRT,Default,1,A," + Environment.UserName + ",Yes,Plate,3" }, File.ReadAllLines(csv));
             Assert.Equal("Frame", Value(vault, asmPath, "Description"));
             Assert.Equal("Plate", Value(vault, partPath, "Description"));
+            Assert.Equal("3", Value(vault, partPath, "Qty"));
         }
 
         [Fact]

@@ -547,6 +547,7 @@ namespace BRIVIMEX.ES.EPDM.PropertyEditPDM
                                     file = epVault.GetFileFromPath(fileInfos[row.Index].FilePath, out folder);
                                     // 変数定義を取得する。
                                     variable = file.GetEnumeratorVariable("");
+                                    this.variableInfos = GetVariable(fileInfos[row.Index].FilePath, epFolder);
                                 }
 
                                 // 書き込む値を初期化
