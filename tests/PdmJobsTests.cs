@@ -202,6 +202,7 @@ namespace Tests
             File.WriteAllText(Path.Combine(source, "P3.SLDPRT"), "not a document");
             new DocData { Type = 3 }.Save(Path.Combine(source, "D.SLDDRW"));
             var rows = new List<string>();
+            var blank = new HashSet<string>();
             var messages = Pdm.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), (Action<Form>)(f =>
             {
                 UiDriver.Click(f, "btnAgreeEdit");
@@ -209,6 +210,16 @@ namespace Tests
                 Paste(f, vault.Name + "/Parts", Path.Combine(source, "P3.SLDPRT"));
                 Paste(f, vault.Name + "/Other", Path.Combine(source, "P2.SLDPRT"), Path.Combine(source, "D.SLDDRW"));
                 rows.AddRange(Rows(f));
+                // The rows whose warning cell is drawn in one colour, without an image.
+                var grid = UiDriver.Get<DataGridView>(f, "dgvList");
+                var shot = new System.Drawing.Bitmap(grid.Width, grid.Height);
+                grid.DrawToBitmap(shot, grid.ClientRectangle);
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    var cell = grid.GetCellDisplayRectangle(grid.Columns["ClmImgWarn"].Index, row.Index, false);
+                    if (Enumerable.Range(cell.Left + 2, cell.Width - 4).All(x => Enumerable.Range(cell.Top + 2, cell.Height - 4).All(y => shot.GetPixel(x, y) == shot.GetPixel(cell.Left + 2, cell.Top + 2))))
+                        blank.Add((string)row.Cells["nameDataGridViewTextBoxColumn"].Value);
+                }
             }), (Action<Form>)(rules =>
             {
                 UiDriver.Get<TextBox>(rules, "txtToFld").Text = vault.Name + "/Parts";
@@ -218,6 +229,7 @@ namespace Tests
             }));
             // 1: folder, 2: name, 4: properties, 8: the document could not be read.
             Assert.Equal(new[] { "D.SLDDRW:0", "P1.SLDPRT:0", "P2.SLDPRT:1", "P3.SLDPRT:12", "X.SLDPRT:6" }, rows);
+            Assert.Superset(new HashSet<string> { "D.SLDDRW", "P1.SLDPRT" }, blank);
             Assert.Equal(new[] { "The document could not be read through the Document Manager.\n" + Path.Combine(source, "P3.SLDPRT") }, messages);
         }
 

@@ -85,8 +85,10 @@ namespace BRIVIMEX.ES.EPDM.CheckInAgree
             }
 
             // With NullValue null, cells of rows without a warning stay blank instead of drawing a
-            // default image.
+            // default image. Mono's image cell reads no NullValue, so there they get a blank image.
             dgvList.Columns["ClmImgWarn"].DefaultCellStyle.NullValue = null;
+            Image noWarn = new Bitmap(1, 1);
+            dgvList.CellFormatting += (s, ev) => { if (ev.ColumnIndex == ClmImgWarn.Index && ev.Value == null) ev.Value = noWarn; };
             CheckInAgree.LoadEnv(dsAgree);
             SetCtlEnable();
             this.ActiveControl = tvVaultList;
