@@ -202,6 +202,7 @@ namespace Tests
             File.WriteAllText(Path.Combine(source, "P3.SLDPRT"), "not a document");
             new DocData { Type = 3 }.Save(Path.Combine(source, "D.SLDDRW"));
             var rows = new List<string>();
+            var blank = new HashSet<string>();
             var messages = Pdm.Drive(() => new BRIVIMEX.ES.EPDM.CheckInAgree.CheckInAgree().Run("", vault.Name, vault.RootFolder.ID), (Action<Form>)(f =>
             {
                 UiDriver.Click(f, "btnAgreeEdit");
@@ -209,6 +210,16 @@ namespace Tests
                 Paste(f, vault.Name + "/Parts", Path.Combine(source, "P3.SLDPRT"));
                 Paste(f, vault.Name + "/Other", Path.Combine(source, "P2.SLDPRT"), Path.Combine(source, "D.SLDDRW"));
                 rows.AddRange(Rows(f));
+                // The rows whose warning cell is drawn in one colour, without an image.
+                var grid = UiDriver.Get<DataGridView>(f, "dgvList");
+                var shot = new System.Drawing.Bitmap(grid.Width, grid.Height);
+                grid.DrawToBitmap(shot, grid.ClientRectangle);
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    var cell = grid.GetCellDisplayRectangle(grid.Columns["ClmImgWarn"].Index, row.Index, false);
+                    if (Enumerable.Range(cell.Left + 2, cell.Width - 4).All(x => Enumerable.Range(cell.Top + 2, cell.Height - 4).All(y => shot.GetPixel(x, y) == shot.GetPixel(cell.Left + 2, cell.Top + 2))))
+                        blank.Add((string)row.Cells["nameDataGridViewTextBoxColumn"].Value);
+                }
             }), (Action<Form>)(rules =>
             {
                 UiDriver.Get<TextBox>(rules, "txtToFld").Text = vault.Name + "/Parts";
@@ -218,6 +229,7 @@ namespace Tests
             }));
             // 1: folder, 2: name, 4: properties, 8: the document could not be read.
             Assert.Equal(new[] { "D.SLDDRW:0", "P1.SLDPRT:0", "P2.SLDPRT:1", "P3.SLDPRT:12", "X.SLDPRT:6" }, rows);
+            Assert.Superset(new HashSet<string> { "D.SLDDRW", "P1.SLDPRT" }, blank);
             Assert.Equal(new[] { "The document could not be read through the Document Manager.\n" + Path.Combine(source, "P3.SLDPRT") }, messages);
         }
 
@@ -251,8 +263,8 @@ namespace Tests
     public class PropertyEditPdmTests
     {
         /// <summary>
-        /// A vault whose card for assemblies and parts shows "Description" and the integer "Qty";
-        /// an assembly and its part, both added and so checked out to the user.
+        /// A vault whose card for parts shows "Description" and the integer "Qty", and whose card for
+        /// assemblies only "Description"; an assembly and its part, both added and so checked out to the user.
         /// </summary>
         private static EdmVault5 AssemblyInVault(out string asmPath, out string partPath)
         {
@@ -261,7 +273,8 @@ namespace Tests
             VaultData data = VaultData.Load(root);
             data.Variables.Add(new VariableData { Id = data.NextId++, Name = "Description" });
             data.Variables.Add(new VariableData { Id = data.NextId++, Name = "Qty", Type = EdmVariableType.EdmVarType_Int });
-            data.Cards.Add(new CardData { Extensions = "sldasm,sldprt", Controls = { new ControlData { Variable = "Description" }, new ControlData { Variable = "Qty" } } });
+            data.Cards.Add(new CardData { Extensions = "sldprt", Controls = { new ControlData { Variable = "Description" }, new ControlData { Variable = "Qty" } } });
+            data.Cards.Add(new CardData { Extensions = "sldasm", Controls = { new ControlData { Variable = "Description" } } });
             data.Save(root);
             partPath = Path.Combine(root, "P1.SLDPRT");
             asmPath = Path.Combine(root, "ASM.SLDASM");
@@ -303,16 +316,20 @@ namespace Tests
             var messages = Pdm.Drive(() => new BRIVIMEX.ES.EPDM.PropertyEditPDM.PropertyEditPDM().Run(asmPath, ""), (Action<Form>)(f =>
             {
                 var grid = UiDriver.Get<DataGridView>(f, "dgvProperty");
-                Edit(grid, 0, "Description", "Frame");
+                Edit(grid, 1, "Qty", "3");
                 Edit(grid, 1, "Description", "Plate");
+                Edit(grid, 0, "Description", "Frame");
+                grid.BeginEdit(true);
+                grid.CurrentCell = grid.Rows[0].Cells[0];
                 UiDriver.Click(f, "btnUpdate");
                 UiDriver.Click(f, "btnOutput");
             }), csv);
             Assert.Equal(new[] { "The values were written.", "The CSV file was written." }, messages);
             Assert.Equal(new[] { "File,Configuration,Version,Revision,Checked out by,Checked out,Description,Qty",
-                "ASM.SLDASM,Default,0,," + Environment.UserName + ",Yes,Frame,", "P1.SLDPRT,Default,1,A," + Environment.UserName + ",Yes,Plate," }, File.ReadAllLines(csv));
+                "ASM.SLDASM,Default,0,," + Environment.UserName + ",Yes,Frame,", "P1.SLDPRT,Default,1,A," + Environment.UserName + ",Yes,Plate,3" }, File.ReadAllLines(csv));
             Assert.Equal("Frame", Value(vault, asmPath, "Description"));
             Assert.Equal("Plate", Value(vault, partPath, "Description"));
+            Assert.Equal("3", Value(vault, partPath, "Qty"));
         }
 
         [Fact]
