@@ -143,9 +143,9 @@ namespace Tests
             return new[] { "lbl_Recombine", "lbl_ChangeSize", "lbl_ChangeProperty", "lbl_ChangeStatus", "lbl_ConversionData" }.Select(l => UiDriver.Get<Label>(menu, l).Text).ToArray();
         }
 
-        /// <summary>In the user menu: Thickness of Part1 30, its PartNo B-2, Part2 hidden, Part1 to
-        /// STEP, then the settings saved (through the save button's handler: the designer hides
-        /// the button); with run, the batch run started too.</summary>
+        /// <summary>In the user menu: Thickness of Part1 30, its PartNo B-2, Part2 hidden, Part1
+        /// suppressed and to STEP, then the settings saved (through the save button's handler: the
+        /// designer hides the button); with run, the batch run started too.</summary>
         private void MakeSettings(Form form, bool run)
         {
             if (form is FrmUserMenu)
@@ -172,7 +172,13 @@ namespace Tests
             }
             else if (form is Frm_changeStatus)
             {
-                UiDriver.Get<DataGridView>(form, "tgv_CompTree")[2, 2].Value = "0";
+                // The user's clicks: Part2's 表示 (shown) unticked, then Part1's 抑制 (suppressed) ticked.
+                var grid = UiDriver.Get<DataGridView>(form, "tgv_CompTree");
+                foreach (var cell in new[] { grid[2, 2], grid[1, 1] })
+                {
+                    grid.CurrentCell = cell;
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex) });
+                }
                 UiDriver.Click(form, "btn_Enter");
             }
             else if (form is Frm_convertData)
@@ -196,6 +202,7 @@ namespace Tests
             Assert.Equal(new[] { "D1@Boss-Extrude1:30" }, part1.sizeList.Select(s => s.sizeName + ":" + s.dimVal));
             Assert.Equal("ユーザ定義 PartNo=B-2", string.Join(";", part1.propList.Select(p => p.configName + " " + p.changePropNameList.Single() + "=" + p.changePropValueList.Single())));
             Assert.True(saved.AfterRecombineSettingList.Single(c => c.compName == "Part2").statusInfo.isHidden);
+            Assert.True(part1.statusInfo.isSuppres);
             Assert.Equal("STEP214 " + exportDir, part1.convertInfo.outputFormat + " " + part1.convertInfo.convertPath);
             Assert.Equal(new[] { 0, 1, 1, 1, 1 }, new[] { saved.ReCombineFlg, saved.ChangeSizeFlg, saved.ChangePropertyFlg, saved.ChangeStatusFlg, saved.ConvertDataFlg });
 
@@ -298,7 +305,7 @@ namespace Tests
             Assert.Equal("0.03", part1.Dimensions.Single(d => d.Name == "D1@Boss-Extrude1").ConfigValues.Single(v => v.Name == "Default").Value);
             Assert.Equal("B-2", part1.Properties.Single(p => p.Name == "PartNo").Value);
             var asm = DocData.Load(Path.Combine(copy, "Assem1.SLDASM"));
-            Assert.Equal(new[] { "Part1-1 False", "Part2-1 True" }, asm.Components.Select(c => c.Name + " " + c.Hidden));
+            Assert.Equal(new[] { "Part1-1 False True", "Part2-1 True False" }, asm.Components.Select(c => c.Name + " " + c.Hidden + " " + c.Suppressed));
             Assert.All(asm.Components, c => Assert.Equal(copy, Path.GetDirectoryName(c.Path)));
             Assert.True(File.Exists(Path.Combine(exportDir, "Part1.step")));
             Assert.Equal(original, File.ReadAllText(part1Path));

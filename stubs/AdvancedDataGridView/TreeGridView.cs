@@ -31,5 +31,20 @@ namespace AdvancedDataGridView
             }
             base.OnCellValueChanged(e);
         }
+
+        /// <summary>Mono's check box cell draws and toggles only a true/false value (or its editing
+        /// value once marked changed), never its TrueValue/FalseValue: before a check box is drawn
+        /// or clicked, its editing value is set from them.</summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e) { ReadCheck(e.ColumnIndex, e.RowIndex); base.OnCellPainting(e); }
+
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e) { ReadCheck(e.ColumnIndex, e.RowIndex); base.OnCellContentClick(e); }
+
+        private void ReadCheck(int column, int row)
+        {
+            var cell = row < 0 || column < 0 ? null : this[column, row] as DataGridViewCheckBoxCell;
+            if (cell == null || cell.TrueValue == null || cell.EditingCellValueChanged) return;
+            cell.EditingCellFormattedValue = Equals(cell.Value, cell.TrueValue);
+            cell.EditingCellValueChanged = true;
+        }
     }
 }
