@@ -74,7 +74,8 @@ namespace Tests
 
         /// <summary>Opens the main menu and its user menu (its button), and hands each form that
         /// then opens to the steps once it is shown (after its Load, which may ask first);
-        /// message boxes are answered Yes. Gives the messages shown.</summary>
+        /// message boxes are answered Yes. Gives the messages shown once the user menu has closed
+        /// and the main menu shows again.</summary>
         private static List<string> UserMenu(SldWorks app, Action<Form> steps)
         {
             Exception failure = null;
@@ -102,7 +103,7 @@ namespace Tests
             {
                 var menu = new FrmMainMenu(app);
                 menu.Show();
-                Assert.True(UiDriver.WaitFor(() => opened && !Application.OpenForms.OfType<FrmUserMenu>().Any(), 60000));
+                Assert.True(UiDriver.WaitFor(() => opened && menu.Visible && !Application.OpenForms.OfType<FrmUserMenu>().Any(), 60000));
                 menu.Close();
                 // Closed dialogs are disposed here: Mono's finalizer of an undisposed one lays out its owner.
                 foreach (var form in forms.Where(f => !f.IsDisposed && !f.InvokeRequired)) form.Dispose();

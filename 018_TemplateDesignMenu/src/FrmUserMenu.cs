@@ -716,7 +716,8 @@ namespace TemplateDesign.Menu
 
             frmExeCute.FormClosed -= new System.Windows.Forms.FormClosedEventHandler(frm_exeCute_FormClosed);
             // Closing the executor closes this menu too, so the menu is not shown again after a
-            // run.
+            // run. Mono ignores Close on a form it keeps disabled while the executor is open.
+            Enabled = true;
             Close();
         }
     }
