@@ -144,9 +144,9 @@ namespace Tests
             return new[] { "lbl_Recombine", "lbl_ChangeSize", "lbl_ChangeProperty", "lbl_ChangeStatus", "lbl_ConversionData" }.Select(l => UiDriver.Get<Label>(menu, l).Text).ToArray();
         }
 
-        /// <summary>In the user menu: Thickness of Part1 30, its PartNo B-2, Part2 hidden, Part1
-        /// suppressed and to STEP, then the settings saved (through the save button's handler: the
-        /// designer hides the button); with run, the batch run started too.</summary>
+        /// <summary>In the user menu: Thickness of Part1 30, its PartNo B-2, in an assembly Part2
+        /// hidden and Part1 suppressed, Part1 to STEP, then the settings saved (through the save
+        /// button's handler: the designer hides the button); with run, the batch run started too.</summary>
         private void MakeSettings(Form form, bool run)
         {
             if (form is FrmUserMenu)
@@ -185,9 +185,9 @@ namespace Tests
             else if (form is Frm_convertData)
             {
                 UiDriver.Get<TextBox>(form, "txt_3DdataSavePath").Text = exportDir;
-                var grid = UiDriver.Get<DataGridView>(form, "tgv_CompTree");
-                grid[0, 1].Value = "1";
-                grid[2, 1].Value = "STEP214";
+                var row = UiDriver.Get<DataGridView>(form, "tgv_CompTree").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "Part1(Default)");
+                row.Cells[0].Value = "1";
+                row.Cells[2].Value = "STEP214";
                 UiDriver.Click(form, "btn_Enter");
             }
             else if (form is FrmExeCute) UiDriver.Click(form, "btn_ExeCute");
@@ -293,10 +293,18 @@ namespace Tests
                 Assert.Equal(ClosedXML.Excel.XLColor.Yellow, workbook.Worksheet(1).Cell(3, 5).Style.Fill.BackgroundColor);
         }
 
-        [Fact]
-        public void BatchRunAppliesTheSettingsToACopy()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void BatchRunAppliesTheSettingsToACopy(bool partAlone)
         {
             var app = Setup("Part2");
+            if (partAlone)
+            {
+                app.CloseAllDocuments(true);
+                int errors = 0, warnings = 0;
+                app.OpenDoc6(part1Path, (int)swDocumentTypes_e.swDocPART, 0, "", ref errors, ref warnings);
+            }
             string original = File.ReadAllText(part1Path);
             var messages = UserMenu(app, form => MakeSettings(form, true));
             Assert.Equal("一括実行が完了しました。", messages.Last());
@@ -305,11 +313,12 @@ namespace Tests
             var part1 = DocData.Load(Path.Combine(copy, "Part1.SLDPRT"));
             Assert.Equal("0.03", part1.Dimensions.Single(d => d.Name == "D1@Boss-Extrude1").ConfigValues.Single(v => v.Name == "Default").Value);
             Assert.Equal("B-2", part1.Properties.Single(p => p.Name == "PartNo").Value);
+            Assert.True(File.Exists(Path.Combine(exportDir, "Part1.step")));
+            Assert.Equal(original, File.ReadAllText(part1Path));
+            if (partAlone) return;
             var asm = DocData.Load(Path.Combine(copy, "Assem1.SLDASM"));
             Assert.Equal(new[] { "Part1-1 False True", "Part2-1 True False" }, asm.Components.Select(c => c.Name + " " + c.Hidden + " " + c.Suppressed));
             Assert.All(asm.Components, c => Assert.Equal(copy, Path.GetDirectoryName(c.Path)));
-            Assert.True(File.Exists(Path.Combine(exportDir, "Part1.step")));
-            Assert.Equal(original, File.ReadAllText(part1Path));
             Assert.False(DocData.Load(asmPath).Components.Any(c => c.Hidden));
         }
 

@@ -698,9 +698,10 @@ namespace TemplateDesign.Menu
 
                         // GetComponents(false) returns components at every level. If the file is
                         // one of them, equations are set through in-context part editing and the
-                        // assembly edit is restored afterwards. If the assembly has no components,
-                        // equations are set directly on the opened document.
-                        Component2[] comps = Cls_Utility.func_ObjectToArray<Component2>(((AssemblyDoc)swTopModel).GetComponents(false));
+                        // assembly edit is restored afterwards. If the top model is a part or an
+                        // assembly without components, equations are set directly on the opened
+                        // document.
+                        Component2[] comps = swTopModel.GetType() == (int)swDocumentTypes_e.swDocASSEMBLY ? Cls_Utility.func_ObjectToArray<Component2>(((AssemblyDoc)swTopModel).GetComponents(false)) : new Component2[0];
                         if (comps.Length != 0)
                         {
                             bool bExists = false;
