@@ -74,7 +74,8 @@ namespace Tests
 
         /// <summary>Opens the main menu and its user menu (its button), and hands each form that
         /// then opens to the steps once it is shown (after its Load, which may ask first);
-        /// message boxes are answered Yes. Gives the messages shown.</summary>
+        /// message boxes are answered Yes. Gives the messages shown once the user menu has closed
+        /// and the main menu shows again.</summary>
         private static List<string> UserMenu(SldWorks app, Action<Form> steps)
         {
             Exception failure = null;
@@ -102,7 +103,7 @@ namespace Tests
             {
                 var menu = new FrmMainMenu(app);
                 menu.Show();
-                Assert.True(UiDriver.WaitFor(() => opened && !Application.OpenForms.OfType<FrmUserMenu>().Any(), 60000));
+                Assert.True(UiDriver.WaitFor(() => opened && menu.Visible && !Application.OpenForms.OfType<FrmUserMenu>().Any(), 60000));
                 menu.Close();
                 // Closed dialogs are disposed here: Mono's finalizer of an undisposed one lays out its owner.
                 foreach (var form in forms.Where(f => !f.IsDisposed && !f.InvokeRequired)) form.Dispose();
@@ -143,9 +144,9 @@ namespace Tests
             return new[] { "lbl_Recombine", "lbl_ChangeSize", "lbl_ChangeProperty", "lbl_ChangeStatus", "lbl_ConversionData" }.Select(l => UiDriver.Get<Label>(menu, l).Text).ToArray();
         }
 
-        /// <summary>In the user menu: Thickness of Part1 30, its PartNo B-2, Part2 hidden, Part1 to
-        /// STEP, then the settings saved (through the save button's handler: the designer hides
-        /// the button); with run, the batch run started too.</summary>
+        /// <summary>In the user menu: Thickness of Part1 30, its PartNo B-2, in an assembly Part2
+        /// hidden and Part1 suppressed, Part1 to STEP, then the settings saved (through the save
+        /// button's handler: the designer hides the button); with run, the batch run started too.</summary>
         private void MakeSettings(Form form, bool run)
         {
             if (form is FrmUserMenu)
@@ -172,15 +173,21 @@ namespace Tests
             }
             else if (form is Frm_changeStatus)
             {
-                UiDriver.Get<DataGridView>(form, "tgv_CompTree")[2, 2].Value = "0";
+                // The user's clicks: Part2's 表示 (shown) unticked, then Part1's 抑制 (suppressed) ticked.
+                var grid = UiDriver.Get<DataGridView>(form, "tgv_CompTree");
+                foreach (var cell in new[] { grid[2, 2], grid[1, 1] })
+                {
+                    grid.CurrentCell = cell;
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex) });
+                }
                 UiDriver.Click(form, "btn_Enter");
             }
             else if (form is Frm_convertData)
             {
                 UiDriver.Get<TextBox>(form, "txt_3DdataSavePath").Text = exportDir;
-                var grid = UiDriver.Get<DataGridView>(form, "tgv_CompTree");
-                grid[0, 1].Value = "1";
-                grid[2, 1].Value = "STEP214";
+                var row = UiDriver.Get<DataGridView>(form, "tgv_CompTree").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "Part1(Default)");
+                row.Cells[0].Value = "1";
+                row.Cells[2].Value = "STEP214";
                 UiDriver.Click(form, "btn_Enter");
             }
             else if (form is FrmExeCute) UiDriver.Click(form, "btn_ExeCute");
@@ -196,6 +203,7 @@ namespace Tests
             Assert.Equal(new[] { "D1@Boss-Extrude1:30" }, part1.sizeList.Select(s => s.sizeName + ":" + s.dimVal));
             Assert.Equal("ユーザ定義 PartNo=B-2", string.Join(";", part1.propList.Select(p => p.configName + " " + p.changePropNameList.Single() + "=" + p.changePropValueList.Single())));
             Assert.True(saved.AfterRecombineSettingList.Single(c => c.compName == "Part2").statusInfo.isHidden);
+            Assert.True(part1.statusInfo.isSuppres);
             Assert.Equal("STEP214 " + exportDir, part1.convertInfo.outputFormat + " " + part1.convertInfo.convertPath);
             Assert.Equal(new[] { 0, 1, 1, 1, 1 }, new[] { saved.ReCombineFlg, saved.ChangeSizeFlg, saved.ChangePropertyFlg, saved.ChangeStatusFlg, saved.ConvertDataFlg });
 
@@ -285,10 +293,18 @@ namespace Tests
                 Assert.Equal(ClosedXML.Excel.XLColor.Yellow, workbook.Worksheet(1).Cell(3, 5).Style.Fill.BackgroundColor);
         }
 
-        [Fact]
-        public void BatchRunAppliesTheSettingsToACopy()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void BatchRunAppliesTheSettingsToACopy(bool partAlone)
         {
             var app = Setup("Part2");
+            if (partAlone)
+            {
+                app.CloseAllDocuments(true);
+                int errors = 0, warnings = 0;
+                app.OpenDoc6(part1Path, (int)swDocumentTypes_e.swDocPART, 0, "", ref errors, ref warnings);
+            }
             string original = File.ReadAllText(part1Path);
             var messages = UserMenu(app, form => MakeSettings(form, true));
             Assert.Equal("一括実行が完了しました。", messages.Last());
@@ -297,11 +313,12 @@ namespace Tests
             var part1 = DocData.Load(Path.Combine(copy, "Part1.SLDPRT"));
             Assert.Equal("0.03", part1.Dimensions.Single(d => d.Name == "D1@Boss-Extrude1").ConfigValues.Single(v => v.Name == "Default").Value);
             Assert.Equal("B-2", part1.Properties.Single(p => p.Name == "PartNo").Value);
-            var asm = DocData.Load(Path.Combine(copy, "Assem1.SLDASM"));
-            Assert.Equal(new[] { "Part1-1 False", "Part2-1 True" }, asm.Components.Select(c => c.Name + " " + c.Hidden));
-            Assert.All(asm.Components, c => Assert.Equal(copy, Path.GetDirectoryName(c.Path)));
             Assert.True(File.Exists(Path.Combine(exportDir, "Part1.step")));
             Assert.Equal(original, File.ReadAllText(part1Path));
+            if (partAlone) return;
+            var asm = DocData.Load(Path.Combine(copy, "Assem1.SLDASM"));
+            Assert.Equal(new[] { "Part1-1 False True", "Part2-1 True False" }, asm.Components.Select(c => c.Name + " " + c.Hidden + " " + c.Suppressed));
+            Assert.All(asm.Components, c => Assert.Equal(copy, Path.GetDirectoryName(c.Path)));
             Assert.False(DocData.Load(asmPath).Components.Any(c => c.Hidden));
         }
 
