@@ -1125,6 +1125,8 @@ namespace BRIVIMEX.ES.SWAT.CreateConquheel
             }
             catch
             {
+                SetInputDialogEnable(true);
+                swModel.SketchManager.AddToDB = false;
                 isError = true;
             }
 
