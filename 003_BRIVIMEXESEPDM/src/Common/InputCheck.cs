@@ -640,16 +640,25 @@ namespace BRIVIMEX.ES.EPDM.Common
             }
             else
             {
+                cvtTemp = InputData;
+                if (InputType == 10 || InputType == 11)
+                {
+                    power = indexSet_IPS[InputType - 9] - indexSet_IPS[0];
+                    cvtTemp *= Math.Pow(10, -power);
+                }
                 if (OutputType >= 1 && OutputType <= 6)
                 {
                     // Every input code from 8 to 11 takes this path and is scaled as inches.
-                    cvtTemp = InputData * INDEX_ITOM;
+                    cvtTemp *= INDEX_ITOM;
                     power = indexSet_MMGS[OutputType - 1] - indexSet_MMGS[0];
                     cvtTemp *= Math.Pow(10, power);
                 }
+                else if (OutputType == 7)
+                {
+                    cvtTemp /= INDEX_FTOI;
+                }
                 else
                 {
-                    cvtTemp = InputData;
                     if (OutputType == 10 || OutputType == 11)
                     {
                         power = indexSet_IPS[OutputType - 9] - indexSet_IPS[0];
@@ -719,9 +728,11 @@ namespace BRIVIMEX.ES.EPDM.Common
             if (destPos >= setPos)
             {
                 cvtFeet = InputData.Substring(setPos, destPos - setPos);
-                // Skips the foot mark and exactly one following separator character, so the inch
-                // part starts two characters after the foot mark.
-                setPos = destPos + 2;
+                // Skips the foot mark and at most one following separator character before the
+                // inch part.
+                setPos = destPos + 1;
+                if (setPos < InputData.Length && !char.IsDigit(InputData[setPos]) && InputData[setPos] != '.')
+                    setPos++;
             }
 
             destPos = InputData.IndexOf('\"', setPos);
