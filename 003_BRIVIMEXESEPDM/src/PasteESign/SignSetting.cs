@@ -407,7 +407,7 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
                 
                 string[] eachVal = val.Split(',');
                 
-                for (int j = 0; j < eachVal.Length; j++)
+                for (int j = 0; j < eachVal.Length && j < this.dgvList.Columns.Count; j++)
                 {
                     this.dgvList.Rows[this.dgvList.Rows.Count - 1].Cells[j].Value = eachVal[j];
                 }
@@ -522,7 +522,8 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
                 // which the save checks then reject as blank.
                 if (e.ColumnIndex == 0 || e.ColumnIndex == 1)
                 {
-                    if (this.dgvList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Length > 20)
+                    if (this.dgvList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Length > 20
+                        || this.dgvList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Contains(","))
                     {
                         BRIVIMEX.ES.EPDM.Common.Message.ShowWarningMessage(Properties.Resources.APP_006, Properties.Resources.MSG_089);
                         this.dgvList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "";
