@@ -16,8 +16,12 @@ public class Cls_PropList : List<Cls_PropList.Cls_PropXML>
         // The CLSID is used as given; CreateInstance attaches to or starts the COM server it
         // registers, and the clssw parameter is not used for this.
         SolidWorks.Interop.sldworks.SldWorks swapp = (SolidWorks.Interop.sldworks.SldWorks)System.Activator.CreateInstance(Type.GetTypeFromCLSID(Guid.Parse("2F315BE3-B0E2-4C87-B9F3-EFA160FD4B66")));
-        // ActiveDoc is null when no document is open, and then FirstFeature throws.
+        // ActiveDoc is null when no document is open, and then there is nothing to walk.
         SolidWorks.Interop.sldworks.ModelDoc2 swModel = (SolidWorks.Interop.sldworks.ModelDoc2)swapp.ActiveDoc;
+        if (swModel == null)
+        {
+            return;
+        }
         SolidWorks.Interop.sldworks.Feature featCurrent = (SolidWorks.Interop.sldworks.Feature)swModel.FirstFeature();
         SolidWorks.Interop.sldworks.Feature featSubCurrent = null;
 
