@@ -227,6 +227,7 @@ namespace TemplateDesign.ChangeProperty
 
             ////モデルのオープン
             ModelDoc2 doc = null;
+            bool openedHere = false;
 
             if (idx != -1)
             {
@@ -240,7 +241,7 @@ namespace TemplateDesign.ChangeProperty
 
             if (doc == null)
             {
-                doc = this.clsSW.func_OpenDoc(this.changeAfterCompsInfo[idx].pathName, selectedCompConfig, false);
+                doc = idx == -1 ? null : this.clsSW.func_OpenDoc(this.changeAfterCompsInfo[idx].pathName, selectedCompConfig, false);
                 if (doc == null)
                 {
                     // During import, per-node messages are suppressed. getAllModel is cleared
@@ -256,6 +257,7 @@ namespace TemplateDesign.ChangeProperty
                 else
                 {
                     this.selectedModelPath = doc.GetPathName();
+                    openedHere = true;
                 }
             }
 
@@ -384,9 +386,9 @@ namespace TemplateDesign.ChangeProperty
             }
 
             ////元の状態に戻す
-            if (idx != 0)
+            if (idx != 0 && openedHere)
             {
-                // Element 0 is never closed here. Any other component is closed after reading, so
+                // Element 0 is never closed here. Any other component opened here is closed after reading, so
                 // the grid holds only the values read before the close.
                 this.clsSW.func_CloseDoc(this.changeAfterCompsInfo[idx].pathName, false);
             }
