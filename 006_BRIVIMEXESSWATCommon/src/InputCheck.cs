@@ -1211,26 +1211,25 @@ namespace BRIVIMEX.ES.SWAT.Common
                 }
                 else
                 {
-                    // Types 8 to 11 come here and are all converted as inches; a mil or µin input
-                    // is not scaled down first.
+                    // Types 8 to 11 come here; a mil or µin input is first scaled down to inches.
+                    double inchVal = InputData / Math.Pow(10, FUnitIndex[Math.Max(InputType - 9, 0)]);
                     if (OutputType >= 1 && OutputType <= 6)
                     {
-                        reVal = InputData * INDEX_ITOM;
+                        reVal = inchVal * INDEX_ITOM;
                         PowVal = LUnitIndex[OutputType - 1] - LUnitIndex[0];
                         reVal = reVal * Math.Pow(10, PowVal);
                     }
                     else
                     {
-                        if (InputType == 7)
+                        if (OutputType == 7)
                         {
-                            reVal = InputData / INDEX_FTOI;
+                            reVal = inchVal / INDEX_FTOI;
                         }
                         else
                         {
-                            // Inch-family to inch-family; the value is scaled up only when the
-                            // output is 10 or 11, so a mil or µin input going to type 8 or 9 stays
-                            // unchanged.
-                            reVal = InputData;
+                            // Inch-family to inch-family; the value in inches is scaled up only
+                            // when the output is 10 or 11.
+                            reVal = inchVal;
                             if (OutputType == 10 || OutputType == 11)
                             {
                                 PowVal = FUnitIndex[OutputType - 9] - FUnitIndex[0];
@@ -1323,9 +1322,11 @@ namespace BRIVIMEX.ES.SWAT.Common
             if (i >= ii)
             {
                 strF = InputData.Substring(ii, i - ii);
-                // Skips the apostrophe and one following character, so the format must be feet, ',
-                // one space, then inches and "; for example 5' 6" gives 66.
-                ii = i + 2; //半角スペース、"の分を足す
+                // Skips the apostrophe and at most one following separator, so 5' 6" and 5'6"
+                // both give 66.
+                ii = i + 1; //半角スペース、"の分を足す
+                if (ii < InputData.Length && !char.IsDigit(InputData[ii]) && InputData[ii] != '.')
+                    ii++;
             }
 
             //インチ数を取り出す
