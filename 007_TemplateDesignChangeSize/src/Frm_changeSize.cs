@@ -160,6 +160,11 @@ namespace TemplateDesign.ChangeSize
             // configuration.
             int idx = this.changeAfterCompsInfo.FindIndex(a => a.compName.Equals(trv_CompTree.SelectedNode.Text.Substring(0, trv_CompTree.SelectedNode.Text.IndexOf("(")), StringComparison.OrdinalIgnoreCase) && a.configration.Equals(getConfigName));
             int idx_root = this.changeAfterCompsInfo.FindIndex(a => a.compName.Equals(trv_CompTree.SelectedNode.Text.Substring(0, trv_CompTree.SelectedNode.Text.IndexOf("(")), StringComparison.OrdinalIgnoreCase));
+            if (idx == -1)
+            {
+                Cls_Message.ShowErrorMessage("Error", "モデル情報が取得できませんでした。");
+                return;
+            }
             ModelDoc2 swMd = null;
             // A document that is already open is reused, and it is only opened from disk when that
             // lookup returns null.
