@@ -103,7 +103,7 @@ namespace TemplateDesign.ChangeStatus
 
         private void tgv_CompTree_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if(!isfirst && e.ColumnIndex != 0)
+            if(!isfirst && e.ColumnIndex != 0 && e.RowIndex >= 0)
             {
                 TreeGridNode targetNode = this.tgv_CompTree.GetNodeForRow(e.RowIndex);
                 // The cell holds the strings "0" and "1", matching the columns' FalseValue and
