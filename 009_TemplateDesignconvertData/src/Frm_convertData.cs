@@ -421,8 +421,8 @@ namespace TemplateDesign.convertData
                 // "Part1(Default)" splits into "Part1" and "Default": "(" is at 5 and ")" at 13,
                 // so the configuration is 13 - 5 - 1 = 7 characters from index 6. Drawing rows
                 // have no parentheses and keep an empty configuration name.
-                fileName = Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).Substring(0, Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf("("));
-                configurationName = Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).Substring(Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf("(") + 1, Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf(")") - Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf("(") - 1);
+                fileName = Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).Substring(0, Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).LastIndexOf("("));
+                configurationName = Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).Substring(Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).LastIndexOf("(") + 1, Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).LastIndexOf(")") - Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).LastIndexOf("(") - 1);
             }
             else
             {
@@ -587,8 +587,8 @@ namespace TemplateDesign.convertData
                 //コンポーネントの場合
                 if (Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf("(") != -1)
                 {
-                    fileName = Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).Substring(0, Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf("("));
-                    configurationName = Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).Substring(Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf("(") + 1, Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf(")") - Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf("(") - 1);
+                    fileName = Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).Substring(0, Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).LastIndexOf("("));
+                    configurationName = Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).Substring(Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).LastIndexOf("(") + 1, Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).LastIndexOf(")") - Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).LastIndexOf("(") - 1);
                 }
                 else
                 {
@@ -670,8 +670,8 @@ namespace TemplateDesign.convertData
             //コンポーネントの場合
             if (Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf("(") != -1)
             {
-                fileName = Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).Substring(0, Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf("("));
-                configurationName = Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).Substring(Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf("(") + 1, Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf(")") - Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).IndexOf("(") - 1);
+                fileName = Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).Substring(0, Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).LastIndexOf("("));
+                configurationName = Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).Substring(Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).LastIndexOf("(") + 1, Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).LastIndexOf(")") - Cls_Utility.func_ValueToString(node.Cells[D_MODEL_IDX].Value).LastIndexOf("(") - 1);
             }
             else
             {
