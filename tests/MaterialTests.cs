@@ -137,7 +137,7 @@ namespace Tests
         }
 
         const string Callouts = "* callout format made for the test\r\n[JIS]\r\nJIS-COUNT-DELIMITER=x\r\n"
-            + "COUNTERBORE-BLIND=<MOD-DIAM><hw-diam>\\\r\n<hw-depth>\r\nCOUNTERBORE-BLIND(csns)=near\r\n"
+            + "COUNTERBORE-BLIND=<MOD-DIAM><hw-diam>\\\r\n<hw-depth>\r\nUSER-NOTE=kept\r\nCOUNTERBORE-BLIND(csns)=near\r\n"
             + "[ISO]\r\nCOUNTERBORE-BLIND=iso blind\r\n";
 
         /// <summary>Opens the callout editor on a format file in the document template folder,
@@ -179,7 +179,7 @@ namespace Tests
             }, out copy);
             Assert.Equal("<MOD-DIAM><hw-diam>\\\r\n<hw-depth>", shown);
             Assert.Equal(new[] { "* callout format made for the test", "[JIS]", "JIS-COUNT-DELIMITER=y",
-                "COUNTERBORE-BLIND=<MOD-DIAM>\\", "new depth", "COUNTERBORE-BLIND(csns)=near", "[ISO]", "COUNTERBORE-BLIND=iso blind" }, copy);
+                "COUNTERBORE-BLIND=<MOD-DIAM>\\", "new depth", "USER-NOTE=kept", "COUNTERBORE-BLIND(csns)=near", "[ISO]", "COUNTERBORE-BLIND=iso blind" }, copy);
         }
 
         [Fact]

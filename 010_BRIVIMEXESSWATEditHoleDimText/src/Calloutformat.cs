@@ -561,14 +561,15 @@ namespace BRIVIMEX.ES.SWAT.EditHoleDimText
                 }
             }
 
-            // The old value spans from the key row up to the row before the next comment, section
-            // or wanted key. Everything in that span is replaced by one line.
+            // The old value spans from the key row up to the row before the next comment, section,
+            // wanted key or row not continued by a backslash. Everything in that span is replaced by one line.
             if (blnFindedSec && blnFindedKeyName)
             {
                 for (int i = intOffsetRow + 1; i < arrRows.Length; i++)
                 {
                     //コメントか、セクション、又は既存のキー名を見つけた場合
-                    if (Regex.Match(arrRows[i], REGEX_COMMENT).Success ||
+                    if (!arrRows[i - 1].EndsWith("\\") ||
+                        Regex.Match(arrRows[i], REGEX_COMMENT).Success ||
                         Regex.Match(arrRows[i], REGEX_SECTION).Success ||
                         (Regex.Match(arrRows[i], REGEX_KEYNAME).Success && lstKeyNames.Contains(arrRows[i].Substring(0, arrRows[i].IndexOf('=')).Trim())))
                     {
