@@ -16,8 +16,9 @@ namespace Tests
             return new ResourceManager("BRIVIMEX.ES.SWAT.PropertyEdit.Properties.Resources", typeof(PropertyEdit).Assembly).GetString(name);
         }
 
-        /// <summary>An assembly with one part, both saved, the assembly open and active.</summary>
-        private static string OpenAssembly(SldWorks app, out string partPath)
+        /// <summary>An assembly with one part, both saved, the assembly open and active; with
+        /// missing, also a component whose file is gone, so its model is not loaded.</summary>
+        private static string OpenAssembly(SldWorks app, out string partPath, bool missing = false)
         {
             string dir = Cad.NewFolder();
             var part = new DocData { Type = (int)swDocumentTypes_e.swDocPART };
@@ -29,6 +30,7 @@ namespace Tests
             var asm = new DocData { Type = (int)swDocumentTypes_e.swDocASSEMBLY };
             asm.Configurations.Add(new ConfigData { Name = "Default", Properties = { new PropData { Name = "PartNo", Value = "A-1" } } });
             asm.Components.Add(new ComponentData { Name = "part1-1", Path = "part1.SLDPRT", Configuration = "Default" });
+            if (missing) asm.Components.Add(new ComponentData { Name = "gone-1", Path = "gone.SLDPRT", Configuration = "Default" });
             string asmPath = Path.Combine(dir, "asm1.SLDASM");
             asm.Save(asmPath);
             int errors = 0, warnings = 0;
@@ -64,7 +66,7 @@ namespace Tests
         {
             var app = Cad.Fresh();
             string partPath;
-            string asmPath = OpenAssembly(app, out partPath);
+            string asmPath = OpenAssembly(app, out partPath, true);
             using (var ui = new UiDriver(form =>
             {
                 Edit(form, "part1.SLDPRT", "Material", "Aluminium");

@@ -762,14 +762,15 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
             result = Message.ShowOKCancelMessage(PropertyEdit.DLL_NAME, Resources.MSG_004);
             if (result == DialogResult.OK)
             {
-                // Every listed model is saved, components included. A model listed once per
-                // configuration is saved once per entry.
+                // Every listed model is saved, components included, and a component whose model
+                // is not loaded is skipped. A model listed once per configuration is saved once
+                // per entry.
                 int arg0 = (int)swSaveAsOptions_e.swSaveAsOptions_SaveReferenced;
                 int arg1 = 1;                    
                 int arg2 = 2;
                 foreach (StructAssemblyInfo item in ListAssmInfo)
                 {
-                    item.swModel1.Save3(arg0, ref arg1, ref arg2);
+                    item.swModel1?.Save3(arg0, ref arg1, ref arg2);
                 }
             }
 
@@ -1137,14 +1138,17 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
                             AssmInfo.ParentName = FileName;
 
                             string[] swCompConfs;
-                            swCompConfs = (string[])AssmInfo.swModel1.GetConfigurationNames();
-                            // One entry is added per configuration. AddListAssmInfo drops path and
-                            // configuration pairs already present, so a repeated component adds
-                            // nothing new, but its subtree is still walked.
-                            for (int swCompConfsCnt = AssmInfo.swModel1.GetConfigurationCount(), swCompConfsNo = 0; swCompConfsNo < swCompConfsCnt; swCompConfsNo++)
+                            if (AssmInfo.swModel1 != null)
                             {
-                                AssmInfo.ConfigName = swCompConfs[swCompConfsNo];
-                                AddListAssmInfo(ref _ListAssmInfo, AssmInfo, ins);
+                                swCompConfs = (string[])AssmInfo.swModel1.GetConfigurationNames();
+                                // One entry is added per configuration. AddListAssmInfo drops path and
+                                // configuration pairs already present, so a repeated component adds
+                                // nothing new, but its subtree is still walked.
+                                for (int swCompConfsCnt = AssmInfo.swModel1.GetConfigurationCount(), swCompConfsNo = 0; swCompConfsNo < swCompConfsCnt; swCompConfsNo++)
+                                {
+                                    AssmInfo.ConfigName = swCompConfs[swCompConfsNo];
+                                    AddListAssmInfo(ref _ListAssmInfo, AssmInfo, ins);
+                                }
                             }
 
                             if (supFlg == 1)
@@ -1300,6 +1304,12 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
             // ListPropInfo[i] and ListPropConfigInfo[i] belong to ListAssmInfo[i].
             foreach (StructAssemblyInfo fileInfo in ListAssmInfo)
             {
+                if (fileInfo.swModel1 == null)
+                {
+                    ListPropInfo.Add(new StructPropInfo());
+                    ListPropConfigInfo.Add(new StructPropConfigInfo());
+                    continue;
+                }
                 swCustPropMgr = ((ModelDocExtension)fileInfo.swModel1.Extension).get_CustomPropertyManager("");                
                 propInfo.PropNum = swCustPropMgr.GetAll(ref propInfo.PropNames, ref propInfo.PropTypes, ref propInfo.PropValues);
                 ListPropInfo.Add(propInfo);
