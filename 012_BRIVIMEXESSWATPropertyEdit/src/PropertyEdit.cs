@@ -57,13 +57,16 @@ namespace BRIVIMEX.ES.SWAT.PropertyEdit
 				// Null when the document has no design table; then the Updatable check is skipped
 				// and the dialog opens.
 				DesignTable swDesTab = (DesignTable)swModel.GetDesignTable();
+				bool updatable = true;
 				if (swDesTab != null)
 				{
 					// EditFeature runs before Updatable is read, so the check sees the table as
 					// opened for editing.
 					swDesTab.EditFeature();
+					updatable = swDesTab.Updatable;
+					swDesTab.Detach();
 				}
-				if (swDesTab != null && !swDesTab.Updatable)
+				if (!updatable)
 				{
 					//762-配置表の編集ができません 計算定義済のプロパティがあるため、置換情報の編集はできません。置換情報を編集する場合は着色や計算定義を削除してください。
 					Message.ShowWarningMessage(DLL_NAME, Properties.Resources.MSG_008);

@@ -24,5 +24,8 @@ namespace SolidWorks.Interop.sldworks
         {
             get { return editing && !Data.Text.Split('\n').SelectMany(r => r.Split('\t')).Any(c => c.Trim().StartsWith("=")); }
         }
+
+        /// <summary>Closes the table opened for editing.</summary>
+        public void Detach() { editing = false; }
     }
 }
