@@ -59,9 +59,12 @@ namespace BRIVIMEX.ES.SWAT.ShowFileVersion
             processingThread.Priority = ThreadPriority.Lowest;
             processingThread.Start();
 
-            // This pause gives the new thread time to create the window handle, which SetMessage,
+            // This wait lasts until the new thread has created the window handle, which SetMessage,
             // SetVisible and Finish need for Invoke.
-            Thread.Sleep(100);
+            do
+            {
+                Thread.Sleep(100);
+            } while (!IsHandleCreated);
             
             // Only the reference is dropped; the thread keeps running until the dialog closes.
             processingThread = null;
