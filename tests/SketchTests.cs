@@ -167,6 +167,8 @@ namespace Tests
                 var form = Start(app);
                 UiDriver.Get<TextBox>(form, "textBox1").Text = "0";
                 ((SketchPoint)first.GetEndPoint2()).Select4(false, null);
+                // Picked again, the radius is refused again, without a second message.
+                ((SketchPoint)first.GetEndPoint2()).Select4(false, null);
                 Assert.Equal(new[] { "Enter a radius from 0.0001 to 100000 mm." }, ui.Messages);
                 form.Close();
             }

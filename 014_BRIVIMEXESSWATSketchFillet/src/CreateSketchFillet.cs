@@ -861,6 +861,9 @@ namespace BRIVIMEX.ES.SWAT.SketchFillet {
                 textErrorFlg = true;
                 swSelMgr.DeSelect(1);
                 return false;
+            } else if (result < 0.0001 || result > 100000 || boolStatus != true) {
+                swSelMgr.DeSelect(1);
+                return false;
             } else {
                 // The text is read in millimetres and divided by 1000 to get the metres the API
                 // uses. Example: 5 becomes 0.005. The accepted range is 0.0001 to 100000 as typed.
