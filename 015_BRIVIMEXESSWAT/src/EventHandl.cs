@@ -288,10 +288,18 @@ namespace BRIVIMEX.ES.SWAT
         {
             // The relabel runs once, 500 ms later (period -1 means no repeat), on a thread-pool
             // thread instead of inside the notification call.
-            System.Threading.Timer m_timer
+            System.Threading.Timer m_timer = null;
+            m_timer
                 = new System.Threading.Timer(o =>
                     {
-                        edit.Edit(swView);
+                        try
+                        {
+                            edit.Edit(swView);
+                        }
+                        finally
+                        {
+                            m_timer.Dispose();
+                        }
                     }, null, 500, -1);
         }
     }
