@@ -2626,7 +2626,10 @@ namespace BRIVIMEX.ES.SWAT
 				this.cs.CommandFinished += new BRIVIMEX.ES.SWAT.ConditionalSuppress.CommandFinishedEventHandler(this.cs_CommandFinished);
 				this.cs.Run();
 			}
-			runningFunction = false;
+			else
+			{
+				runningFunction = false;
+			}
 		}
 
 		/// <summary>
