@@ -22,9 +22,9 @@ namespace TemplateDesign.Common
         /// <returns></returns>
         public bool func_packAndGo(List<string> orgFileName, List<string> changeFileName)
         {
-            // Returns true when the save step runs without an exception or when the source
-            // document is not open, and false only when an exception is caught. The save result
-            // itself is not checked.
+            // Returns true when the save step runs without an exception and every packaged
+            // document reports a successful save. Returns false when the source document is not
+            // open, when any save status is not success, or when an exception is caught.
             bool retFlg = true;
             PackAndGo swPackAndGo = null;
             object DocumentNames = null;
@@ -73,14 +73,17 @@ namespace TemplateDesign.Common
                     swPackAndGo.GetDocumentSaveToNames(out DocumentNames, out SaveToNames);
                     // The packaged copies are written but not opened. swModel stays the document
                     // open at the original path.
-                    swModel.Extension.SavePackAndGo(swPackAndGo);
+                    int[] saveStatus = (int[])swModel.Extension.SavePackAndGo(swPackAndGo);
+                    if (saveStatus != null && saveStatus.Any(s => s != (int)swPackAndGoSaveStatus_e.swPackAndGoSaveStatus_Succeed))
+                    {
+                        retFlg = false;
+                    }
                     //パッケージ後のファイルはオープンされていないので利用が必要ならスワップを検討       
                 }
                 else
                 {
-                    // This exception is only created, never thrown, so an unopened root document
-                    // still returns true without saving.
-                    Exception ex = new Exception();
+                    // An unopened root document is reported as a failure through the catch below.
+                    throw new Exception();
                 }
             }
             catch (Exception ex)

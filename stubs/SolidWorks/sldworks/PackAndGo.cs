@@ -8,6 +8,7 @@ namespace SolidWorks.Interop.sldworks
     using System.IO;
     using System.Linq;
     using System.Runtime.InteropServices;
+    using SolidWorks.Interop.swconst;
 
     public class PackAndGo
     {
@@ -103,7 +104,7 @@ namespace SolidWorks.Interop.sldworks
             var result = new int[from.Count];
             for (int i = 0; i < from.Count; i++)
             {
-                if (!File.Exists(from[i])) { result[i] = 1; continue; }
+                if (!File.Exists(from[i])) { result[i] = (int)swPackAndGoSaveStatus_e.swPackAndGoSaveStatus_Fail; continue; }
                 var data = DocData.Load(from[i]);
                 Func<string, string> moved = p =>
                 {
