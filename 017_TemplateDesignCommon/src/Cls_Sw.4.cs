@@ -120,7 +120,7 @@ namespace TemplateDesign.Common
                 case (int)swWzdHoleType_e.swWzdHammerHeadPartialHole:
                 case (int)swWzdHoleType_e.swWzdHammerHeadThroughAll:
                     // ハンマーヘッド
-                    if (holeData.Type == (int)swWzdHoleType_e.swWzdHammerHeadThroughAll || holeData.Type == (int)swWzdHoleType_e.swWzdHammerHeadPartialHole)
+                    if (holeData.Type == (int)swWzdHoleType_e.swWzdHammerHeadThroughAll)
                     {
                         dmtr1 = Cls_Utility.func_Round(holeData.ThruHoleDiameter * 1000, 1);
                         dpth1 = Cls_Utility.func_Round(holeData.ThruHoleDepth * 1000, 1);
@@ -400,7 +400,7 @@ namespace TemplateDesign.Common
                 case (int)swDocumentTypes_e.swDocPART:
                     PartDoc swPart = (PartDoc)swModel;
                     // The false argument asks for all solid bodies, not only visible ones.
-                    swBodyArray = (object[])swPart.GetBodies2((int)swBodyType_e.swSolidBody, false);
+                    swBodyArray = (object[])swPart.GetBodies2((int)swBodyType_e.swSolidBody, false) ?? new object[] { };
                     break;
 
                 case (int)swDocumentTypes_e.swDocASSEMBLY:
@@ -414,15 +414,15 @@ namespace TemplateDesign.Common
                     for (int i = 0; i < count; i++)
                     {
                         Component2 swComp = (Component2)swCompArray[i];
-                        // This reads GetModelDoc2 for each component and calls GetType on it
-                        // without a null check.
-                        if (((ModelDoc2)swComp.GetModelDoc2()).GetType() == (int)swDocumentTypes_e.swDocPART)
+                        // This reads GetModelDoc2 for each component and skips it when no model
+                        // document is loaded.
+                        if (((ModelDoc2)swComp.GetModelDoc2())?.GetType() == (int)swDocumentTypes_e.swDocPART)
                         {
                             object CompVisibleProp = new object();
                             // GetBodies3 gives bodies in assembly space, so in an assembly the
                             // boxes come out in assembly coordinates. The visibility output is not
                             // used.
-                            All_swBodyArray.AddRange((object[])swComp.GetBodies3((int)swBodyType_e.swSolidBody, out CompVisibleProp));
+                            All_swBodyArray.AddRange((object[])swComp.GetBodies3((int)swBodyType_e.swSolidBody, out CompVisibleProp) ?? new object[] { });
                         }
                     }
                     swBodyArray = All_swBodyArray.ToArray();
