@@ -86,18 +86,13 @@ namespace TemplateDesign.Common
                 return bResult;
             }
 
-            Excel.Range tmpRange = null;
             Excel.Range tmpRange2 = null;
             Excel.Names xlsNames = null;
             Excel.Name xlsName = null;
             try
             {
-                // SpecialCells(xlCellTypeLastCell) looks up the last used cell of the source
-                // sheet, so its Row is an absolute sheet row and not a count of rows in xlsRange.
-                // It equals the row count only when xlsRange starts in row 1.
-                tmpRange = xlsRange.SpecialCells(Excel.XlCellType.xlCellTypeLastCell, Type.Missing);
-                int rangeRowCount = tmpRange.Row;
-                // Example: startRow 5 with a last-cell row of 10 gives "A5:B14", a two-column
+                int rangeRowCount = xlsRange.Rows.Count;
+                // Example: startRow 5 with a source of 10 rows gives "A5:B14", a two-column
                 // target of 10 rows.
                 string rangeStr = "A" + startRow.ToString() + ":B" + (startRow + rangeRowCount - 1).ToString();
                 tmpRange2 = xlsSheet.get_Range(rangeStr);
@@ -106,10 +101,9 @@ namespace TemplateDesign.Common
                 // Excel's array-assignment rules.
                 tmpRange2.set_Value(Type.Missing, xlsRange);
                 xlsNames = xlsSheet.Names;
-                // The loop runs from the source range's own first row to the last-cell row and
-                // indexes xlsRange[i, 1] relative to that range. The two line up only when
-                // xlsRange starts in row 1.
-                for (int i = xlsRange.Row; i <= rangeRowCount; i++)
+                // The loop runs over each row of the source range and indexes xlsRange[i, 1]
+                // relative to that range.
+                for (int i = 1; i <= rangeRowCount; i++)
                 {
                     Excel.Name tmpName = null;
                     try
@@ -138,7 +132,6 @@ namespace TemplateDesign.Common
                 ReleaseComObject(xlsName);
                 ReleaseComObject(xlsNames);
                 ReleaseComObject(tmpRange2);
-                ReleaseComObject(tmpRange);
             }
             return bResult;
         }
@@ -607,9 +600,8 @@ namespace TemplateDesign.Common
                 if (value.Length > 0)
                 {
                     xlsCells = xlsSheet.Cells;
-                    // Cells.get_Range(row, column) passes the two numbers as the Cell1 and Cell2
-                    // arguments.
-                    xlsCell = xlsCells.get_Range(row, column);
+                    // Cells[row, column] returns the single cell at that position.
+                    xlsCell = xlsCells[row, column];
                     // The value is always prefixed with "=" without checking for a leading one, so
                     // "=A1" would become "==A1". An empty value leaves the cell untouched and only
                     // the name is added.

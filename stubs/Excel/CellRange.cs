@@ -29,6 +29,12 @@ namespace Microsoft.Office.Interop.Excel
 
         public int Column { get; private set; }
 
+        /// <summary>The number of cells in the range.</summary>
+        public int Count { get { return (lastRow - Row + 1) * (lastColumn - Column + 1); } }
+
+        /// <summary>The range's rows, as its first column, so Count is the number of rows.</summary>
+        public Range Rows { get { return new CellRange(sheet, Row, Column, lastRow, Column); } }
+
         private IXLCell Cell { get { return sheet.Sheet.Cell(Row, Column); } }
 
         private IXLRange Block { get { return sheet.Sheet.Range(Row, Column, lastRow, lastColumn); } }
@@ -98,10 +104,9 @@ namespace Microsoft.Office.Interop.Excel
 
         internal string Address { get { return Block.RangeAddress.ToStringFixed(XLReferenceStyle.A1, true); } }
 
-        /// <summary>An address ("A1", "A1:B3"), a defined name, a range, or a (row, column) pair.</summary>
+        /// <summary>An address ("A1", "A1:B3"), a defined name or a range.</summary>
         public Range get_Range(object Cell1, object Cell2 = null)
         {
-            if (Cell1 is int && Cell2 is int) return At((int)Cell1, (int)Cell2);
             var first = Resolve(Cell1);
             if (Cell2 == null || Cell2 == Type.Missing) return first;
             var second = Resolve(Cell2);

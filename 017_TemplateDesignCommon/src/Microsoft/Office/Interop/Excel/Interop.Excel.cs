@@ -135,6 +135,13 @@ namespace Microsoft.Office.Interop.Excel
             get;
         }
 
+        [DispId(0x76)]
+        int Count
+        {
+            [DispId(0x76), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+        }
+
         /// <summary>
         /// Default member taking row and column, so cells[row, col] reads a single cell; indexes
         /// start at 1.
@@ -196,6 +203,14 @@ namespace Microsoft.Office.Interop.Excel
         int Row
         {
             [DispId(0x101), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+        }
+
+        [DispId(0x102)]
+        Range Rows
+        {
+            [DispId(0x102), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
 
