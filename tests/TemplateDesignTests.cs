@@ -314,6 +314,11 @@ namespace Tests
                 Assert.Equal(new[] { "Enter a model ID.", "The model ID is not set. Set it with the model ID setting first.",
                     "The definition file was not found: " + Path.Combine(dir, "sizes", XmlDefinitionFileInfo.D_SIZE_DEFINITION_FILE_NAME) }, ui.Messages);
             }
+            // A definition file that cannot be read is not overwritten.
+            string file = Path.Combine(dir, "sizes", XmlDefinitionFileInfo.D_SIZE_DEFINITION_FILE_NAME);
+            File.WriteAllText(file, "<broken");
+            Assert.False(XmlDefinitionFileInfo.Save(XmlDefinitionFileInfo.Load(file)));
+            Assert.Equal("<broken", File.ReadAllText(file));
         }
     }
 }

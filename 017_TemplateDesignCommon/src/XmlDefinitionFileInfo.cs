@@ -98,8 +98,8 @@ namespace TemplateDesign.Common
 
             FileStream stream = null;
 
-            // Any failure in opening or deserializing is swallowed; callers see fileExistFlg still
-            // 0 and cannot tell a corrupt file from an absent one.
+            // Any failure in opening or deserializing is swallowed; fileExistFlg stays 0 and the
+            // path is left empty so a later Save cannot overwrite the unreadable file.
             try
             {
                 //XmlSerializerオブジェクトの作成
@@ -118,13 +118,14 @@ namespace TemplateDesign.Common
             }
             catch
             {
+                FilePath = string.Empty;
             }
             finally
             {
                 if (stream != null)
                     stream.Close();
-                // Runs even on failure so the returned object always remembers the path, letting
-                // Save write back to the same file later.
+                // Runs even on failure; the path is kept when the file loaded or was absent,
+                // letting Save write back to the same file later.
                 config.FilePath = FilePath;
             }
 
@@ -244,10 +245,9 @@ namespace TemplateDesign.Common
         public List<String> GetPropertyDefByPropertyType(Model model, String propertyType)
         {
             List<String> typeDef = new List<string>();
-            if (model != null)
+            if (model != null && model.Types != null)
             {
-                // Throws if the model has no Types list, since only the model itself is
-                // null-checked.
+                // Both the model and its Types list are null-checked before the scan.
                 foreach (Type Type in model.Types)
                 {
                     if (Type.PropertyType.Equals(propertyType))
