@@ -215,6 +215,11 @@ namespace Tests
             });
             Assert.Equal(new[] { "Saved settings exist for this model. Load them?" }, messages);
             Assert.Equal(new[] { "未設定", "設定済", "設定済", "設定済", "設定済" }, labels);
+
+            // With a component fewer the saved tree no longer matches, so it is not offered.
+            ((object[])((AssemblyDoc)app.ActiveDoc).GetComponents(true)).Cast<Component2>().Single(c => c.Name2 == "Part2-1")
+                .SetSuppression2((int)swComponentSuppressionState_e.swComponentSuppressed);
+            Assert.Empty(UserMenu(app, form => form.Close()));
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using SolidWorks.Interop.swconst;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using TemplateDesign.Common;
 using TemplateDesign.convertData;
@@ -26,6 +27,9 @@ namespace TemplateDesign.Menu
 
         /// <summary>未設定</summary>
         private const string D_NOT_SET = "未設定";
+
+        /// <summary>追加</summary>
+        private const string D_PROCESS_ADD = "追加";
 
         /// <summary>メインウィンドウ</summary>
         private SldWorks swApp;
@@ -154,8 +158,9 @@ namespace TemplateDesign.Menu
                 int index = 1;
                 // Entry 0 of the saved list is never compared. Matching starts at entry 1 against
                 // the first unsuppressed top-level component at level 1, and the index is shared
-                // through the recursion by ref.
-                isSame = compareCompo(swModel, xmlInfo.FrmReCombineCompoSettingList, ref index, 1);
+                // through the recursion by ref. Saved entries left after the walk must all be
+                // components that the swap adds, which the assembly does not hold yet.
+                isSame = compareCompo(swModel, xmlInfo.FrmReCombineCompoSettingList, ref index, 1) && xmlInfo.FrmReCombineCompoSettingList.Skip(index).All(c => D_PROCESS_ADD.Equals(c.process));
             }
 
             // 一致している場合、読込確認メッセージ表示
@@ -567,6 +572,11 @@ namespace TemplateDesign.Menu
 
 
             // The step flags are taken from the label text, not from the tree itself.
+            xmlInfo.ReCombineFlg = 0;
+            xmlInfo.ChangeSizeFlg = 0;
+            xmlInfo.ChangePropertyFlg = 0;
+            xmlInfo.ChangeStatusFlg = 0;
+            xmlInfo.ConvertDataFlg = 0;
             if (lbl_Recombine.Text.Equals(D_CONFIGURED))
             {
                 xmlInfo.ReCombineFlg = 1;
