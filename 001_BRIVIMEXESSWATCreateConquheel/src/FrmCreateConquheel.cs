@@ -717,8 +717,8 @@ namespace BRIVIMEX.ES.SWAT.CreateConquheel
             
             int nType = (int)swSelectType_e.swSelDATUMPLANES;
             // The plane under the active sketch is captured here, before the sketch is closed.
-            // Line 709 reselects it to open the second sketch on the same plane. Moving this call
-            // below InsertSketch would lose the active sketch it reads from.
+            // entitySketch.Select4 below reselects it to open the second sketch on the same
+            // plane. Moving this call below InsertSketch would lose the active sketch it reads from.
             Entity entitySketch = (Entity) swSketch.GetReferenceEntity(ref nType);
 
             // 歯底円作成
@@ -769,7 +769,7 @@ namespace BRIVIMEX.ES.SWAT.CreateConquheel
                 // The involute starts on the base circle. When the root circle lies inside the
                 // base circle, a radial line from the center to the start of the curve closes the
                 // flank down to the root. When it does not, no line is made and the curve is
-                // trimmed at the center line instead (see line 767).
+                // trimmed at the center line instead (TrimInvoluteCurvesInnerBottom).
                 involuteBeginAxesM = this.GetInvoluteBeginAxes(involuteCurve);
                 centerFromInvoluteLine = CreateCenterFromInvoluteLine(centerAxesM, involuteBeginAxesM);
             }
@@ -1067,8 +1067,8 @@ namespace BRIVIMEX.ES.SWAT.CreateConquheel
         private SketchSegment CreateInvoluteCurve(doubleAxes centerAxesM, double baseDiameterMm)
         {
             bool isError = false;
-            double baseRadiusM = baseDiameterMm / 2.0;
-            SketchSegment involuteCurve = ClassCalcInv.CalcInv(this.swApp, baseRadiusM, 0, 45, 2, 0.0, out isError);
+            double baseRadiusMm = baseDiameterMm / 2.0;
+            SketchSegment involuteCurve = ClassCalcInv.CalcInv(this.swApp, baseRadiusMm, 0, 45, 2, 0.0, out isError);
 
             involuteCurve.Select4(false, null);
             // The selected curve is translated by the center coordinates (in metres), so the flank
@@ -1156,8 +1156,8 @@ namespace BRIVIMEX.ES.SWAT.CreateConquheel
 
         #region 構造体宣言
         /// <summary>
-        /// A value type, so assigning it copies X and Y. The local at line 956 is usable only after
-        /// both fields are set.
+        /// A value type, so assigning it copies X and Y. A local of it is usable only after both
+        /// fields are set.
         /// </summary>
         private struct doubleAxes
         {
