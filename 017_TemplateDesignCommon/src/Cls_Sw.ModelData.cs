@@ -447,8 +447,8 @@ namespace TemplateDesign.Common
             bool rt_bl = true;
             try
             {
-                // A type of 1 is treated as a part document. Any other type counts as a failure.
-                if (swModel.GetType() == 1)
+                // Only a part document is handled. Any other type counts as a failure.
+                if (swModel.GetType() == (int)swDocumentTypes_e.swDocPART)
                 {
                     PartDoc swPartDoc = (PartDoc)swModel;
                     // The set call's own result is not used. Success is decided only by reading
@@ -490,7 +490,7 @@ namespace TemplateDesign.Common
             string rt_str = "";
             try
             {
-                if (swModel.GetType() == 1)
+                if (swModel.GetType() == (int)swDocumentTypes_e.swDocPART)
                 {
                     PartDoc swPartDoc = (PartDoc)swModel;
                     string retDBName = "";
@@ -818,10 +818,9 @@ namespace TemplateDesign.Common
                 //を指定する方法もあるが、いったんこれで編集まで促す、他も対応する。
                 if (startFlg)
                 {
-                    // A type of 2 is treated as an assembly. Starting an edit on a subassembly
-                    // goes back to editing the top assembly instead of going into it. Parts go
-                    // into edit mode with EditPart2.
-                    if (((ModelDoc2)swComp.GetModelDoc2()).GetType() == 2)
+                    // Starting an edit on a subassembly goes back to editing the top assembly
+                    // instead of going into it. Parts go into edit mode with EditPart2.
+                    if (((ModelDoc2)swComp.GetModelDoc2()).GetType() == (int)swDocumentTypes_e.swDocASSEMBLY)
                     {
                         ((AssemblyDoc)swTopModel).EditAssembly();
                     }
