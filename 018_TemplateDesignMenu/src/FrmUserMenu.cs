@@ -28,9 +28,6 @@ namespace TemplateDesign.Menu
         /// <summary>未設定</summary>
         private const string D_NOT_SET = "未設定";
 
-        /// <summary>追加</summary>
-        private const string D_PROCESS_ADD = "追加";
-
         /// <summary>メインウィンドウ</summary>
         private SldWorks swApp;
 
@@ -160,7 +157,7 @@ namespace TemplateDesign.Menu
                 // the first unsuppressed top-level component at level 1, and the index is shared
                 // through the recursion by ref. Saved entries left after the walk must all be
                 // components that the swap adds, which the assembly does not hold yet.
-                isSame = compareCompo(swModel, xmlInfo.FrmReCombineCompoSettingList, ref index, 1) && xmlInfo.FrmReCombineCompoSettingList.Skip(index).All(c => D_PROCESS_ADD.Equals(c.process));
+                isSame = compareCompo(swModel, xmlInfo.FrmReCombineCompoSettingList, ref index, 1) && xmlInfo.FrmReCombineCompoSettingList.Skip(index).All(c => FrmRecombineCompo.D_PROCESS_ADD.Equals(c.process));
             }
 
             // 一致している場合、読込確認メッセージ表示

@@ -20,7 +20,7 @@ namespace TemplateDesign.RecombineCompo
         private const string D_PROCESS_REFERENCE_SWITCHING = "参照切替";
         private const string D_PROCESS_REPLACEMENT = "置換";
         private const string D_PROCESS_DELETE = "削除";
-        private const string D_PROCESS_ADD = "追加";
+        internal const string D_PROCESS_ADD = "追加";
 
         private readonly SldWorks swApp;
         private readonly Cls_Sw clsSW = new Cls_Sw();
