@@ -60,11 +60,12 @@ namespace BRIVIMEX.ES.SWAT.ShowFileVersion
             processingThread.Start();
 
             // This wait lasts until the new thread has created the window handle, which SetMessage,
-            // SetVisible and Finish need for Invoke.
+            // SetVisible and Finish need for Invoke, or until that thread has ended (as
+            // ProgressDialog.Close waits).
             do
             {
                 Thread.Sleep(100);
-            } while (!IsHandleCreated);
+            } while (!IsHandleCreated && processingThread.IsAlive);
             
             // Only the reference is dropped; the thread keeps running until the dialog closes.
             processingThread = null;
