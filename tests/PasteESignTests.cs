@@ -55,7 +55,17 @@ namespace Tests
         {
             CheckInDrawing("Approved");
             ModelDoc2 doc = null;
-            var messages = Pdm.Drive(() => new BRIVIMEX.ES.EPDM.PasteESign.SignSetting().ShowDialog(), (Action<Form>)(setting =>
+            var messages = Pdm.Drive(() => Pdm.Command(vault, "Paste E-Sign", drawing), (Action<Form>)(main =>
+            {
+                Assert.False(UiDriver.Get<Button>(main, "btnExe").Enabled);
+                UiDriver.Click(main, "btnSet");
+                var grid = UiDriver.Get<DataGridView>(main, "dgvSelList");
+                Assert.Equal(new[] { "Item", "Drawn", "Checked" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                Pick(grid, 1, tanaka);
+                Pick(grid, 2, sato);
+                doc = (ModelDoc2)Cad.App.ActiveDoc;
+                UiDriver.Click(main, "btnExe");
+            }), (Action<Form>)(setting =>
             {
                 UiDriver.Get<TextBox>(setting, "txtTiffOut").Text = "Approved";
                 UiDriver.Get<RadioButton>(setting, "rdoFix").Checked = true;
@@ -66,16 +76,7 @@ namespace Tests
                 positions.Rows.Add("Approval", "Checked", "140", "50", "30", "15");
                 UiDriver.Click(setting, "btnSave");
             }));
-            messages.AddRange(Pdm.Drive(() => Pdm.Command(vault, "Paste E-Sign", drawing), (Action<Form>)(main =>
-            {
-                var grid = UiDriver.Get<DataGridView>(main, "dgvSelList");
-                Assert.Equal(new[] { "Item", "Drawn", "Checked" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
-                Pick(grid, 1, tanaka);
-                Pick(grid, 2, sato);
-                doc = (ModelDoc2)Cad.App.ActiveDoc;
-                UiDriver.Click(main, "btnExe");
-            })));
-            Assert.Equal(new[] { "Save the settings?", "The stamped drawing was saved as TIFF." }, messages);
+            Assert.Equal(new[] { "There are no settings yet. Make them with Settings.", "Save the settings?", "The stamped drawing was saved as TIFF." }, messages);
             var pictures = doc.Data.Records.Where(r => r.Kind == "SketchPicture").ToList();
             Assert.Equal(new[] { tanaka, sato }, pictures.Select(p => p.Text));
             Assert.Equal(new[] { 0.085, 0.0425, 0.03, 0.015 }, pictures[0].Values.Select(v => Math.Round(v, 6)));

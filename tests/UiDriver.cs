@@ -29,10 +29,13 @@ namespace Tests
 
         private void Tick(object sender, EventArgs e)
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            var forms = Application.OpenForms.Cast<Form>().ToList();
+            // A form whose Load shows a message is handed on only after the message is answered.
+            bool asking = forms.Any(f => f.Visible && f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null);
+            foreach (Form form in forms)
             {
-                if (!form.Visible || !seen.Add(form)) continue;
                 var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (!form.Visible || (asking && text == null) || !seen.Add(form)) continue;
                 if (text == null)
                 {
                     OnForm?.Invoke(form);

@@ -188,6 +188,7 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
         GetIniInfo();
         GetSignList();
         SetDataGrid();
+        btnExe.Enabled = true;
       }
     }
 
