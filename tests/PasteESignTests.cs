@@ -96,8 +96,10 @@ namespace Tests
                 Pick(UiDriver.Get<DataGridView>(main, "dgvSelList"), 1, tanaka);
                 doc = (ModelDoc2)Cad.App.ActiveDoc;
                 UiDriver.Click(main, "btnExe");
+                Cad.App.NewDocument("Part.prtdot", 0, 0, 0);
+                UiDriver.Click(main, "btnExe");
             }));
-            Assert.Equal(new[] { "The drawing's workflow state does not allow stamping." }, messages);
+            Assert.Equal(new[] { "The drawing's workflow state does not allow stamping.", "Open a drawing first." }, messages);
             Assert.Empty(doc.Data.Records);
             Assert.Empty(Directory.GetFiles(tiff));
             Assert.Equal(new[] { "Select a drawing file." }, Pdm.Drive(() => Pdm.Command(vault, "Paste E-Sign", Path.ChangeExtension(drawing, ".SLDPRT"))));

@@ -388,7 +388,7 @@ namespace BRIVIMEX.ES.EPDM.PasteESign
         this.swDDoc = (SolidWorks.Interop.sldworks.DrawingDoc)this.swDoc;
       }
 
-      if (((SolidWorks.Interop.sldworks.DrawingDoc)((SolidWorks.Interop.sldworks.ModelDoc2)this.swApp.ActiveDoc) == null))
+      if ((this.swApp.ActiveDoc as SolidWorks.Interop.sldworks.DrawingDoc) == null)
       {
         Common.Message.ShowWarningMessage(Properties.Resources.APP_006, Properties.Resources.MSG_093);
         try
