@@ -261,6 +261,12 @@ namespace Tests
             {
                 new BRIVIMEX.ES.SWAT.MaterialPropertyEdit.MaterialPropertyEdit(app).Run();
                 Assert.Equal(new[] { "Save the assembly before editing the materials of its parts." }, ui.Messages);
+                app.CloseAllDocuments(true);
+                var edit = new BRIVIMEX.ES.SWAT.MaterialPropertyEdit.MaterialPropertyEdit(app);
+                bool finished = false;
+                edit.CommandFinished += (sender, e) => finished = true;
+                edit.Run();
+                Assert.True(finished);
             }
         }
     }

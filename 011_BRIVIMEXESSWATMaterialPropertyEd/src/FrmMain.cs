@@ -454,7 +454,7 @@ namespace BRIVIMEX.ES.SWAT.MaterialPropertyEdit
         private void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             //選択状態の解除
-            ((ModelDoc2)_swApp.ActiveDoc).ClearSelection2(true);
+            ((ModelDoc2)_swApp.ActiveDoc)?.ClearSelection2(true);
             // Raised after the selection is cleared, so the caller receives the document with
             // nothing selected.
             this.OnCommandFinished(e);
