@@ -4086,9 +4086,13 @@ namespace BRIVIMEX.ES.SWAT.PrintOut
                                 }
                             }
                         }
-                        saveResult = swAssembly.SaveAs3(outputFileName,
-                                                        (int)swSaveAsVersion_e.swSaveAsCurrentVersion,
-                                                        (int)swSaveAsOptions_e.swSaveAsOptions_Silent);
+                        // A failed part save keeps its error code: the assembly is then not saved.
+                        if (saveResult == 0)
+                        {
+                            saveResult = swAssembly.SaveAs3(outputFileName,
+                                                            (int)swSaveAsVersion_e.swSaveAsCurrentVersion,
+                                                            (int)swSaveAsOptions_e.swSaveAsOptions_Silent);
+                        }
                     }
 
                     // 結果
