@@ -185,6 +185,15 @@ namespace Tests
                 Invoke(edit, "dgvTableData_CellValidated", grid, new DataGridViewCellEventArgs(4, 2));
                 Assert.Equal("M8 (x)", grid[4, 2].Value);
                 Assert.Empty(ui.Messages);
+                // Reversing a datum column turns that datum's axis of the triad.
+                grid.CurrentCell = grid[5, 1];
+                Invoke(edit, "MenuItem_Reverse_Click", null, System.EventArgs.Empty);
+                Assert.Equal(new[] { "-20", "-50" }, new[] { 1, 2 }.Select(r => (string)grid[5, r].Value));
+                grid.CurrentCell = grid[6, 1];
+                Invoke(edit, "MenuItem_Reverse_Click", null, System.EventArgs.Empty);
+                var triad = (TriadManipulator)doc.ModelViewManager.Shown.Single().GetSpecificManipulator();
+                Assert.Equal(new[] { -1.0, 0, 0 }, (double[])triad.XAxis.ArrayData);
+                Assert.Equal(new[] { 0, -1.0, 0 }, (double[])triad.YAxis.ArrayData);
 
                 Invoke(edit, "dgvTableData_CellContentClick", grid, new DataGridViewCellEventArgs(3, grid.Rows.Count - 1));
                 Click(doc, 0.07, 0.01);

@@ -1430,7 +1430,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 				}
 			}
 			dgvTableData.RefreshEdit();
-			if (dgvSetList[dgvTableData.CurrentCell.ColumnIndex - 3] == CreateHoleTable.DATUM1_LINK_NAME)
+			if (dgvSetList[dgvTableData.CurrentCell.ColumnIndex - 4] == CreateHoleTable.DATUM1_LINK_NAME)
 			{
 				if (datum1Direction == "P")
 				{
@@ -1441,7 +1441,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 					datum1Direction = "P";
 				}
 			}
-			else if (dgvSetList[dgvTableData.CurrentCell.ColumnIndex - 3] == CreateHoleTable.DATUM2_LINK_NAME)
+			else if (dgvSetList[dgvTableData.CurrentCell.ColumnIndex - 4] == CreateHoleTable.DATUM2_LINK_NAME)
 			{
 				if (datum2Direction == "P")
 				{
