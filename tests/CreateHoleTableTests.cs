@@ -155,6 +155,17 @@ namespace Tests
                 Assert.Equal("T01", doc.Data.Annotations.Single(a => a.Kind == "Table").Cells[4]);
                 Assert.True(File.Exists(csv));
 
+                // After a row of the reloaded table is deleted, the next row's edit is checked
+                // against its own values.
+                UiDriver.Click(main, "btnEdit");
+                edit = Open<EditTableData>();
+                grid = UiDriver.Get<DataGridView>(edit, "dgvTableData");
+                Invoke(edit, "dgvTableData_CellContentClick", grid, new DataGridViewCellEventArgs(1, 1));
+                grid[4, 1].Value = "M8 (x)";
+                Invoke(edit, "dgvTableData_CellValidated", grid, new DataGridViewCellEventArgs(4, 1));
+                Assert.Equal("M8 (x)", grid[4, 1].Value);
+                UiDriver.Click(edit, "btnCancel");
+
                 // Delete removes the notes, the table and the file.
                 datums.CurrentCell = datums[0, 0];
                 UiDriver.Click(main, "btnDelete");

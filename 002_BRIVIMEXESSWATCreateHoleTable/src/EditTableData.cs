@@ -532,8 +532,8 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 				if (dgvSizeValList.Count > 0)
 				{
 					dgvSizeValList.RemoveAt(i - headerNum);
-					chkValList.RemoveAt(i - headerNum);
 				}
+				chkValList.RemoveAt(i - headerNum);
 			}
      }
 
@@ -1499,8 +1499,8 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 				{
 					// Same row-minus-headerNum indexing as in delete-all.
 					dgvSizeValList.RemoveAt(e.RowIndex - headerNum);
-					chkValList.RemoveAt(e.RowIndex - headerNum);
 				}
+				chkValList.RemoveAt(e.RowIndex - headerNum);
 			}
 			else if (e.ColumnIndex == 3 && e.RowIndex == dgvTableData.Rows.Count - 1)
 			{
