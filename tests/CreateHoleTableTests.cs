@@ -105,6 +105,8 @@ namespace Tests
                 var job = new CreateHoleTable(app);
                 Assert.True(job.Run());
                 var main = Open<FrmMain>();
+                // The prefix is set, as another test leaves its own in the settings file.
+                UiDriver.Get<TextBox>(main, "txtTap").Text = "T";
                 AddTable(doc, main);
                 var edit = EditTable(main);
                 var grid = UiDriver.Get<DataGridView>(edit, "dgvTableData");
@@ -184,12 +186,14 @@ namespace Tests
             {
                 new CreateHoleTable(app).Run();
                 var main = Open<FrmMain>();
+                // The number prefix may hold double-byte characters.
+                UiDriver.Get<TextBox>(main, "txtTap").Text = "タップ";
                 AddTable(doc, main);
                 var edit = EditTable(main);
                 UiDriver.Click(edit, "btnAdd");
                 var grid = UiDriver.Get<DataGridView>(edit, "dgvTableData");
-                Assert.Equal(new[] { "T01", "M6", "20.00", "15.00" }, new[] { 2, 4, 5, 6 }.Select(c => (string)grid[c, 1].Value));
-                Assert.Equal(new[] { "T02", "M8", "50.00", "30.00" }, new[] { 2, 4, 5, 6 }.Select(c => (string)grid[c, 2].Value));
+                Assert.Equal(new[] { "タップ01", "M6", "20.00", "15.00" }, new[] { 2, 4, 5, 6 }.Select(c => (string)grid[c, 1].Value));
+                Assert.Equal(new[] { "タップ02", "M8", "50.00", "30.00" }, new[] { 2, 4, 5, 6 }.Select(c => (string)grid[c, 2].Value));
                 Assert.Equal(new[] { 0.1, 0.1, 0 }, (double[])((TriadManipulator)doc.ModelViewManager.Shown.Single().GetSpecificManipulator()).Origin.ArrayData);
                 // Text added around a value taken from the model is kept, in every row.
                 grid[4, 2].Value = "M8 (x)";
@@ -209,7 +213,7 @@ namespace Tests
                 Invoke(edit, "dgvTableData_CellContentClick", grid, new DataGridViewCellEventArgs(3, grid.Rows.Count - 1));
                 Click(doc, 0.07, 0.01);
                 Assert.Contains(Resources("MSG_013"), ui.Messages);
-                Assert.Equal(new[] { "T01", "T02" }, doc.Data.Annotations.Where(a => a.Kind == "Note").Select(a => a.Text));
+                Assert.Equal(new[] { "タップ01", "タップ02" }, doc.Data.Annotations.Where(a => a.Kind == "Note").Select(a => a.Text));
                 Open<SelectObject>().Close();
                 edit.Close();
                 main.Close();

@@ -1099,9 +1099,9 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 			{
 				headerText = countersinkHeader;
 			}
-			// The prefix length is measured in Shift-JIS bytes but used as a character count in
-			// Substring. The two agree only while every prefix character is one byte.
-			int headerCntByte = Encoding.GetEncoding("shift-jis").GetByteCount(headerText);
+			// The prefix length is counted in characters, as Substring needs, so a double-byte
+			// prefix character counts once.
+			int headerCntByte = headerText.Length;
 			int chkNum = headerCntByte + digitHeader;
 			int maxNum = 0;
 			string chkStr = GetMaxConNum(headerText, headerCntByte + digitHeader, digitHeader);
@@ -1147,8 +1147,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 				headerText = countersinkHeader;
 			}
 			
-			int headerCntByte = Encoding.GetEncoding("shift-jis").GetByteCount(headerText);
-			int cntNum = int.Parse(renban.Substring(headerCntByte)) + 1;
+			int cntNum = int.Parse(renban.Substring(headerText.Length)) + 1;
 			string fmt = "";
 			for (int i = 1; i <= digitHeader; i++)
 			{
@@ -2674,7 +2673,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 			Encoding enc = Encoding.GetEncoding("shift-jis");
 			int headerCntByte = enc.GetByteCount(headerText);
 
-			if (checkVal.Length < headerCntByte || checkVal.Substring(0, headerCntByte) != headerText)
+			if (checkVal.Length < headerText.Length || checkVal.Substring(0, headerText.Length) != headerText)
 			{
 				return false;
 			}
@@ -2683,7 +2682,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 			{
 				return false;
 			}
-			string chkCon = checkVal.Substring(headerCntByte, digitHeader);
+			string chkCon = checkVal.Substring(headerText.Length, digitHeader);
 
 			// 半角数字チェック
 			foreach (char c in chkCon)
@@ -2698,7 +2697,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 			int minRange = 0;
 			int chkRange = int.Parse(chkCon);
 			// cmbNo.Items[0] is the lowest free number offered by SetCombNo.
-			minRange = int.Parse(((string)cmbNo.Items[0]).Substring(headerCntByte, digitHeader));
+			minRange = int.Parse(((string)cmbNo.Items[0]).Substring(headerText.Length, digitHeader));
 
 			if (minRange > chkRange)
 			{
