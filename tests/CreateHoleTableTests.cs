@@ -168,11 +168,21 @@ namespace Tests
                 Assert.Equal("M8 (x)", grid[4, 1].Value);
                 UiDriver.Click(edit, "btnCancel");
 
-                // Delete removes the notes, the table and the file.
+                // The drill hole table made again keeps its note when the tap table is deleted.
+                AddTable(doc, main, "rdoHole");
+                edit = EditTable(main);
+                grid = UiDriver.Get<DataGridView>(edit, "dgvTableData");
+                Invoke(edit, "dgvTableData_CellContentClick", grid, new DataGridViewCellEventArgs(3, grid.Rows.Count - 1));
+                Click(doc, 0.07, 0.01);
+                UiDriver.Click(edit, "btnSave");
                 datums.CurrentCell = datums[0, 0];
                 UiDriver.Click(main, "btnDelete");
-                Assert.DoesNotContain(doc.Data.Annotations, a => a.Kind != "DatumTag");
+                Assert.Equal(new[] { "H01" }, doc.Data.Annotations.Where(a => a.Kind == "Note").Select(a => a.Text));
                 Assert.False(File.Exists(csv));
+
+                // Delete removes the notes, the table and the file.
+                UiDriver.Click(main, "btnDelete");
+                Assert.DoesNotContain(doc.Data.Annotations, a => a.Kind != "DatumTag");
                 main.Close();
             }
         }

@@ -176,6 +176,9 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable {
                 return;
             }
             // 削除対象の寸法値を保存
+            // Only this table's numbers are kept, so notes of tables deleted earlier are not
+            // looked for again.
+            deleteList.Clear();
             for (int i = headerNum; i < dgvPreView.Rows.Count; i++) {
                 DeleteInfo info = new DeleteInfo();
                 info.noteName = (string)dgvPreView.Rows[i].Cells[0].Value;
