@@ -216,6 +216,9 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable {
                 btnDelete.Enabled = false;
             }else{
                 // 行を選択状態にする
+                // The row is left first so it is entered again now that the list matches the
+                // grid; the row enter fired by the removal may have read the deleted entry.
+                dgvDatum.CurrentCell = null;
                 dgvDatum.CurrentCell = dgvDatum[0, 0];
             }
         }
