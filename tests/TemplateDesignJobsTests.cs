@@ -268,6 +268,7 @@ namespace Tests
             {
                 var sheet = workbook.AddWorksheet("Sheet1");
                 var rows = new[] { new[] { "部品名", "種類", "プロパティ名", "タイプ", "値", "適用先" },
+                    new[] { "Part1", "SLDPRT", "PartNo", "ﾃｷｽﾄ", "D-4", "ユーザ定義" },
                     new[] { "Part1", "SLDPRT", "PartNo", "テキスト", "C-3", "ユーザ定義" },
                     new[] { "Part1", "SLDPRT", "Weight", "数字", "heavy", "ユーザ定義" } };
                 for (int r = 0; r < rows.Length; r++)
@@ -295,7 +296,8 @@ namespace Tests
             Assert.Equal(new[] { "インポートが完了しました。\r\nインポートされていないプロパティ値が存在します。Excelファイルを確認してください。", "プロパティ変更情報の設定を完了しました。" }, messages);
             Assert.Equal("設定済", labels[2]);
             using (var workbook = new ClosedXML.Excel.XLWorkbook(book))
-                Assert.Equal(ClosedXML.Excel.XLColor.Yellow, workbook.Worksheet(1).Cell(3, 5).Style.Fill.BackgroundColor);
+                // Only the Weight row is marked: the grid's half-width text type is taken too.
+                Assert.Equal(new[] { false, false, true }, new[] { 2, 3, 4 }.Select(r => ClosedXML.Excel.XLColor.Yellow.Equals(workbook.Worksheet(1).Cell(r, 5).Style.Fill.BackgroundColor)));
         }
 
         [Theory]

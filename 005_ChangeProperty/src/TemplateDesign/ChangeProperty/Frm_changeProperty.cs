@@ -1138,7 +1138,7 @@ namespace TemplateDesign.ChangeProperty
 
                     return result;
                 }
-                else if (data[3] == "テキスト")
+                else if (Cls_Utility.func_IsCompareString(data[3], PROPERTY_TYPE_NAME_TEXT))
                 {
                     result = true;
                 }
