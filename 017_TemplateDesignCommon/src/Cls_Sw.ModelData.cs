@@ -861,7 +861,7 @@ namespace TemplateDesign.Common
                 swComp.Select4(false, null, false);
 
                 //置き換えはreAttatchMates：拘束関係を再接続する、をtrue
-                retFlg = ((AssemblyDoc)swTopModel).ReplaceComponents(replaceFilePath, replaceConfigName, true, reAttachMates);
+                retFlg = ((AssemblyDoc)swTopModel).ReplaceComponents(replaceFilePath, replaceConfigName, false, reAttachMates);
 
             }
             catch
