@@ -330,6 +330,45 @@ namespace Tests
         }
 
         [Fact]
+        public void BatchRunSetsTheStatusThreeLevelsDown()
+        {
+            var app = Setup();
+            app.CloseAllDocuments(true);
+            // Assem1 also holds Sub1, which holds Sub2, which holds Part2; as in the CAD, a nested
+            // component's name starts with its parents' names.
+            ComponentData Comp(string name, params ComponentData[] children) => new ComponentData { Name = name, Configuration = "Default",
+                Path = Path.Combine(dir, name.Split('/').Last().Split('-')[0] + (children.Length == 0 ? ".SLDPRT" : ".SLDASM")), Children = children.ToList() };
+            new DocData { Type = (int)swDocumentTypes_e.swDocPART, Configurations = { new ConfigData { Name = "Default" } } }.Save(Path.Combine(dir, "Part2.SLDPRT"));
+            new DocData { Type = (int)swDocumentTypes_e.swDocASSEMBLY, Configurations = { new ConfigData { Name = "Default" } }, Components = { Comp("Part2-1") } }.Save(Path.Combine(dir, "Sub2.SLDASM"));
+            new DocData { Type = (int)swDocumentTypes_e.swDocASSEMBLY, Configurations = { new ConfigData { Name = "Default" } }, Components = { Comp("Sub2-1", Comp("Sub2-1/Part2-1")) } }.Save(Path.Combine(dir, "Sub1.SLDASM"));
+            var asm = DocData.Load(asmPath);
+            asm.Components.Add(Comp("Sub1-1", Comp("Sub1-1/Sub2-1", Comp("Sub1-1/Sub2-1/Part2-1"))));
+            asm.Save(asmPath);
+            int errors = 0, warnings = 0;
+            app.OpenDoc6(asmPath, asm.Type, 0, "", ref errors, ref warnings);
+            var messages = UserMenu(app, form =>
+            {
+                if (form is FrmUserMenu)
+                {
+                    UiDriver.Click(form, "btn_ChangeStatus");
+                    UiDriver.Click(form, "btn_Run");
+                }
+                else if (form is Frm_changeStatus)
+                {
+                    // The user unticks Part2's 表示 (shown).
+                    var grid = UiDriver.Get<DataGridView>(form, "tgv_CompTree");
+                    grid.CurrentCell = grid[2, 4];
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 4) });
+                    UiDriver.Click(form, "btn_Enter");
+                }
+                else if (form is FrmExeCute) UiDriver.Click(form, "btn_ExeCute");
+            });
+            Assert.Equal("一括実行が完了しました。", messages.Last());
+            var copy = DocData.Load(Path.Combine(Directory.GetDirectories(Path.Combine(dir, "work")).Single(), "Assem1.SLDASM"));
+            Assert.True(copy.Components.Last().Children.Single().Children.Single().Hidden);
+        }
+
+        [Fact]
         public void RecombinationIsSetAndApplied()
         {
             var app = Setup("Part2", "Part2");

@@ -1308,11 +1308,11 @@ namespace TemplateDesign.Menu
                         {
                             var tokon = (Component2)comps[k];
                             var componName = tokon.Name2;
-                            // Drops everything up to the first slash. For example, "Sub-1/Part-1"
+                            // Drops everything up to the last slash. For example, "Asm-1/Sub-1/Part-1"
                             // is compared as "Part-1", which is the feature name.
                             if (componName.IndexOf("/") != -1)
                             {
-                                componName = componName.Substring(componName.IndexOf("/") + 1);
+                                componName = componName.Substring(componName.LastIndexOf("/") + 1);
                             }
                             if (namae == componName)
                             {
