@@ -329,13 +329,11 @@ namespace Tests
             Assert.False(DocData.Load(asmPath).Components.Any(c => c.Hidden));
         }
 
-        [Fact]
-        public void BatchRunSetsTheStatusThreeLevelsDown()
+        /// <summary>Reopens Assem1 holding also Sub1, which holds Sub2, which holds Part2; as in the
+        /// CAD, a nested component's name starts with its parents' names.</summary>
+        private void Nest(SldWorks app)
         {
-            var app = Setup();
             app.CloseAllDocuments(true);
-            // Assem1 also holds Sub1, which holds Sub2, which holds Part2; as in the CAD, a nested
-            // component's name starts with its parents' names.
             ComponentData Comp(string name, params ComponentData[] children) => new ComponentData { Name = name, Configuration = "Default",
                 Path = Path.Combine(dir, name.Split('/').Last().Split('-')[0] + (children.Length == 0 ? ".SLDPRT" : ".SLDASM")), Children = children.ToList() };
             new DocData { Type = (int)swDocumentTypes_e.swDocPART, Configurations = { new ConfigData { Name = "Default" } } }.Save(Path.Combine(dir, "Part2.SLDPRT"));
@@ -346,6 +344,13 @@ namespace Tests
             asm.Save(asmPath);
             int errors = 0, warnings = 0;
             app.OpenDoc6(asmPath, asm.Type, 0, "", ref errors, ref warnings);
+        }
+
+        [Fact]
+        public void BatchRunSetsTheStatusThreeLevelsDown()
+        {
+            var app = Setup();
+            Nest(app);
             var messages = UserMenu(app, form =>
             {
                 if (form is FrmUserMenu)
@@ -406,6 +411,39 @@ namespace Tests
             Assert.Equal(new[] { "Part3.SLDPRT Default", "Part2.SLDPRT Long", "Part4.SLDPRT Default" }, asm.Components.Select(c => Path.GetFileName(c.Path) + " " + c.Configuration));
             Assert.Contains("Long", DocData.Load(Path.Combine(copy, "Part2.SLDPRT")).Configurations.Select(c => c.Name));
             Assert.Equal(3, DocData.Load(asmPath).Components.Count);
+        }
+
+        [Theory]
+        [InlineData(1)]
+        public void BatchRunStopsWhenAReplacementFails(int row)
+        {
+            // Row 1 is Part1 in Assem1; its new file is gone when the batch runs.
+            var app = Setup();
+            Nest(app);
+            string part3 = Path.Combine(dir, "Part3.SLDPRT");
+            new DocData { Type = (int)swDocumentTypes_e.swDocPART, Configurations = { new ConfigData { Name = "Default" } } }.Save(part3);
+            var messages = UserMenu(app, form =>
+            {
+                if (form is FrmUserMenu)
+                {
+                    UiDriver.Click(form, "btn_Recombine");
+                    UiDriver.Click(form, "btn_Run");
+                }
+                else if (form is FrmRecombineCompo)
+                {
+                    var grid = UiDriver.Get<DataGridView>(form, "dgv_CompoList");
+                    grid.CurrentCell = grid[0, row];
+                    UiDriver.Click(form, "btn_Ref");
+                    UiDriver.Click(form, "btn_Enter");
+                }
+                else if (form is FrmExeCute)
+                {
+                    File.Delete(part3);
+                    UiDriver.Click(form, "btn_ExeCute");
+                }
+                else if (!(form is FrmProcessing)) AnswerFileDialog(form, part3);
+            });
+            Assert.Equal("構成部品組み換えに失敗しました。", messages.Last());
         }
 
         [Fact]

@@ -508,9 +508,9 @@ namespace TemplateDesign.Menu
                             var cfgNameList = (string[])tgtModel.GetConfigurationNames();
                             if (Array.IndexOf(cfgNameList, afterConfiguration) < 0)
                             {
-                                bret = clsSW.func_AddConfiguration(tgtModel, configuration, afterConfiguration, 256u);
+                                bret &= clsSW.func_AddConfiguration(tgtModel, configuration, afterConfiguration, 256u);
                             }
-                            bret = clsSW.func_ChangeComponentConfiguration(currentComp, afterConfiguration);
+                            bret &= clsSW.func_ChangeComponentConfiguration(currentComp, afterConfiguration);
                             delCmpsChg = false;
                         }
 
@@ -542,8 +542,8 @@ namespace TemplateDesign.Menu
                                     }
                                 }
                                 parentDoc2.ClearSelection2(true);
-                                bret = targetComp.Select4(false, null, false);
-                                bret = asmDoc.ReplaceComponents(work_afterPathName, afterConfiguration, false, true);
+                                bret &= targetComp.Select4(false, null, false);
+                                bret &= asmDoc.ReplaceComponents(work_afterPathName, afterConfiguration, false, true);
                             }
                             catch
                             {
@@ -565,14 +565,14 @@ namespace TemplateDesign.Menu
                         // parent.
                         if (D_PROCESS_ADD.Equals(process))
                         {
-                            bret = addComponet(swTopModel, work_afterPathName, afterConfiguration);
+                            bret &= addComponet(swTopModel, work_afterPathName, afterConfiguration);
                         }
                     }
                     level = recombineCompoInfo.level;
                 }
                 if (delCompsPath.Count > 0)
                 {
-                    bret = clsSW.func_DeleteComponent(rootComp, delCompsPath.ToArray());
+                    bret &= clsSW.func_DeleteComponent(rootComp, delCompsPath.ToArray());
                 }
 
                 int warning2 = delLevel;
@@ -581,7 +581,7 @@ namespace TemplateDesign.Menu
 
                 // Rebuilds before the cleanup below, so that the reference list reflects the
                 // deletions.
-                bret = clsSW.func_RebuildModel(swTopModel.GetPathName(), false);
+                bret &= clsSW.func_RebuildModel(swTopModel.GetPathName(), false);
 
                 #region 不要なファイルを削除する。
 
@@ -1137,9 +1137,9 @@ namespace TemplateDesign.Menu
                         // component's current referenced configuration before the switch.
                         if (Array.IndexOf(configNameList, configName) < 0)
                         {
-                            bret = clsSW.func_AddConfiguration((ModelDoc2)compModel, _comp.ReferencedConfiguration, configName, 256u);
+                            bret &= clsSW.func_AddConfiguration((ModelDoc2)compModel, _comp.ReferencedConfiguration, configName, 256u);
                         }
-                        bret = clsSW.func_ChangeComponentConfiguration(_comp, configName);
+                        bret &= clsSW.func_ChangeComponentConfiguration(_comp, configName);
                     }
                 }
                 else
