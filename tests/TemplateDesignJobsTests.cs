@@ -415,9 +415,10 @@ namespace Tests
 
         [Theory]
         [InlineData(1)]
+        [InlineData(4)]
         public void BatchRunStopsWhenAReplacementFails(int row)
         {
-            // Row 1 is Part1 in Assem1; its new file is gone when the batch runs.
+            // Row 1 is Part1 in Assem1, row 4 Part2 in Sub2; its new file is gone when the batch runs.
             var app = Setup();
             Nest(app);
             string part3 = Path.Combine(dir, "Part3.SLDPRT");

@@ -547,7 +547,7 @@ namespace TemplateDesign.Menu
                             }
                             catch
                             {
-
+                                bret = false;
                             }
                             delCmpsChg = true;
                         }
