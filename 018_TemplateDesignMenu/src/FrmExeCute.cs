@@ -975,7 +975,9 @@ namespace TemplateDesign.Menu
                 if (bret)
                 {
                     // Components are saved only after the top document saves, and for assemblies
-                    // only. Every component at every level is saved by path.
+                    // only. Every component at every level is saved by path, and any failed save
+                    // fails the step, except for a suppressed component, whose document the CAD
+                    // has unloaded.
                     if (SwUtil.GetDocumentType(swTopModel.GetPathName()) == swDocumentTypes_e.swDocASSEMBLY)
                     {
                         Component2[] swCompArray = Cls_Utility.func_ObjectToArray<Component2>(((AssemblyDoc)swTopModel).GetComponents(false));
@@ -983,7 +985,7 @@ namespace TemplateDesign.Menu
                         {
                             foreach (Component2 swComp in swCompArray)
                             {
-                                bret = clsSW.func_SaveDoc(swComp.GetPathName(), "");
+                                bret &= clsSW.func_SaveDoc(swComp.GetPathName(), "") || swComp.IsSuppressed();
                             }
                         }
                     }
