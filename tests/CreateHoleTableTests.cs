@@ -200,6 +200,11 @@ namespace Tests
                 UiDriver.Get<TextBox>(main, "txtTap").Text = "タップ";
                 AddTable(doc, main);
                 var edit = EditTable(main);
+                // A number with a full-width digit is refused.
+                var number = UiDriver.Get<ComboBox>(edit, "cmbNo");
+                number.Text = "タップ１";
+                UiDriver.Click(edit, "btnAdd");
+                number.Text = "タップ01";
                 UiDriver.Click(edit, "btnAdd");
                 var grid = UiDriver.Get<DataGridView>(edit, "dgvTableData");
                 Assert.Equal(new[] { "タップ01", "M6", "20.00", "15.00" }, new[] { 2, 4, 5, 6 }.Select(c => (string)grid[c, 1].Value));
@@ -209,7 +214,7 @@ namespace Tests
                 grid[4, 2].Value = "M8 (x)";
                 Invoke(edit, "dgvTableData_CellValidated", grid, new DataGridViewCellEventArgs(4, 2));
                 Assert.Equal("M8 (x)", grid[4, 2].Value);
-                Assert.Empty(ui.Messages);
+                Assert.Equal(new[] { Resources("MSG_012") }, ui.Messages);
                 // Reversing a datum column turns that datum's axis of the triad.
                 grid.CurrentCell = grid[5, 1];
                 Invoke(edit, "MenuItem_Reverse_Click", null, System.EventArgs.Empty);

@@ -2667,9 +2667,10 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 				headerText = countersinkHeader;
 			}
 			// Rules for a typed number: it starts with the prefix and is exactly prefix bytes plus
-			// digitHeader bytes long in Shift-JIS. It has only ASCII digits after the prefix and
-			// is not lower than the first offered number. Example: prefix "H", three digits, first
-			// offer "H013": "H015" passes, while "H012" and "H15" fail.
+			// digitHeader bytes long in Shift-JIS. It has only ASCII digits after the prefix, so a
+			// full-width digit is refused, and is not lower than the first offered number. Example:
+			// prefix "H", three digits, first offer "H013": "H015" passes, while "H012", "H15" and
+			// "H0１" fail.
 			Encoding enc = Encoding.GetEncoding("shift-jis");
 			int headerCntByte = enc.GetByteCount(headerText);
 
@@ -2682,7 +2683,7 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 			{
 				return false;
 			}
-			string chkCon = checkVal.Substring(headerText.Length, digitHeader);
+			string chkCon = checkVal.Substring(headerText.Length);
 
 			// 半角数字チェック
 			foreach (char c in chkCon)
