@@ -1101,10 +1101,9 @@ namespace BRIVIMEX.ES.SWAT.CreateHoleTable
 			}
 			// The prefix length is counted in characters, as Substring needs, so a double-byte
 			// prefix character counts once.
-			int headerCntByte = headerText.Length;
-			int chkNum = headerCntByte + digitHeader;
+			int chkNum = headerText.Length + digitHeader;
 			int maxNum = 0;
-			string chkStr = GetMaxConNum(headerText, headerCntByte + digitHeader, digitHeader);
+			string chkStr = GetMaxConNum(headerText, chkNum, digitHeader);
 			// With no matching note the numbering starts at 1.
 			if (chkStr != "")
 			{
